@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Incident control with no behaviour of its own beyond the base class.
+/// </summary>
+public class CrystalControl : IncidentControlBase
+{
+    
+	// Use this for initialization
+	void Start ()
+    {
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+	
+	}
+}

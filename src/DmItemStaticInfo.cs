@@ -1,0 +1,5 @@
+//物品静态信息
+public class DmItemStaticInfo
+{
+
+}

@@ -1,0 +1,5 @@
+//场景静态数据
+public class DmSceneStaticInfo
+{
+
+}

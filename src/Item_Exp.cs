@@ -1,0 +1,76 @@
+using torvatra;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Leaderboard row for experience; same layout and rules as the other rank rows.
+/// </summary>
+public class Item_Exp : MonoBehaviour {
+    public Text m_rank;
+    public Image m_head;
+    public Text m_name;
+    public Text m_lv;
+    public Text m_exp;
+    public Button m_operation;
+
+    private ulong uid;
+    private string name;
+
+    public void Init(ulong uid, int rank, int headIndex, string name, int level, int exp)
+    {
+        this.uid = uid;
+        this.name = name;
+        m_rank.text = rank.ToString();
+        m_head.overrideSprite = IconManager.Instance.LoadIcon("Icon_01", HeadIconName.GetName(headIndex));
+        m_name.text += name;
+        m_lv.text += level.ToString();
+        m_exp.text += exp.ToString();
+
+        if (uid != DmRuntimeData.Instance.GetActorUID())
+        {
+            m_operation.onClick.AddListener(delegate
+            {
+                ShowItInfo();
+            });
+        }
+        else
+        {
+            m_operation.gameObject.SetActive(false);
+        }
+    }
+
+    private void ShowItInfo()
+    {
+        var its = AssetLoader.Instance.purePrefab("Prefabs/ModulePrefabs/RankModule/panel_itsInfo");
+        var go = Instantiate(its);
+        // Four parents up, the same as Item_Torvatra, so the row hierarchy depth must stay the same.
+        go.transform.SetParent(transform.parent.parent.parent.parent);
+        go.transform.localScale = Vector3.one;
+        go.transform.localPosition = Vector3.zero;
+        go.GetComponent<ItsInfo>().Init(uid, name);
+    }
+
+    /// <summary>
+    /// Rank 0 shows "暂无排名" and keeps the button; a real rank hides it.
+    /// </summary>
+    public void MyInit(int myRanking, int myExp)
+    {
+        if (myRanking == 0)
+        {
+            m_rank.fontSize = 19;
+            m_rank.text = "暂无排名";
+        }
+        else
+        {
+            m_rank.fontSize = 37;
+            m_rank.text = myRanking.ToString();
+            m_operation.gameObject.SetActive(false);
+        }
+
+        m_head.overrideSprite = IconManager.Instance.LoadIcon("Icon_01",
+            HeadIconName.GetName((int) DmRuntimeData.Instance.getActorBasicData().model));
+        m_name.text = string.Format("姓名: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorName());
+        m_lv.text = string.Format("等级: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
+        m_exp.text = string.Format("经验: <color=write>{0}</color>", myExp);
+    }
+}

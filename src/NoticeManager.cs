@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Empty placeholder component with no behaviour.
+/// </summary>
+public class NoticeManager : MonoBehaviour {
+
+	public NoticeManager()
+	{
+		
+	}
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+	}
+}

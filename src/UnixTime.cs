@@ -1,0 +1,43 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// UTC 时间戳转换
+/// </summary>
+public class UnixTime {
+
+
+    public UnixTime() { }
+
+    /// <summary>
+    /// 方式1：将c# DateTime时间格式转换为Unix时间戳格式
+    /// </summary>
+    /// <param name="time">时间</param>
+    /// <returns>double</returns>
+    static public double ConvertDateTimeInt(System.DateTime time) {
+        double intResult = 0;
+        // The epoch is converted to local time, so the result counts seconds from local
+        // 1970-01-01, not from UTC midnight.
+        System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+        intResult = (time - startTime).TotalSeconds;
+        return intResult;
+    }
+
+
+    /// <summary>
+    /// 方式2：将Unix时间戳转换为DateTime 格式时间
+    /// </summary>
+    /// <param name="seconds"></param>
+    /// <returns></returns>
+    static public System.DateTime ConvertIntDateTime(double seconds) {
+
+        System.DateTime dt = System.DateTime.MinValue;
+        System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+        // This inverts ConvertDateTimeInt with the same local epoch, so the returned time is
+        // local.
+        dt = startTime.AddSeconds(seconds);
+        return dt;
+
+    }
+
+}

@@ -1,0 +1,7 @@
+namespace ValnoZa
+{
+    public interface IEventListener
+    {
+        bool HandleEvent(IEvent evt);
+    }
+}
