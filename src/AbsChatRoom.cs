@@ -1,6 +1,7 @@
 using torvatra;
 using System;
 using UnityEngine;
+using ValnoZa;
 using UnityEngine.UI;
 
 /// <summary>

@@ -52,7 +52,7 @@ public class AchievementManager : EventDispatcher, IPacketReceiver
                     ResGetAchievementInfo result = packet.readPBBody<ResGetAchievementInfo>();
                     // The whole response is passed on as event data for
                     // AchievementUI.ShowDefaultPanel.
-                    GameEvent gameEvent = new GameEvent((uint)EventSystem.EventID.GM_EVT_ACHINFO_GET_OK, this);
+                    GameEvent gameEvent = new GameEvent(AchievementEventType.EVENT_CLIENT_TO_GET_ACHIEVEMENT_INFO, this);
                     gameEvent.data = result;
 
                     TriggerEvent(gameEvent);
@@ -89,7 +89,7 @@ public class AchievementManager : EventDispatcher, IPacketReceiver
                     {
                         case ResSelectMyTitle.enRetCode.enRetCode_OK:
                             {
-                                GameEvent gameEvent = new GameEvent((uint)EventSystem.EventID.GM_EVT_SELECT_TITLE_OK, this);
+                                GameEvent gameEvent = new GameEvent(AchievementEventType.EVENT_CLIENT_TO_SELECT_TITLE, this);
                                 TriggerEvent(gameEvent);
                             }
                             break;
@@ -113,7 +113,7 @@ public class AchievementManager : EventDispatcher, IPacketReceiver
             case ClientCmd.CMD_RES_GET_ACHIEVEMENT_LIST:
                 {
                     ResGetAchievementList achievementListInfo = packet.readPBBody<ResGetAchievementList>();
-                    GameEvent gameEvent = new GameEvent((uint)EventSystem.EventID.GM_EVT_ACHLIST_GET_OK, this);
+                    GameEvent gameEvent = new GameEvent(AchievementEventType.EVENT_CLIENT_TO_GET_ACHIEVEMENT_LIST, this);
                     gameEvent.data = achievementListInfo;
                     TriggerEvent(gameEvent);
                 }

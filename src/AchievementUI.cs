@@ -28,9 +28,9 @@ public class AchievementUI : MonoBehaviour
     void Awake()
     {
         //添加监听
-        AchievementManager.Instance.AddListener((uint)EventSystem.EventID.GM_EVT_ACHINFO_GET_OK, this, ShowDefaultPanel);
-        AchievementManager.Instance.AddListener((uint)EventSystem.EventID.GM_EVT_SELECT_TITLE_OK, this, RefreshDefaultPanel);
-        AchievementManager.Instance.AddListener((uint)EventSystem.EventID.GM_EVT_ACHLIST_GET_OK, this, ShowGetAchievementList);
+        AchievementManager.Instance.AddListener(AchievementEventType.EVENT_CLIENT_TO_GET_ACHIEVEMENT_INFO, this, ShowDefaultPanel);
+        AchievementManager.Instance.AddListener(AchievementEventType.EVENT_CLIENT_TO_SELECT_TITLE, this, RefreshDefaultPanel);
+        AchievementManager.Instance.AddListener(AchievementEventType.EVENT_CLIENT_TO_GET_ACHIEVEMENT_LIST, this, ShowGetAchievementList);
 
         //获取资源
         item_titleCellTemp = AssetLoader.Instance.purePrefab("Prefabs/ModulePrefabs/AchievementModule/item_titleCell");
@@ -43,9 +43,9 @@ public class AchievementUI : MonoBehaviour
     void OnDestroy()
     {
         //注销
-        AchievementManager.Instance.DetachListener((uint)EventSystem.EventID.GM_EVT_ACHINFO_GET_OK, this, ShowDefaultPanel);
-        AchievementManager.Instance.DetachListener((uint)EventSystem.EventID.GM_EVT_SELECT_TITLE_OK, this, RefreshDefaultPanel);
-        AchievementManager.Instance.DetachListener((uint)EventSystem.EventID.GM_EVT_ACHLIST_GET_OK, this, ShowGetAchievementList);
+        AchievementManager.Instance.DetachListener(AchievementEventType.EVENT_CLIENT_TO_GET_ACHIEVEMENT_INFO, this, ShowDefaultPanel);
+        AchievementManager.Instance.DetachListener(AchievementEventType.EVENT_CLIENT_TO_SELECT_TITLE, this, RefreshDefaultPanel);
+        AchievementManager.Instance.DetachListener(AchievementEventType.EVENT_CLIENT_TO_GET_ACHIEVEMENT_LIST, this, ShowGetAchievementList);
     }
 
     //发送获取成就信息请求

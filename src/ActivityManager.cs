@@ -45,7 +45,7 @@ public class ActivityManager : EventDispatcher, IPacketReceiver
                 {
                     ResGetActivityList result = packet.readPBBody<ResGetActivityList>();
                     // Only activityList goes out as event data, not the whole response.
-                    GameEvent gameEvent = new GameEvent((uint)EventSystem.EventID.GM_EVT_COPY_ACTIVITY_GET_OK, this);
+                    GameEvent gameEvent = new GameEvent(ActivityEventType.EVENT_CLIENT_TO_INIT_ACTIVITYLIST, this);
                     gameEvent.data = result.activityList;
                     TriggerEvent(gameEvent);
                 }

@@ -103,7 +103,7 @@ public class ActivityUI : MonoBehaviour {
         {
             uidActor = DmRuntimeData.Instance.GetActorUID(),
         };
-        NetEngine.Instance.SendMsg<ReqGetActivityList>((ushort)ClientCmd.CMD_REQ_GET_ACTIVITY_LIST, msg);
+        NetEngine.Instance.SendMsg<ReqGetActivityList>((ushort)ClientCmd.CMD_REQ_GET_ACTIVITYLIST, msg);
     }
 
     public void ClosePanel()

@@ -199,7 +199,7 @@ public class AiyinsitanControl : IncidentControlBase
         req.uidActor = DmRuntimeData.Instance.GetActorUID();
         req.uidNpc = Uid;
         req.param = type;
-        NetEngine.Instance.SendMsg<torvatra.ReqTriggerEvent>((ushort)MSGID.EvReqTriTriggerEvent, req);
+        NetEngine.Instance.SendMsg<torvatra.ReqTriggerEvent>((ushort)torvatra.ClientCmd.CMD_REQ_TRIGGER_EVENT, req);
         isHasSend = true;
     }
 

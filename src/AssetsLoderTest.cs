@@ -1,8 +1,6 @@
 using System.Collections;
 using System.IO;
-using CSharpToLua;
 using Foundation;
-using Foundation.DataTable;
 using Foundation.Utils;
 using LitJson;
 using UnityEngine;

@@ -43,7 +43,7 @@ public class AuctionBuyTip : MonoBehaviour {
 		AudioManager.Instance.playMusicByID(86);
 		ReqBuyAuctionGoods req = new ReqBuyAuctionGoods();
 		req.id = _auctionGoodsInfo.id;
-		NetEngine.Instance.SendMsg<ReqBuyAuctionGoods>((ushort)MsgId.ReqBuyAuctionGoods, req);
+		NetEngine.Instance.SendMsg<ReqBuyAuctionGoods>((ushort)ClientCmd.CMD_REQ_BUY_AUCTIONGOODS, req);
 		// The dialog closes as soon as the request is sent. It does not wait for the reply.
 		Destroy(this.gameObject);
 	}

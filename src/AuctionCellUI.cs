@@ -82,7 +82,7 @@ public class AuctionCellUI : MonoBehaviour {
 		{
 			ReqBuyAuctionGoods req = new ReqBuyAuctionGoods();
 			req.id = _auctionGoodsInfo.id;
-			NetEngine.Instance.SendMsg<ReqBuyAuctionGoods>((ushort)MsgId.ReqBuyAuctionGoods, req);
+			NetEngine.Instance.SendMsg<ReqBuyAuctionGoods>((ushort)ClientCmd.CMD_REQ_BUY_AUCTIONGOODS, req);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using torvatra;
 using UnityEngine;
+using ValnoZa;
 using UnityEngine.UI;
 
 public class BlackListPanel : MonoBehaviour {

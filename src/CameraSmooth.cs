@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Collections.DebugExt;
 
 /// <summary>
 /// Eases a value toward a goal by moving a fraction of the remaining gap each frame, so motion

@@ -1,4 +1,5 @@
 using UnityEngine;
+using ValnoZa;
 using System.Collections.Generic;
 using System;
 

@@ -60,7 +60,7 @@ public class CatchComponent : ComponentBase, IEventListener
 			c_msg.isChangeTo = false;
 			c_msg.uidMouse = mouse.UID;
 			// isChangeTo false asks the server to turn the found mouse back from its disguise.
-			GameCarbonState.Instance.SendSubMsg (SubCarbonMsg.Carbon_ChangeToMouse, c_msg); 
+			GameCarbonState.Instance.SendSubMsg ((int)torvatra.ClientSubCmd_Carbon.CMD_CARBON_MOUSE_CHANGE, c_msg); 
 		} else {
 			if (m_unit.Role == RolePlay.cat) {
 				MoveTextManager.Instance.Add2DText (new Vector2 (0, 0), "范围内没有老鼠", MoveTextManager.Instance.defaultColor, 0.5f);
@@ -71,7 +71,7 @@ public class CatchComponent : ComponentBase, IEventListener
 		// always play.
 		torvatra.Carbon_CatDetect msg = new torvatra.Carbon_CatDetect ();
 		msg.uidCat = m_unit.UID;
-		GameCarbonState.Instance.SendSubMsg (SubCarbonMsg.Carbon_DetectMouse, msg); 
+		GameCarbonState.Instance.SendSubMsg ((int)torvatra.ClientSubCmd_Carbon.CMD_CARBON_CAT_DETECT, msg); 
 
 		LoadDetectEffect ();
 		AudioManager.Instance.playMusicByID (31);
@@ -131,7 +131,7 @@ public class CatchComponent : ComponentBase, IEventListener
 			}
 		}
 
-		GameCarbonState.Instance.SendSubMsg (SubCarbonMsg.Carbon_CatchMouse, c_msg); 
+		GameCarbonState.Instance.SendSubMsg ((int)torvatra.ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE, c_msg); 
 		Catch ();
 
 		if (mc == null) {

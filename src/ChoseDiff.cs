@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Packet = Proto.Packet;
 using torvatra;
 public class ChoseDiff : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Foundation.Core;
 
 /// <summary>
 /// Item picker before a match; the right side lists bag items and the left side holds up to

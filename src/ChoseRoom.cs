@@ -142,7 +142,7 @@ public class ChoseRoom : EventDispatcherProxy
         }
         ReqQuickEnterRoom req = new ReqQuickEnterRoom();
         req.FuBenLevel = gameLevel;
-        NetEngine.Instance.SendMsg<ReqQuickEnterRoom>((ushort)NetMsgType.msg_reqQuickEnterRoom, req);
+        NetEngine.Instance.SendMsg<ReqQuickEnterRoom>((ushort)ClientCmd.CMD_REQ_QUICK_ENTER_ROOM, req);
         // The wait overlay is hidden in QuickEnterRoomRes, for every result code.
         UIManager.Instance.showStandby();
        

@@ -258,7 +258,7 @@ public class ChoseScene : MonoBehaviour
 
 
         startReq.GateLevel = mapID;
-        NetEngine.Instance.SendMsg<ReqOpenSingleFuBen>((ushort)NetMsgType.msg_reqOpenSingleFuBen, startReq);
+        NetEngine.Instance.SendMsg<ReqOpenSingleFuBen>((ushort)ClientCmd.CMD_REQ_OPEN_SINGLE_FUBEN, startReq);
         NoviceGuideManager.Instance.isOpenGuideUI(false);
 
     }

@@ -187,7 +187,7 @@ public class ClientTool
             Application.Quit();
             torvatra.ReqUserLeave userLeave = new torvatra.ReqUserLeave();
             userLeave.iUserID = ClientHeader.UserID;
-            NetEngine.Instance.SendMsg<torvatra.ReqUserLeave>((ushort)torvatra.ClientCmd.CMD_REQ_USERLEAVE, userLeave);
+            NetEngine.Instance.SendMsg<torvatra.ReqUserLeave>((ushort)torvatra.ClientCmd.CMD_REQ_USER_LEAVE, userLeave);
             EventManager.Instance.TriggerEvent1(EventTypeEnum.E_Event_QuitGame);
         }
     }

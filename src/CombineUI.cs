@@ -1,5 +1,4 @@
 using UnityEngine;
-using torritor.network;
 using UnityEngine.UI;
 
 public class CombineUI : MonoBehaviour {

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using ZyGames.Framework.Game.Service;
 
 using torvatra;
 /*

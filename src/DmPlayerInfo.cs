@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using gamer;
 using SLua;
 using ValnoZa;
 
@@ -34,6 +33,12 @@ public class DmActorBasicData
 
 public class GoodsData
 {
+	// Item categories, as STATIC_ITEM_INFO.type holds them.
+	public const int TYPE_ARCHI = 1;
+	public const int TYPE_CLOTHES = 2;
+	public const int TYPE_PLAYERSKILL = 3;
+	public const int TYPE_FUNCTION = 4;
+	public const int TYPE_FRAGMENT = 5;
 	public ulong object_uid;
 	public int itemID;
 	public int number;

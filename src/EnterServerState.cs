@@ -1,12 +1,5 @@
 using UnityEngine;
 using ValnoZa;
-using ZyGames.Framework.Common;
-using ZyGames.Framework.Game.Runtime;
-using ZyGames.Framework.Game.Service;
-using ZyGames.Framework.Game.Context;
-using ZyGames.Framework.Game.Sns;
-using ZyGames.Framework.Cache.Generic;
-using Proto;
 using torvatra;
 using ProtoBuf;
 
@@ -85,7 +78,7 @@ public class EnterServerState : IEventListener, IPacketReceiver, IGameState
 			UIManager.Instance.hideStandBy ();
 			ResEnterServer resp = packet.readPBBody<ResEnterServer>();
 
-			if (resp.iRet == (int)Res.Result.ERR_SUCCESS) {
+			if (resp.iRet == ResEnterServer.enRetCode.enRetCode_OK) {
 				ServerManager.Instance.setServerID (resp.ServerID);
 				CreateSingleton();
 			}
@@ -94,12 +87,12 @@ public class EnterServerState : IEventListener, IPacketReceiver, IGameState
 			var leaveServerResp = packet.readPBBody<ResLeaveServer> ();
 			// A leave message with a success code shows nothing; only the three listed failure
 			// codes raise a dialog, and any other code is silently ignored.
-			if (leaveServerResp.iRet != (int)Res.Result.ERR_SUCCESS) {
-				if (leaveServerResp.iRet == (int)Res.Result.ERR_ACTOR_LOGGED_OUT) {
+			if (leaveServerResp.iRet != (int)ResLeaveServer.enRetCode.enRetCode_OK) {
+				if (leaveServerResp.iRet == (int)ResLeaveServer.enRetCode.enRetCode_FailReset) {
 					UIManager.Instance.showMessageBox ("帐号重复登陆被踢离", "重新连接","退出游戏",FailResetHandle);
-				} else if (leaveServerResp.iRet == (int)Res.Result.ERR_ACTOR_NOT_LOGIN) {
+				} else if (leaveServerResp.iRet == (int)ResLeaveServer.enRetCode.enRetCode_FailGM) {
 					UIManager.Instance.showMessageBox ("帐号登陆被踢离", "重新连接","退出游戏",FailResetHandle);
-				} else if (leaveServerResp.iRet == (int)Res.Result.ERR_SERVER_SUSPEND) {
+				} else if (leaveServerResp.iRet == (int)ResLeaveServer.enRetCode.enRetCode_ServerStop) {
 					UIManager.Instance.showMessageBox ("游戏停止服务", "重新连接","退出游戏",FailResetHandle);
 				}
 			}

@@ -120,7 +120,7 @@ public class ExploreManager : EventDispatcher, IPacketReceiver
         ReqGetOpenExplore m = new ReqGetOpenExplore();
         m.exploreType = enExploreType;
         m.openCount = openCount;
-        NetEngine.Instance.SendMsg<ReqGetOpenExplore>((ushort)ClientCmd.CMD_REQ_OPEN_EXPLORE, m);
+        NetEngine.Instance.SendMsg<ReqGetOpenExplore>((ushort)ClientCmd.CMD_REQ_EXPLORE_OPEN, m);
     }
 
     /// <summary>

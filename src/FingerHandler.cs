@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Collections.DebugExt;
 
 public class FingerHandler : MonoBehaviour {
 	private DragGesture			dragGesture;

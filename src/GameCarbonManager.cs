@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using ProtoBuf;
 using System.Collections.Generic;
-using RO;
 using Foundation;
 using torvatra;
 using ZyGames.Framework.Common.Serialization;
@@ -122,14 +121,14 @@ public class GameCarbonManager : ISubPacketReceiver
     {
         // Instance is passed rather than this. It is the same object only because the singleton is
         // the only instance created.
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_CreatePlayer_M2C, Instance);
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_PlayerMove_C2C, Instance);
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_PlayerRevive, Instance);
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_PlayerJump_Game, Instance);
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_CatchMouse_C2C, Instance);
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_CatDetect_C2C, Instance);
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_BeenCatch_C2C, Instance);
-        GameCarbonState.Instance.addPacketReceiver(SubCmdId.Sub_MouseChange, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_MOVE, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_REVIVE, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_JUMP, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_CAT_DETECT, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_BEEN_CATCH, Instance);
+        GameCarbonState.Instance.addPacketReceiver((int)ClientSubCmd_Carbon.CMD_CARBON_MOUSE_CHANGE, Instance);
     }
 
     /// <summary>
@@ -138,7 +137,7 @@ public class GameCarbonManager : ISubPacketReceiver
     /// </summary>
     public void onPacketArrived(int cmd, byte[] pkg)
     {
-        if (cmd == SubCmdId.Sub_CreatePlayer_M2C)
+        if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER)
         {
             Carbon_CreatePlayer pkgData = ProtoBufUtils.Deserialize<Carbon_CreatePlayer>(pkg);
 
@@ -175,7 +174,7 @@ public class GameCarbonManager : ISubPacketReceiver
             // just for the new one.
             CatBirthTimeEffect();
         }
-        else if (cmd == SubCmdId.Sub_PlayerMove_C2C)
+        else if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_MOVE)
         {
             Carbon_PlayerMove pkgData = ProtoBufUtils.Deserialize<Carbon_PlayerMove>(pkg);
 
@@ -201,7 +200,7 @@ public class GameCarbonManager : ISubPacketReceiver
                 controller.SetMoveDirection(velocity);
             }
         }
-        else if (cmd == SubCmdId.Sub_PlayerRevive)
+        else if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_REVIVE)
         {
             Carbon_PlayerRevive pkgData = ProtoBufUtils.Deserialize<Carbon_PlayerRevive>(pkg);
             if (pkgData.uid != DmRuntimeData.Instance.GetActorUID())
@@ -214,7 +213,7 @@ public class GameCarbonManager : ISubPacketReceiver
                 }
             }
         }
-        else if (cmd == SubCmdId.Sub_PlayerJump_Game)
+        else if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_JUMP)
         {
             Carbon_PlayerJump pkgData = ProtoBufUtils.Deserialize<Carbon_PlayerJump>(pkg);
             if (pkgData.uid == DmRuntimeData.Instance.GetActorUID())
@@ -231,7 +230,7 @@ public class GameCarbonManager : ISubPacketReceiver
                 controller.Jump();
             }
         }
-        else if (cmd == SubCmdId.Sub_CatchMouse_C2C)
+        else if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE)
         {
             Carbon_CatchMouse pkgData = ProtoBufUtils.Deserialize<Carbon_CatchMouse>(pkg);
             PlayerUnit cat;
@@ -264,7 +263,7 @@ public class GameCarbonManager : ISubPacketReceiver
             }
 
         }
-        else if (cmd == SubCmdId.Sub_CatDetect_C2C)
+        else if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_CAT_DETECT)
         {
             Carbon_CatDetect pkgData = ProtoBufUtils.Deserialize<Carbon_CatDetect>(pkg);
             if (pkgData.uidCat != DmRuntimeData.Instance.GetActorUID())
@@ -276,7 +275,7 @@ public class GameCarbonManager : ISubPacketReceiver
                 }
             }
         }
-        else if (cmd == SubCmdId.Sub_BeenCatch_C2C)
+        else if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_BEEN_CATCH)
         {
             Carbon_BeenCatch pkgData = ProtoBufUtils.Deserialize<Carbon_BeenCatch>(pkg);
             PlayerUnit cat;
@@ -306,7 +305,7 @@ public class GameCarbonManager : ISubPacketReceiver
                     pkg1.SceneID = GetSceneID();
                     pkg1.uidActor = pkgData.uidCat;
                     pkg1.uidArrested = pkgData.uidMouse;
-                    NetEngine.Instance.SendMsg<BroadcastUpdateArrest>((int)ClientCmd.CMD_REQ_BROADCASTUPDATEARREST, pkg1);
+                    NetEngine.Instance.SendMsg<BroadcastUpdateArrest>((int)ClientCmd.CMD_BRD_UPDATE_ARREST, pkg1);
 
                     // FindPlayer is called again without a null check, so it assumes the local cat
                     // is registered. +40 is shown one unit above the cat.
@@ -325,7 +324,7 @@ public class GameCarbonManager : ISubPacketReceiver
                             pkg1.SceneID = GetSceneID();
                             pkg1.uidActor = pkgData.uidCat;
                             pkg1.uidArrested = pkgData.uidMouse;
-                            NetEngine.Instance.SendMsg<BroadcastUpdateArrest>((int)ClientCmd.CMD_REQ_BROADCASTUPDATEARREST, pkg1);
+                            NetEngine.Instance.SendMsg<BroadcastUpdateArrest>((int)ClientCmd.CMD_BRD_UPDATE_ARREST, pkg1);
 
                             // FindPlayer(uidMouse) is not null-checked. It relies on the mouse
                             // that was found earlier.
@@ -345,7 +344,7 @@ public class GameCarbonManager : ISubPacketReceiver
                             pkg1.SceneID = GetSceneID();
                             pkg1.uidActor = pkgData.uidCat;
                             pkg1.uidArrested = pkgData.uidMouse;
-                            NetEngine.Instance.SendMsg<BroadcastUpdateArrest>((int)ClientCmd.CMD_REQ_BROADCASTUPDATEARREST, pkg1);
+                            NetEngine.Instance.SendMsg<BroadcastUpdateArrest>((int)ClientCmd.CMD_BRD_UPDATE_ARREST, pkg1);
 
                             TorvatraScoreManager.Instance.PlayCatchScoreEffect(40, GameCarbonState.Instance.carbonData.FindPlayer(pkgData.uidCat).transform.position + new Vector3(0, 1, 0));
                         }
@@ -354,7 +353,7 @@ public class GameCarbonManager : ISubPacketReceiver
             }
 
         }
-        else if (cmd == SubCmdId.Sub_MouseChange)
+        else if (cmd == (int)ClientSubCmd_Carbon.CMD_CARBON_MOUSE_CHANGE)
         {
             Carbon_MouseChange pkgData = ProtoBufUtils.Deserialize<Carbon_MouseChange>(pkg);
             // Packets for unknown uids are dropped, because the indexer below would throw on them.
@@ -677,7 +676,7 @@ public class GameCarbonManager : ISubPacketReceiver
         moveMsg.velocity = v;
 
         //发送坐标信息
-        GameCarbonState.Instance.SendSubMsg(SubCmdId.Sub_PlayerMove_C2C, moveMsg);
+        GameCarbonState.Instance.SendSubMsg((int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_MOVE, moveMsg);
     }
 
     /// <summary>
@@ -688,6 +687,6 @@ public class GameCarbonManager : ISubPacketReceiver
         Carbon_PlayerJump moveMsg = new Carbon_PlayerJump();
         moveMsg.uid = GameCarbonState.Instance.carbonData.uidMySelf;
 
-        GameCarbonState.Instance.SendSubMsg(SubCmdId.Sub_PlayerJump_Game, moveMsg);
+        GameCarbonState.Instance.SendSubMsg((int)ClientSubCmd_Carbon.CMD_CARBON_PLAYER_JUMP, moveMsg);
     }
 }

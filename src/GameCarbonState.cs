@@ -3,14 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using ValnoZa;
-using ZyGames.Framework.Common;
-using ZyGames.Framework.Game.Runtime;
-using ZyGames.Framework.Game.Service;
-using ZyGames.Framework.Game.Context;
-using ZyGames.Framework.Game.Sns;
-using ZyGames.Framework.Cache.Generic;
 using rallavio;
-using Proto;
 using torvatra;
 
 /// <summary>
@@ -395,7 +388,7 @@ public class GameCarbonState : SubCmdDispatcher<ClientCmd, BroadcastFuBenMsg>, I
                 break;
             case ClientCmd.CMD_RES_GAME_INITFINISH :
 				ResGameInitFinished resp = packet.readPBBody<ResGameInitFinished>();
-				if (resp.iRet != (int)Res.Result.ERR_SUCCESS) {
+				if (resp.iRet != ResGameInitFinished.enRetCode.enRetCode_OK) {
 					Debug.Log ("Game can not start!!because " + resp.iRet);
 				}
 				break;
@@ -461,7 +454,7 @@ public class GameCarbonState : SubCmdDispatcher<ClientCmd, BroadcastFuBenMsg>, I
 					break;
 				case ClientCmd.CMD_RES_PAUSE_GAME:
 					var responseMsg = packet.readPBBody<ResPauseFuBen>();
-					if (responseMsg.iRet == (int)Res.Result.ERR_SUCCESS)
+					if (responseMsg.iRet == ResPauseFuBen.enRetCode.enRetCode_OK)
 					{
 						// A zero time scale freezes physics and scaled timers until the restart
 						// response sets it back to 1.
@@ -472,7 +465,7 @@ public class GameCarbonState : SubCmdDispatcher<ClientCmd, BroadcastFuBenMsg>, I
 					break;
 				case ClientCmd.CMD_RES_RESTART_GAME:
 					var releaseMsg = packet.readPBBody<ResRestartFuBen>();
-					if (releaseMsg.iRet == (int)Res.Result.ERR_SUCCESS)
+					if (releaseMsg.iRet == ResRestartFuBen.enRetCode.enRetCode_OK)
 					{
 						Time.timeScale = 1;
 						scoreUI.pauseBtn.SetActive(true);
@@ -640,7 +633,7 @@ public class GameCarbonState : SubCmdDispatcher<ClientCmd, BroadcastFuBenMsg>, I
 
 		var msg = new Carbon_CreatePlayer();
 		msg.player = player;
-		SendSubMsg((int)Carbon_Cmd.Carbon_Create_Player, msg);
+		SendSubMsg((int)ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER, msg);
 	}
 
 	/// <summary>

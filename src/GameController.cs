@@ -3,7 +3,6 @@ using DG;
 using LitJson;
 using torvatra;
 using Foundation.Utils;
-using ValnoZa.Util;
 
 
 public class GameController : MonoBehaviour {

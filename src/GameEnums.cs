@@ -223,6 +223,7 @@ public enum RedPointType
 {
     NormalPoint = 0,
     VPoint = 1,
+    Icon = 2,
 }
 
 public enum RolePlay
@@ -232,6 +233,10 @@ public enum RolePlay
     player = 2,
     AI_Cat = 3,
     AI_Mouse = 4,
+    // The player's own mouse, under the names the carbon scripts use.
+    Player = mouse,
+    Hero = mouse,
+    MouseForeceLink = mouse,
 }
 
 public enum STATEDRIVE_TRICK_STATE

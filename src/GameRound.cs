@@ -213,7 +213,7 @@ public class GameRound
             ReqGameInitFinished pkg = new ReqGameInitFinished();
             pkg.RoomID = GameCarbonState.Instance.carbonData.roomID;
             pkg.SceneID = GameCarbonState.Instance.carbonData.sceneID;
-            NetEngine.Instance.SendMsg<ReqGameInitFinished>((int)ClientCmd.CMD_REQ_GAME_INITFINISHED, pkg);
+            NetEngine.Instance.SendMsg<ReqGameInitFinished>((int)ClientCmd.CMD_REQ_GAME_INITFINISH, pkg);
             Debug.Log("我已发送Game_initFinish消息");
 
             OtherManager.Instance.isScene5Date1 = false;

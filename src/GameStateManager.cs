@@ -64,11 +64,11 @@ public class GameStateManager
 		return _states[type] == curState;
 	}
 	
-	public void GotoState(GAME_STATE_TYPE state, object[] param)
+	public void GotoState(GAME_STATE_TYPE state, params object[] param)
 	{
 		// Rejects the sentinel count value and anything past it; a valid but unregistered type
 		// still throws at the indexer below.
-		if(state >= GAME_STATE_TYPE.GameState_Num)
+		if(state >= GAME_STATE_TYPE.GameState_Count)
 		{
 			Debug.LogError("GotoState: Wrong State");
 			return;
@@ -87,7 +87,7 @@ public class GameStateManager
     }
     public IGameState GetGameState(GAME_STATE_TYPE state)
     {
-        if (state >= GAME_STATE_TYPE.GameState_Num)
+        if (state >= GAME_STATE_TYPE.GameState_Count)
         {
             Debug.LogError("GetGameState: Wrong State");
             return null;

@@ -1,13 +1,10 @@
 using ValnoZa;
 using System.Collections;
 using System.Collections.Generic;
-using cager_china;
 using rallavio;
 using torvatra;
-using ValnoZa.BinaryDataManager;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Mono.Xml;
 using UnityEngine.UI;
 
 /// <summary>

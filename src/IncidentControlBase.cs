@@ -92,7 +92,7 @@ public class IncidentControlBase : MonoBehaviour {
     /// Called for any player's confirmed trigger, so the incident closes for everyone; playerId is
     /// the actor who triggered it.
     /// </summary>
-    public virtual void IncidentTriggeredHandler(ulong playerId)
+    public virtual void IncidentTriggeredHandler(ulong playerId = 0)
     {
         _incidentData.IsTriggered = true;
     }

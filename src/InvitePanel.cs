@@ -61,7 +61,7 @@ public class InvitePanel : MonoBehaviour {
         data.RoomID = myInfo.RoomID;
         data.FuBenLevel = myInfo.FuBenLevel;
         data.Password = myInfo.Password;
-        NetEngine.Instance.SendMsg<ReqEnterRoom>((ushort)torvatra.MAINCMD_ROOM.CMD_RES_ENTER_ROOM, data);
+        NetEngine.Instance.SendMsg<ReqEnterRoom>((ushort)torvatra.ClientCmd.CMD_REQ_ENTER_ROOM, data);
         // Sends a room-enter request with the invite's room, level and password, then closes the
         // panel.
         Object.Destroy(this.gameObject); 
@@ -72,6 +72,6 @@ public class InvitePanel : MonoBehaviour {
         // Sends the refusal, but the panel stays until it times out.
         ReqGameInviteRefuse data = new ReqGameInviteRefuse();
         data.uidActor = myInfo.uidActor;
-        NetEngine.Instance.SendMsg<torvatra.ReqGameInviteRefuse>((ushort)torvatra.MAINCMD_ROOM.CMD_ROOM_INVITE_REFUSE, data);
+        NetEngine.Instance.SendMsg<torvatra.ReqGameInviteRefuse>((ushort)torvatra.ClientCmd.CMD_REQ_GAME_INVITE_REFUSE, data);
     }
 }

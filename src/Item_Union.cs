@@ -41,6 +41,6 @@ public class Item_Union : MonoBehaviour {
         var req = new ReqApplyUnion();
         req.unionID = myInfo.unionID;
 
-        NetEngine.Instance.SendMsg((ushort)Protocol.ReqApplyUnion, req);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_APPLY_UNION, req);
     }
 }

@@ -34,7 +34,7 @@ public class Item_recommend : MonoBehaviour {
     {
         ReqAddFriendApply req = new ReqAddFriendApply();
         req.uidFriend = uid;
-        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_ADD_FRIEND_APPLY, req);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_ADD_FRIENDAPPLY, req);
 
         // Sending a request while guide step 5030 is current advances the guide to step 5040.
         if (NoviceGuideManager.Instance.getCurrentPoint() == 5030)

@@ -86,7 +86,7 @@ public class ItsInfo : MonoBehaviour
             uidFriend = uid
         };
 
-        NetEngine.Instance.SendMsg<torvatra.ReqAddFriendApply>((ushort)torvatra.ClientCmd.CMD_REQ_ADD_FRIEND_APPLY, req);
+        NetEngine.Instance.SendMsg<torvatra.ReqAddFriendApply>((ushort)torvatra.ClientCmd.CMD_REQ_ADD_FRIENDAPPLY, req);
 
         RemoveThis();
     }

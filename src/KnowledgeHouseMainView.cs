@@ -1,5 +1,4 @@
 using rallavio;
-using om_message;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

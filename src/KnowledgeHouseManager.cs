@@ -705,7 +705,7 @@ public class KnowledgeHouseManager : EventDispatcher, IPacketReceiver
         ReqGetLearningGold reqGetGold = new ReqGetLearningGold();
         reqGetGold.LearningID = id;
         reqGetGold.Gold = goldCanGet;
-        NetEngine.Instance.SendMsg<ReqGetLearningGold>((ushort)ClientCmd.CMD_REQ_GET_LEARNING_GOLD, reqGetGold);
+        NetEngine.Instance.SendMsg<ReqGetLearningGold>((ushort)ClientCmd.CMD_REQ_TAKE_LEARNING_GOLD, reqGetGold);
     }
 
     public void SendGetDailyAward()

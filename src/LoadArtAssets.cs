@@ -1,8 +1,5 @@
-using CSharpToLua;
 using Foundation;
 using UnityEngine;
-using LUA_GMData;
-using GM.Utils;
 
 /// <summary>
 /// 加载美工资源

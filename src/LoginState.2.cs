@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Foundation.Core;
 using Foundation.Utils;
 using ValnoZa;
 using torvatra;

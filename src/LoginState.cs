@@ -1,14 +1,12 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
-using EasyMobile;
 using torvatra;
 using System;
 using System.Security.Cryptography;
 using ValnoZa;
 using rallavio;
 using DG.Tweening;
-using Google.Protobuf;
 
 /// <summary>
 /// Singleton that tracks recharge total and VIP progress, and starts store payments through the

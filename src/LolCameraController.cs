@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Collections.DebugExt;
 
 /// <summary>
 /// Places the camera at a distance behind a point along its forward axis, tilting with zoom.

@@ -134,7 +134,7 @@ public class MailUI : MonoBehaviour
             go.transform.localScale = Vector3.one;
             // The layout group places the row; the anchored position only removes the offset the
             // prefab brings with it.
-            go.transform.GetRectTransform().anchoredPosition = Vector2.zero;
+            go.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
         }
 
         if (data.IsNext)
@@ -279,7 +279,7 @@ public class MailUI : MonoBehaviour
         }
         if (info.MailID.Count > 0)
         {
-            NetEngine.Instance.SendMsg((ushort) Protocol.ReqDeleteAllMail, info);
+            NetEngine.Instance.SendMsg((ushort) ClientCmd.CMD_REQ_DELTE_MAIL, info);
             // Clears select-all so the next page does not start with everything checked.
             ToggleAll.isOn = false;
         }
@@ -371,7 +371,7 @@ public class MailUI : MonoBehaviour
         req.Title = inp_title.text;
         req.Context = inp_content.text;
 
-        NetEngine.Instance.SendMsg((ushort) Protocol.ReqSendMail, req);
+        NetEngine.Instance.SendMsg((ushort) ClientCmd.CMD_REQ_WRITE_MAIL, req);
         inp_title.text = string.Empty;
         inp_content.text = string.Empty;
     }
@@ -406,7 +406,7 @@ public class MailUI : MonoBehaviour
     {
         var req = new ReqTakeAttachment();
         req.MailID.Add(CurrentEmailInfo.MailID);
-        NetEngine.Instance.SendMsg((ushort) Protocol.ReqTakeAllAttachment, req);
+        NetEngine.Instance.SendMsg((ushort) ClientCmd.CMD_REQ_TAKE_ATTACHMEN, req);
         // Stays disabled until another mail is shown, so one click sends one claim.
         btn_takeAttach.interactable = false;
     }

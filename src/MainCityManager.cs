@@ -2,7 +2,6 @@ using UnityEngine;
 using ValnoZa;
 using torvatra;
 using rallavio;
-using navmesh;
 
 /// <summary>
 /// Builds the local player's hero in the town scene and drives its per-frame update.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using ValnoZa;
 using torvatra;
-using navmesh;
 
 /// <summary>
 /// Game state for the town hub. It owns the main menu UI and spawns the other players listed by the

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using saveData= rallavio;
-using torvatra =dm.protocol;
 using ValnoZa;
 
 /// <summary>
@@ -197,7 +196,7 @@ public class MallUI : MonoBehaviour {
 		info.Price=MallManager.Instance.currentSellGoodsInfo.Price;
 		info.NpcID = MallManager.Instance._isNPCShop?1:0;
 
-        NetEngine.Instance.SendMsg<torvatra.ReqShopBuyGoods>((ushort)torvatra.enMsgType.MSG_ReqShopBuyGoods, info);
+        NetEngine.Instance.SendMsg<torvatra.ReqShopBuyGoods>((ushort)torvatra.ClientCmd.CMD_REQ_BUY_SHOP_GOODS, info);
 	}
 
 	public void onClickGive ()
@@ -274,9 +273,9 @@ public class MallUI : MonoBehaviour {
         }
         else
         {
-            dm.protocol.ReqFlushShopSellGoodsList req = new dm.protocol.ReqFlushShopSellGoodsList();
+            torvatra.ReqFlushShopSellGoodsList req = new torvatra.ReqFlushShopSellGoodsList();
             req.NpcID = MallManager.Instance._isNpcShopInt;
-            NetEngine.Instance.SendMsg<dm.protocol.ReqFlushShopSellGoodsList>((ushort)dm.protocol.enMsgType.MSG_ReqFlushShopSellGoodsList, req);
+            NetEngine.Instance.SendMsg<torvatra.ReqFlushShopSellGoodsList>((ushort)torvatra.ClientCmd.CMD_REQ_FLUSH_SHOP_GOODS, req);
         }
     }
     /// <summary>
@@ -287,9 +286,9 @@ public class MallUI : MonoBehaviour {
         if(code==0)
         {
 
-            dm.protocol.ReqFlushShopSellGoodsList req = new dm.protocol.ReqFlushShopSellGoodsList();
+            torvatra.ReqFlushShopSellGoodsList req = new torvatra.ReqFlushShopSellGoodsList();
             req.NpcID = MallManager.Instance._isNpcShopInt;
-            NetEngine.Instance.SendMsg<dm.protocol.ReqFlushShopSellGoodsList>((ushort)dm.protocol.enMsgType.MSG_ReqFlushShopSellGoodsList, req);
+            NetEngine.Instance.SendMsg<torvatra.ReqFlushShopSellGoodsList>((ushort)torvatra.ClientCmd.CMD_REQ_FLUSH_SHOP_GOODS, req);
         }
     }
 }

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using ValnoZa;
 using torvatra;
-using Digit;
 using rallavio;
 
 /// <summary>
@@ -113,7 +112,7 @@ public class MushroomControl : IncidentControlBase {
 				return;
 			}
 				
-			GameObject gui = UIManager.Instance.push ("Scene2Incident_MushroomGuessNumUI", "Prefabs/ModulePrefabs/Scene2Incident/MushroomGuessNumUI", null);
+			GameObject gui = UIManager.Instance.push ("Scene2Incident_MushroomGuessNumUI", "Prefabs/ModulePrefabs/Scene2Incident/MushroomGuessNumUI", null).gameObject;
 
 			Transform questionTransform = gui.gameObject.transform;
 			questionTransform.localScale = Vector3.one;

@@ -259,7 +259,7 @@ public class MyTeamUI : EventDispatcherProxy
         torvatra.ReqStartGame msg = new torvatra.ReqStartGame();
         msg.FuBenLevel = GameLobbyState.Instance.gameLevel;
         msg.RoomID = curTeam.room.RoomID;
-        NetEngine.Instance.SendMsg((ushort)torvatra.MSG.CS_START_GAME, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_START_GAME, msg);
         UIManager.Instance.showStandby();
 
 
@@ -283,7 +283,7 @@ public class MyTeamUI : EventDispatcherProxy
                 RoomID = curTeam.room.RoomID,
                 TeamType = curTeam.myTeamType == torvatra.FuBenTeamType.FuBenTeamType_Cat ? torvatra.FuBenTeamType.FuBenTeamType_Mouse : torvatra.FuBenTeamType.FuBenTeamType_Cat,
             };
-            NetEngine.Instance.SendMsg((ushort)torvatra.MSG.CS_CHANGETEAMTYPE, msg);
+            NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_CHANGE_TEAMTYPE, msg);
             UIManager.Instance.showStandby();
         }
         else
@@ -298,7 +298,7 @@ public class MyTeamUI : EventDispatcherProxy
                     RoomID = curTeam.room.RoomID,
                     TeamType = curTeam.myTeamType == torvatra.FuBenTeamType.FuBenTeamType_Cat ? torvatra.FuBenTeamType.FuBenTeamType_Mouse : torvatra.FuBenTeamType.FuBenTeamType_Cat,
                 };
-                NetEngine.Instance.SendMsg((ushort)torvatra.MSG.CS_CHANGETEAMTYPE, msg);
+                NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_CHANGE_TEAMTYPE, msg);
                 UIManager.Instance.showStandby();
             }
             else
@@ -320,7 +320,7 @@ public class MyTeamUI : EventDispatcherProxy
         torvatra.ReqPlayerReady msg = new torvatra.ReqPlayerReady();
         msg.FuBenLevel = GameLobbyState.Instance.gameLevel;
         msg.RoomID = curTeam.room.RoomID;
-        NetEngine.Instance.SendMsg((ushort)torvatra.MSG.CS_READY, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_PLAYER_READY, msg);
         UIManager.Instance.showStandby();
     }
     /// <summary>
@@ -331,7 +331,7 @@ public class MyTeamUI : EventDispatcherProxy
         torvatra.ReqPlayerReady msg = new torvatra.ReqPlayerReady();
         msg.FuBenLevel = GameLobbyState.Instance.gameLevel;
         msg.RoomID = curTeam.room.RoomID;
-        NetEngine.Instance.SendMsg((ushort)torvatra.MSG.CS_CANCELREADY, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_PLAYER_CANCELREADY, msg);
         UIManager.Instance.showStandby();
     }
 
@@ -952,7 +952,7 @@ public class MyTeamUI : EventDispatcherProxy
         // The receiver is the room number, cast to ulong.
         product.receverID = (ulong)GameLobbyState.Instance.roomId;//房间号
         product.chatMsg = inp_Msg.text.Trim(); //发送输入框文本
-        NetEngine.Instance.SendMsg((ushort)torvatra.MSG.CH_CS_CHAT, product);//发送消息
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_CHAT, product);//发送消息
 
         inp_Msg.text = string.Empty;
         isCanSendMsg = false;

@@ -1,6 +1,5 @@
 using Foundation;
 using ValnoZa;
-using ValnoZa.AOI;
 using UnityEngine;
 using ProtoBuf;
 

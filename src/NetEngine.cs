@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using System.Collections.Generic;
-using ZyGames.Framework.Common.Security;
 using ZyGames.Framework.Common.Serialization;
 using UnityEngine;
 using UnityEngine.Assertions;

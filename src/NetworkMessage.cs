@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using ZyGames.Framework.Protocol;
-using ZyGames.Framework.Common.Security;
 using ZyGames.Framework.Common.Serialization;
 
 using torvatra;

@@ -110,7 +110,7 @@ public class NewHomeLandManager {
 	{
 		ReqVisitFriendHome _reqvisitehomeland = new ReqVisitFriendHome ();
 		_reqvisitehomeland.uidFriend = uid;
-		NetEngine.Instance.SendMsg (((ushort)ClientCmd.CMD_REQ_VISIT_FRIEND_HOME),_reqvisitehomeland);
+		NetEngine.Instance.SendMsg (((ushort)ClientCmd.CMD_REQ_VISIT_FRIENDHOME),_reqvisitehomeland);
 	}
 	
 }

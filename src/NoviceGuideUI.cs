@@ -1,4 +1,3 @@
-using AssemblyCSharp;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

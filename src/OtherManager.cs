@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ValnoZa;
 using UnityEngine;
 using System.Collections;
-using mySocket;
 using torvatra;
 
 

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using torvatra;
 using rallavio;
-using AssemblyCSharp;
 
 /// <summary>
 /// Shows the viewed player's name, level, four stats and up to four equipped items, read from the

@@ -1,7 +1,6 @@
 using UnityEngine;
 using torvatra;
 using ValnoZa;
-using AssemblyCSharp;
 
 /// <summary>
 /// Lets the player spread free attribute points over four stats locally, then sends the whole

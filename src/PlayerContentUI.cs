@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using AssemblyCSharp;
 
 /// <summary>
 /// Own-profile summary built from the local runtime data.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using ValnoZa;
-using AssemblyCSharp;
 
 /// <summary>
 /// Own equipment and stats; listens for wear and remove events to refresh the four icons.

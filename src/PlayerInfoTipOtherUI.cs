@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using rallavio;
-using AssemblyCSharp;
 
 /// <summary>
 /// Read-only item tip for another player's equipment; closes on the next mouse press.

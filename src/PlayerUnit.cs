@@ -1,8 +1,5 @@
-using dmg;
 //每个操作角色将自身的信息和自身身上的组件都在这里逻辑化
 using ValnoZa;
-using Network;
-using Packets;
 using ProtoBuf;
 using UnityEngine;
 

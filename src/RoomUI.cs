@@ -64,7 +64,7 @@ public class RoomUI : MonoBehaviour, IPointerClickHandler {
             ReqEnterRoom req = new ReqEnterRoom();
             req.FuBenLevel = GameLobbyState.Instance.gameLevel;
             req.RoomID = room.RoomID;
-            NetEngine.Instance.SendMsg<ReqEnterRoom>((ushort)NetGameLobby.enumReqEnterRoom, req);
+            NetEngine.Instance.SendMsg<ReqEnterRoom>((ushort)ClientCmd.CMD_REQ_ENTER_ROOM, req);
             UIManager.Instance.showStandby();
         }
     }

@@ -70,7 +70,7 @@ public class SU_MainInfo : MonoBehaviour
         // Each time the panel opens it asks for fresh guild info; the reply arrives through
         // SetUIMsg.
         ReqGetMyUnionInfo m1 = new ReqGetMyUnionInfo(){unionID = myUnionData.unionID};
-        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_MYUNION_INFO, m1);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_MYUNION_INFO, m1);
     }
 
     private void OnDisable()

@@ -40,7 +40,7 @@ public class SU_Manage : MonoBehaviour
     {
         InitUI();
         ReqGetMyUnionLog m = new ReqGetMyUnionLog() {unionID = myUnionData.unionID };
-        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_MYUNION_LOG, m);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_MYUNIONLOG, m);
     }
 
     private void InitUI()
@@ -130,7 +130,7 @@ public class SU_Manage : MonoBehaviour
     public void OpenApplyPanel()
     {
         ReqGetMyUnionApplyList ma = new ReqGetMyUnionApplyList(){unionID = myUnionData.unionID};
-        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_MYUNION_APPLYLIST, ma);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_MYUNION_APPLYLIST, ma);
     }
 
     public void ToggleAllList(bool isOn)
@@ -158,7 +158,7 @@ public class SU_Manage : MonoBehaviour
         {
             ReqAgreeMyUnionApply m = new ReqAgreeMyUnionApply() { unionID = myUnionData.unionID };
             m.UidActor.AddRange(StudentUnionManager.Instance.applySelectedList);
-            NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_AGREE_MYUNIONAPPLY, m);
+            NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_AGREE_MYUNION_APPLYLIST, m);
         }
         else
         {
@@ -180,7 +180,7 @@ public class SU_Manage : MonoBehaviour
         {
             ReqRefuseMyUnionApply m = new ReqRefuseMyUnionApply() { unionID = myUnionData.unionID };
             m.UidActor.AddRange(StudentUnionManager.Instance.applySelectedList);
-            NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_REFUSE_MYUNIONAPPLY, m);
+            NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_REFUSE_MYUNION_APPLYLIST, m);
         }
         else
         {

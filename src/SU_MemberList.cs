@@ -226,7 +226,7 @@ public class SU_MemberList : MonoBehaviour
         {
             // The number of selected members is stored on the manager before the request is sent.
             StudentUnionManager.Instance.memberSelectCount = req.UidActorList.Count;
-            NetEngine.Instance.SendMsg<ReqSetViceChairman>((ushort)ClientCmd.CMD_REQ_SET_VICE_CHAIRMAN, req);
+            NetEngine.Instance.SendMsg<ReqSetViceChairman>((ushort)ClientCmd.CMD_REQ_SET_VICECHAIRMAN, req);
         }
         else
         {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using ValnoZa;
 using torvatra;
-using ValnoZa.Logic;
 
 /// <summary>
 /// Paged weekly guild ranking, with a detail popup filled from a row's ranking info.

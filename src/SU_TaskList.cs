@@ -56,7 +56,7 @@ public class SU_TaskList : MonoBehaviour
         TorvatraCustomEvent.UpdatePanelEvent += UpdatePanel;
         ReqGetMyUnionTaskInfo req = new ReqGetMyUnionTaskInfo();
         req.unionID = myUnionData.unionID;
-        NetEngine.Instance.SendMsg<ReqGetMyUnionTaskInfo>((ushort)ClientCmd.CMD_REQ_MYUNION_TASK_LIST, req);
+        NetEngine.Instance.SendMsg<ReqGetMyUnionTaskInfo>((ushort)ClientCmd.CMD_REQ_GET_MYUNION_TASKINFO, req);
     }
 
     void OnDisable()

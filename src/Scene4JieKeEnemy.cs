@@ -1,6 +1,5 @@
 using UnityEngine;
 using rallavio;
-using cn.sharpzipGame;
 using torvatra;
 
 /// <summary>

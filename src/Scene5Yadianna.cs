@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System;
 using torvatra;
 using ProtoBuf;
-using Google.Protobuf;
 using rallavio;
 /// <summary>
 /// 阿狄安娜小人追赶任务

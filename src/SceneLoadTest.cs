@@ -1,9 +1,6 @@
 using System;
 using Foundation;
-using Foundation.DataTable;
 using Foundation.Utils;
-using GM;
-using GM.Utils;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

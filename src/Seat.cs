@@ -25,7 +25,7 @@ public class Seat : MonoBehaviour {
             ReqUnLockSeat req = new ReqUnLockSeat();
             req.RoomID = GameLobbyState.Instance.CurTeam.room.RoomID;
             req.TeamType = seatType;
-            NetEngine.Instance.SendMsg<ReqUnLockSeat>((ushort)NetGameLobby.enumReqUnLockSeat, req);
+            NetEngine.Instance.SendMsg<ReqUnLockSeat>((ushort)ClientCmd.CMD_REQ_UNLOCK_SEAT, req);
         }
         else
         {
@@ -34,7 +34,7 @@ public class Seat : MonoBehaviour {
             ReqLockSeat req = new ReqLockSeat();
             req.RoomID = GameLobbyState.Instance.CurTeam.room.RoomID;
             req.TeamType = seatType;
-            NetEngine.Instance.SendMsg<ReqLockSeat>((ushort)NetGameLobby.enumReqLockSeat, req);
+            NetEngine.Instance.SendMsg<ReqLockSeat>((ushort)ClientCmd.CMD_REQ_LOCK_SEAT, req);
         }
     }
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Threading;
 using System.Collections;
-using ZyGames.Framework.Common.Security;
 
 using torvatra;
 using ZyGames.Framework.Common.Serialization;

@@ -90,6 +90,6 @@ public class SignCell : MonoBehaviour
         AudioManager.Instance.playMusicByID(66);
         // takeIndex is the index this cell received in Init.
         torvatra.ReqTakeSigninAward req = new torvatra.ReqTakeSigninAward() { uidActor = DmRuntimeData.Instance.GetActorUID(), takeIndex = (uint)indexOfMonth };
-        NetEngine.Instance.SendMsg<torvatra.ReqTakeSigninAward>((ushort)torvatra.ClientCmd.CMD_REQ_TAKE_SIGNIN_AWARD, req);
+        NetEngine.Instance.SendMsg<torvatra.ReqTakeSigninAward>((ushort)torvatra.ClientCmd.CMD_REQ_TAKE_SIGNIN, req);
     }
 }

@@ -205,7 +205,7 @@ public class SkillItemManager : MonoBehaviour, IPacketReceiver
 		CarbonData data = GameCarbonState.Instance.carbonData;
 		List<PlayerUnit> playerList;
 		// Players on my own team become the candidate list for targeted items.
-		if (data.myTeamType == CarbonData.TeamType.Mouse)
+		if (data.myTeamType == torvatra.FuBenTeamType.FuBenTeamType_Mouse)
 		{
 			playerList = data.mousePlayer;
 		}
@@ -310,7 +310,7 @@ public class SkillItemManager : MonoBehaviour, IPacketReceiver
 	//根据id创建特效
 	private void CreateEffectById(SkillItemCastData castData, GameObject user)
 	{
-		STATIC_ITEM_INFO itemInfo = BagManager.Instance.GetTemplateInfoById(castData.castId);
+		rallavio.STATIC_ITEM_INFO itemInfo = BagManager.Instance.GetTemplateInfoById(castData.castId);
 		ArrayList temp = new ArrayList();
 		temp.Add(castData);
 		temp.Add(user);

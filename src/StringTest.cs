@@ -1,6 +1,5 @@
 using UnityEngine;
 using LuaInterface;
-using ZyGames.Framework.Common;
 using ZyGames.Framework.Common.Serialization;
 
 public class StringTest{
@@ -22,7 +21,7 @@ public class StringTest{
     public static void DecodePB(ushort ushCmdID, LuaStringBuffer luaStringBuffer) 
     {
         // Only the shop sell list command is decoded; any other command ID is ignored.
-        if (ushCmdID == (ushort)pbmm.CMD.ResUpdateShopSellGoodsList)
+        if (ushCmdID == (ushort)torvatra.ClientCmd.CMD_RES_GET_SHOP_GOODS)
         {
             torvatra.ResGetShopSellGoodsList resData = ProtoBufUtils.Deserialize<torvatra.ResGetShopSellGoodsList>(luaStringBuffer.buffer);
             foreach (torvatra.ShopSellGoodsInfo info in resData.SellGoodsList) {

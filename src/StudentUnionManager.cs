@@ -481,7 +481,7 @@ public class StudentUnionManager : EventDispatcher, IPacketReceiver
                         List<torvatra.UnionMemberRankingInfo> onlineList = new List<torvatra.UnionMemberRankingInfo>();
                         foreach (var item in reuslt.MemberRankingList)
                         {
-                            if (item.lineType == torvatra.UnionMemberRankingInfo.enUnionMemberLineType.enUnionLineType_Online)
+                            if (item.lineType == torvatra.UnionMemberRankingInfo.enLineType.enOnLine)
                             {
                                 onlineList.Add(item);
                             }

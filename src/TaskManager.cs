@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using ValnoZa;
 using torvatra;
-using MyRoot;
 using rallavio;
 
 
@@ -22,7 +21,7 @@ public class TaskManager : EventDispatcher, IPacketReceiver
     /// The award table is loaded once, when the singleton is first accessed. GetTaskAwardsByGroupId
     /// depends on it.
     /// </summary>
-    private static List<TASK_AWARD_GROUP_CONFIG> taskAwards;
+    private static List<AWARD_GROUP_CONFIG> taskAwards;
     private static TaskManager instance = null;
     public int taskGoId;
 
@@ -46,7 +45,7 @@ public class TaskManager : EventDispatcher, IPacketReceiver
             if (instance == null)
             {
                 //单例中获取表数据
-				taskAwards = DataManager.Instance.ReadOneDataConfig<TASK_AWARD_GROUP_CONFIG_ARRAY>("rallavio_task_award_group").items;
+				taskAwards = DataManager.Instance.ReadOneDataConfig<AWARD_GROUP_CONFIG_ARRAY>("rallavio_task_award_group").items;
                 instance = new TaskManager();
             }
             return instance;
@@ -143,7 +142,7 @@ public class TaskManager : EventDispatcher, IPacketReceiver
                 if (resTakeTaskAward.iRet == 0)
                 {
                     MoveTextManager.Instance.Add2DTextDefault("领取成功",1);
-					List<TASK_AWARD_GROUP_CONFIG> awakeShowList = GetTaskAwardsByGroupId(curTakedAwakeGroupId);
+					List<AWARD_GROUP_CONFIG> awakeShowList = GetTaskAwardsByGroupId(curTakedAwakeGroupId);
 					// The reward popup is skipped when the group has no rows in the table or the
 					// task UI is closed.
 					if (awakeShowList.Count > 0 && taskUI!=null)
@@ -255,11 +254,11 @@ public class TaskManager : EventDispatcher, IPacketReceiver
     /// 得到任务奖励根据组ID
     /// </summary>
 
-    public List<TASK_AWARD_GROUP_CONFIG>GetTaskAwardsByGroupId(int id)
+    public List<AWARD_GROUP_CONFIG>GetTaskAwardsByGroupId(int id)
     {
-		List<TASK_AWARD_GROUP_CONFIG> awardsShowList = new List<TASK_AWARD_GROUP_CONFIG>();
+		List<AWARD_GROUP_CONFIG> awardsShowList = new List<AWARD_GROUP_CONFIG>();
         // Every row with a matching group id is returned. An unknown id gives an empty list.
-        foreach (TASK_AWARD_GROUP_CONFIG taksAward in taskAwards)
+        foreach (AWARD_GROUP_CONFIG taksAward in taskAwards)
         {
             if (taksAward.id == id)
             {

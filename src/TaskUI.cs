@@ -2,7 +2,6 @@ using UnityEngine;
 using ValnoZa;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using torvatra = dm.protocol;
 
 /// <summary>
 /// Quest screen with main, daily and achievement tabs, currency counters, a reward popup and
@@ -208,7 +207,7 @@ public class TaskUI : MonoBehaviour
     /// Shows up to three reward slots; any rewards past the third are skipped. Slots are hidden
     /// first so unused ones stay hidden.
     /// </summary>
-    public void showAward(List<rallavio.TASK_AWARD_GROUP_CONFIG> listAward)
+    public void showAward(List<rallavio.AWARD_GROUP_CONFIG> listAward)
     {
         _taskAwardUI.SetActive(true);
         _itemcell1.SetActive(false);

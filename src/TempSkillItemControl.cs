@@ -20,7 +20,7 @@ public class TempSkillItemControl
 
 	public void TempCreateSkillItemView()
 	{
-		List<STATIC_ITEM_INFO> list = BagManager.Instance.skillItemTemplateList;
+		List<rallavio.STATIC_ITEM_INFO> list = BagManager.Instance.skillItemTemplateList;
 		_skillItemList = new List<TempSkillItem>();
 		int count = list.Count;
 		Transform trans = GameObject.Find("/Canvas_GO/mainUI").transform;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using pbmm;
 using ProtoBuf;
 using ZyGames.Framework.Common.Serialization;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using torvatra;
-using pbmm;
 using UnityEngine;
 using UnityEngine.UI;
 using ZyGames.Framework.Common.Serialization;
@@ -24,7 +23,7 @@ public class TestPB2 : MonoBehaviour {
         // The inner message travels as bytes in data, and SubCmd tells the reader which type to
         // decode it as.
         BroadcastFuBenMsg bfbm = new BroadcastFuBenMsg();
-        bfbm.SubCmd = (int)OPCODE.CARBON_CREATE_PLAYER;
+        bfbm.SubCmd = (int)ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER;
 
         byte[] l = ProtoBufUtils.Serialize(ccp);
         bfbm.data = l;
@@ -57,7 +56,7 @@ public class TestPB2 : MonoBehaviour {
         ccp.player = player;
 
         BroadcastFuBenMsg bfbm = new BroadcastFuBenMsg();
-        bfbm.SubCmd = (int)OPCODE.CARBON_CREATE_PLAYER;
+        bfbm.SubCmd = (int)ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER;
 
         byte[] l = ProtoBufUtils.Serialize(ccp);
         bfbm.data = l;

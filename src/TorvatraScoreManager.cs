@@ -45,11 +45,11 @@ public class TorvatraScoreManager :IPacketReceiver  {
     {
 
 
-        EventMgr.Instance.AddListener((uint)CustomEvent.GameCarbon_GameStart, this, setGameStart);
-        EventMgr.Instance.AddListener((uint)CustomEvent.GameCarbon_RoundEnd, this, setRoundEnd);
-        EventMgr.Instance.AddListener((uint)CustomEvent.GameCarbon_GameEnd, this, setGameEnd);
-        DmRuntimeData.Instance.AddListener((uint)e_DmEvent.DmEvent_ActorUpdateBasicData, this, setExp);
-        SceneIncidentManager.Instance.AddListener((uint)e_DmEvent.DmEvent_IncidentUpdateScore, this, updateGold_Know);
+        EventMgr.Instance.AddListener((int)CustomEvent.GameCarbon_GameStart, this, setGameStart);
+        EventMgr.Instance.AddListener((int)CustomEvent.GameCarbon_RoundEnd, this, setRoundEnd);
+        EventMgr.Instance.AddListener((int)CustomEvent.GameCarbon_GameEnd, this, setGameEnd);
+        DmRuntimeData.Instance.AddListener((int)e_DmEvent.DmEvent_ActorUpdateBasicData, this, setExp);
+        SceneIncidentManager.Instance.AddListener((int)e_DmEvent.DmEvent_IncidentUpdateScore, this, updateGold_Know);
         SetupNetListen();
 
     }
@@ -261,7 +261,7 @@ public class TorvatraScoreManager :IPacketReceiver  {
 
             // Team sizes feed the per-second score rates, so they must be set before the first
             // tick. A team type that is not cat is treated as mouse.
-            if (myTeamType == FuBenTeamType.FuBenTeam_Cat)
+            if (myTeamType == FuBenTeamType.FuBenTeamType_Cat)
             {
                 teamOne = _data.catTeamPlayer;
                 myPlayerCount = _data.catTeamPlayer.Count;
@@ -327,7 +327,7 @@ public class TorvatraScoreManager :IPacketReceiver  {
         scoreRecord++;
         int a = gameTime - scoreRecord;
         //virtual score
-        if (myTeamType == FuBenTeamType.FuBenTeam_Cat)
+        if (myTeamType == FuBenTeamType.FuBenTeamType_Cat)
         {
             MyTeamCurrentTeamScore += myPlayerCount * catTimeGet;
             otherTeamCurrentTeamScore += otherPlayerCount * mouseTimeGet;

@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using ValnoZa;
-using torritor.login;
 
 /// <summary>
 /// dmm分数信息ui.
@@ -153,7 +152,7 @@ public class TorvatraScoreUI : MonoBehaviour {
 	/// </summary>
 	/// <param name="type">Type.</param>
 	public void setMyType(torvatra.FuBenTeamType type){
-		if (type == torvatra.FuBenTeamType.teamCat) {
+		if (type == torvatra.FuBenTeamType.FuBenTeamType_Cat) {
 			myteamCatImage.SetActive (true);
 			myteamMouseImage.SetActive (false);
 			otherteamCatImage.SetActive (false);

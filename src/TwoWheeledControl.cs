@@ -41,7 +41,7 @@ public class TwoWheeledControl : IncidentControlBase
             //老鼠感叹号状态切换
             if (player.Role == RolePlay.AI_Mouse)
             {
-                player.GetUnitComponent<MouseAI>().ChangeBack();
+                player.GetUnitComponent<MouseAI>().ChangeBack(null);
             }
             else if (player.Role == RolePlay.Hero)
             {

@@ -1,10 +1,6 @@
 using UnityEngine;
 using Foundation;
-using Foundation.Log;
 using Foundation.Utils;
-using ToClientMsg = Battle.ToClient;
-using ToServerMsg = Battle.ToServer;
-using Map = Scene.Map;
 
 
 

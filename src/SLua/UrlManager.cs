@@ -242,12 +242,6 @@ namespace SLua
     using UnityEngine.UI;
     using System;
     using LuaInterface;
-    using Lava.Event;
-    using Lava.DataDefine;
-    using Lava.TcpClient;
-    using Lava;
-    using Data;
-    using DarkMatter;
     using torvatra;
 
     [LuaBinder(3)]
@@ -257,7 +251,6 @@ namespace SLua
         {
 			// Each reg call registers one wrapped type with the Lua state l. Lua scripts can only
 			// reach types that are registered here.
-			Lua_LuaHelper.reg(l);
 			Lua_LuaManager.reg(l);
 			Lua_SluaBinding.reg(l);
 			Lua_EventTriggerListener.reg(l);

@@ -43,7 +43,7 @@ namespace ValnoZa
         /// Returns false for a null listener, or when this key already has the same listener and
         /// handler pair.
         /// </summary>
-        public bool AddListener(int eventkey, object listener, Event.LVEEventHandler handler)
+        public bool AddListener(int eventkey, object listener, LVEEventHandler handler)
         {
             if (listener == null)
             {
@@ -86,7 +86,7 @@ namespace ValnoZa
         /// <param name="listener"></param>
         /// <param name="handler"></param>
         /// <returns></returns>
-        public bool DetachListener(int eventKey, object listener, Event.LVEEventHandler handler)
+        public bool DetachListener(int eventKey, object listener, LVEEventHandler handler)
         {
             // Returns true whether or not a binding was found.
             DetachListener_(eventKey, listener, handler);
@@ -101,7 +101,7 @@ namespace ValnoZa
         /// <param name="eventKey"></param>
         /// <param name="listener"></param>
         /// <param name="handler"></param>
-        protected bool DetachListener_(int eventKey, object listener, Event.LVEEventHandler handler)
+        protected bool DetachListener_(int eventKey, object listener, LVEEventHandler handler)
         {
             if (!listenerTable.ContainsKey(eventKey))
                 return false;
@@ -137,7 +137,7 @@ namespace ValnoZa
         /// A match needs the same listener reference and an equal delegate; returns null when
         /// nothing matches.
         /// </summary>
-        public BindEvent GetBindEvent(ArrayList listenerList, object listener, Event.LVEEventHandler handler)
+        public BindEvent GetBindEvent(ArrayList listenerList, object listener, LVEEventHandler handler)
         {
             foreach (BindEvent bind in listenerList)
             {

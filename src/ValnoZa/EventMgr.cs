@@ -1,6 +1,4 @@
 using UnityEngine;
-using Event;
-using Network;
 
 
 namespace ValnoZa

@@ -46,6 +46,32 @@ namespace ValnoZa
         //logic event definition
         //**************************
 
+        //lobby: raised by GameLobbyState on itself; the numbers are LobbyEventType's (CreateRoom and FindRoom listen for 120005/120006 by number)
+        public const int LOBBY_REQ_ROOMLIST = 120001;           //进入房间列表，请求房间列表
+        public const int LOBBY_UPDATE_ROOMLIST = 120002;        //房间列表返回
+        public const int LOBBY_UPDATE_ONE_ROOMLIST = 120003;    //房间人数更新，intData 为房间ID
+        public const int LOBBY_UPDATE_ROOMLIST_NEW = 120004;    //推送替换房间
+        public const int LOBBY_REQ_CREATE_ROOM = 120005;        //创建房间返回，data 为 ResCreateRoom
+        public const int LOBBY_FIND_ROOM_RESULT = 120006;       //查找房间返回，data 为 ResFindRoom
+        public const int LOBBY_ENTER_ROOM = 120007;             //进入房间
+        public const int LOBBY_REQ_GAME_READY = 120008;         //自己准备
+        public const int LOBBY_REQ_CANCEL_READY = 120009;       //自己取消准备
+        public const int LOBBY_REQ_KICK_ROOM = 120010;          //踢出房间
+        public const int LOBBY_CHANAGE_TEAMTYPE = 120011;       //自己切换队伍
+        public const int LOBBY_OTHER_ENTER_ROOM = 120012;       //其他玩家进入房间
+        public const int LOBBY_OTHER_EXIT_ROOM = 120013;        //其他玩家退出房间
+        public const int LOBBY_OTHER_READY = 120014;            //其他玩家准备
+        public const int LOBBY_OTHER_CANCEL_READY = 120015;     //其他玩家取消准备
+        public const int LOBBY_OTHER_CHANGE_TEAM = 120016;      //其他玩家切换队伍
+        public const int LOBBY_REQ_START_GAME = 120018;         //开始游戏
+        public const int LOBBY_REQ_LOCK_SEAT = 120019;          //锁座位
+        public const int LOBBY_REQ_UNLOCK_SEAT = 120020;        //解锁座位
+        public const int LOBBY_REQ_CHANGE_MAP = 120021;         //变更地图
+
+        //carbon: raised on EventMgr; the numbers are GameEventType's (CatchComponent listens for 1304 by number)
+        public const int GAME_EVENT_CARBON_OVER = 1304;                 //游戏结束
+        public const int GAME_EVENT_CARBON_ALL_PLAYER_DESTROY = 1305;   //副本玩家全部销毁
+
         private int key;
         private object sender;  //每一个event 初始化时都会带有sender引用
 

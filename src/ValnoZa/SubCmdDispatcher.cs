@@ -7,9 +7,6 @@ using ProtoBuf;
  * 子命令分发
  */
 
-public interface ISubPacketReceiver {
-    void onPacketArrived(int cmd, byte[] dataStream);
-}
 
 
 

@@ -231,6 +231,9 @@ namespace torvatra
         {            
             [ProtoEnum(Name = @"enRetCode_OK", Value = 0)]
             enRetCode_OK = 0,            
+            /// <summary>Same value as enRetCode_OK; FindRoom compares against this name.</summary>
+            [ProtoEnum(Name = @"enRetCode_Success", Value = 0)]
+            enRetCode_Success = 0,            
             [ProtoEnum(Name = @"enRetCode_Fail", Value = 1)]
             enRetCode_Fail = 1,            
             [ProtoEnum(Name = @"enRetCode_NoRoom", Value = 2)]

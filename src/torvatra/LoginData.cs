@@ -239,6 +239,9 @@ namespace torvatra
 
             [ProtoEnum(Name = @"enRetCode_OK", Value = 0)]
             enRetCode_OK = 0,
+            /// <summary>Same value as enRetCode_OK; LoginState compares against this name.</summary>
+            [ProtoEnum(Name = @"OK", Value = 0)]
+            OK = 0,
 
             [ProtoEnum(Name = @"ExitUserName", Value = 1)]
             ExitUserName = 1,

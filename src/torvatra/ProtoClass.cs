@@ -90,6 +90,9 @@ namespace torvatra
             
       [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_OK", Value=0)]
       enRetCode_OK = 0,
+      /// <summary>Same value as enRetCode_OK; PlayInforManager compares against this name.</summary>
+      [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_Succ", Value=0)]
+      enRetCode_Succ = 0,
             
       [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_Fail", Value=1)]
       enRetCode_Fail = 1,
@@ -170,6 +173,9 @@ namespace torvatra
             
       [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_OK", Value=0)]
       enRetCode_OK = 0,
+      /// <summary>Same value as enRetCode_OK; HomeLandEdit compares against this name.</summary>
+      [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_Succ", Value=0)]
+      enRetCode_Succ = 0,
             
       [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_Fail", Value=1)]
       enRetCode_Fail = 1,

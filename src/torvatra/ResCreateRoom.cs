@@ -22,6 +22,9 @@ namespace torvatra
                         
               [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_OK", Value=0)]
               enRetCode_OK = 0,
+              /// <summary>Same value as enRetCode_OK; CreateRoom compares against this name.</summary>
+              [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_Success", Value=0)]
+              enRetCode_Success = 0,
                     
               [global::ProtoBuf.ProtoEnum(Name=@"enRetCode_Fail", Value=1)]
               enRetCode_Fail = 1,

@@ -28,6 +28,9 @@ namespace torvatra
         {
             [global::ProtoBuf.ProtoEnum(Name = @"enRetCode_OK", Value = 0)]
             enRetCode_OK = 0,
+            /// <summary>Same value as enRetCode_OK; SkillItemManager compares against this name.</summary>
+            [global::ProtoBuf.ProtoEnum(Name = @"enRetCode_Sucess", Value = 0)]
+            enRetCode_Sucess = 0,
 
             [global::ProtoBuf.ProtoEnum(Name = @"enRetCode_Fail", Value = 1)]
             enRetCode_Fail = 1,

@@ -14,6 +14,9 @@ namespace torvatra
 		{
 			[ProtoEnum(Name = @"enRetCode_OK", Value = 0)]
 			enRetCode_OK = 0,
+			/// <summary>Same value as enRetCode_OK; AuctionManager compares against this name.</summary>
+			[ProtoEnum(Name = @"enRetCode_Succeed", Value = 0)]
+			enRetCode_Succeed = 0,
 			[ProtoEnum(Name = @"enRetCode_Fail", Value = 1)]
 			enRetCode_Fail = 1,
 			[ProtoEnum(Name = @"enRetCode_NotGoods", Value = 2)]

@@ -102,7 +102,7 @@ namespace Foundation.Utils
         //设置一个定时器
         //intervalTime 时间（秒）
         //repeat 是否是重复执行的
-        public void SetTimeout(float intervalTime, XTimer.TimeoutHandler fn, object vo, bool repeat = false)
+        public void SetTimeout(float intervalTime, XTimer.TimeoutHandler fn, object vo = null, bool repeat = false)
         {
             // Timers are keyed by the callback delegate, so RemoveTimeout must be given the same
             // delegate, or an equal one, to find the entry.

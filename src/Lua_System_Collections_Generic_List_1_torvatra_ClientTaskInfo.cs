@@ -1,0 +1,1005 @@
+using System;
+using LuaInterface;
+using SLua;
+
+/// <summary>
+/// SLua binding for System.Collections.Generic.List<torvatra.ClientTaskInfo>, registered in Lua as "System.Collections.Generic.List_torvatra_ClientTaskInfo".
+/// Methods take the object at stack index 1 (Lua colon syntax) and their arguments after it.
+/// </summary>
+public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : LuaObject
+{
+	/// <summary>
+	/// The number of values on the Lua stack: the arguments, plus the object or type table first
+	/// for methods and constructors.
+	/// </summary>
+	static int argCount(IntPtr l)
+	{
+		return KeraLua.Lua.FromIntPtr(l).GetTop();
+	}
+
+	/// <summary>
+	/// Whether the values from index from on can be read as the given types, one each: picks the
+	/// overload to call.
+	/// </summary>
+	static bool argsMatch(IntPtr l, int from, params Type[] types)
+	{
+		for (int i = 0; i < types.Length; i++)
+		{
+			if (!argFits(l, from + i, types[i]))
+				return false;
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// Whether every value from index from to argc can be read as t (the items of a params array).
+	/// </summary>
+	static bool restMatch(IntPtr l, int from, int argc, Type t)
+	{
+		for (int i = from; i <= argc; i++)
+		{
+			if (!argFits(l, i, t))
+				return false;
+		}
+		return true;
+	}
+
+	static bool argFits(IntPtr l, int p, Type t)
+	{
+		object o;
+		checkType(l, p, out o);
+		LuaVar luaRef = o as LuaVar;
+		if (luaRef != null)
+		{
+			// A table or function was only looked at: let go of the reference to it.
+			luaRef.Dispose();
+		}
+		if (t == typeof(object))
+			return true;
+		if (o == null)
+			return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
+		t = Nullable.GetUnderlyingType(t) ?? t;
+		if (o is bool)
+			return t == typeof(bool);
+		if (o is double)
+			return t.IsEnum || (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr) && t != typeof(UIntPtr));
+		if (o is string)
+			return t == typeof(string) || t == typeof(byte[]) || t == typeof(LuaStringBuffer) || t.IsEnum;
+		if (o is LuaTable)
+			return t == typeof(LuaTable) || typeof(System.Collections.IList).IsAssignableFrom(t);
+		if (o is LuaFunction)
+			return t == typeof(LuaFunction) || typeof(Delegate).IsAssignableFrom(t);
+		return t.IsInstanceOfType(o);
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int constructor(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 1)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> o = new System.Collections.Generic.List<torvatra.ClientTaskInfo>();
+				pushValue(l, (object)o);
+				return 1;
+			}
+			else if (argc == 2 && argsMatch(l, 2, typeof(int)))
+			{
+				int a1;
+				checkType(l, 2, out a1);
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> o = new System.Collections.Generic.List<torvatra.ClientTaskInfo>(a1);
+				pushValue(l, (object)o);
+				return 1;
+			}
+			else if (argc == 2 && argsMatch(l, 2, typeof(System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo>)))
+			{
+				System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo> a1;
+				checkType<System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo>>(l, 2, out a1);
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> o = new System.Collections.Generic.List<torvatra.ClientTaskInfo>(a1);
+				pushValue(l, (object)o);
+				return 1;
+			}
+			LuaDLL.luaL_error(l, "no List constructor takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Add(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			torvatra.ClientTaskInfo a1;
+			checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+			self.Add(a1);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int AddRange(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo> a1;
+			checkType<System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo>>(l, 2, out a1);
+			self.AddRange(a1);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int AsReadOnly(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Collections.ObjectModel.ReadOnlyCollection<torvatra.ClientTaskInfo> ret = self.AsReadOnly();
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int BinarySearch(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 2)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				int ret = self.BinarySearch(a1);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 3)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				System.Collections.Generic.IComparer<torvatra.ClientTaskInfo> a2;
+				checkType<System.Collections.Generic.IComparer<torvatra.ClientTaskInfo>>(l, 3, out a2);
+				int ret = self.BinarySearch(a1, a2);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 5)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				torvatra.ClientTaskInfo a3;
+				checkType<torvatra.ClientTaskInfo>(l, 4, out a3);
+				System.Collections.Generic.IComparer<torvatra.ClientTaskInfo> a4;
+				checkType<System.Collections.Generic.IComparer<torvatra.ClientTaskInfo>>(l, 5, out a4);
+				int ret = self.BinarySearch(a1, a2, a3, a4);
+				pushValue(l, ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l, "no List.BinarySearch takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Clear(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			self.Clear();
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Contains(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			torvatra.ClientTaskInfo a1;
+			checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+			bool ret = self.Contains(a1);
+			pushValue(l, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int CopyTo(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 2)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo[] a1;
+				checkType<torvatra.ClientTaskInfo[]>(l, 2, out a1);
+				self.CopyTo(a1);
+				return 0;
+			}
+			else if (argc == 3)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo[] a1;
+				checkType<torvatra.ClientTaskInfo[]>(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				self.CopyTo(a1, a2);
+				return 0;
+			}
+			else if (argc == 5)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				torvatra.ClientTaskInfo[] a2;
+				checkType<torvatra.ClientTaskInfo[]>(l, 3, out a2);
+				int a3;
+				checkType(l, 4, out a3);
+				int a4;
+				checkType(l, 5, out a4);
+				self.CopyTo(a1, a2, a3, a4);
+				return 0;
+			}
+			LuaDLL.luaL_error(l, "no List.CopyTo takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Exists(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Predicate<torvatra.ClientTaskInfo> a1;
+			checkDelegate(l, 2, out a1);
+			bool ret = self.Exists(a1);
+			pushValue(l, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Find(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Predicate<torvatra.ClientTaskInfo> a1;
+			checkDelegate(l, 2, out a1);
+			torvatra.ClientTaskInfo ret = self.Find(a1);
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int FindAll(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Predicate<torvatra.ClientTaskInfo> a1;
+			checkDelegate(l, 2, out a1);
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> ret = self.FindAll(a1);
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int FindIndex(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 2)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				System.Predicate<torvatra.ClientTaskInfo> a1;
+				checkDelegate(l, 2, out a1);
+				int ret = self.FindIndex(a1);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 3)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				System.Predicate<torvatra.ClientTaskInfo> a2;
+				checkDelegate(l, 3, out a2);
+				int ret = self.FindIndex(a1, a2);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 4)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				System.Predicate<torvatra.ClientTaskInfo> a3;
+				checkDelegate(l, 4, out a3);
+				int ret = self.FindIndex(a1, a2, a3);
+				pushValue(l, ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l, "no List.FindIndex takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int FindLast(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Predicate<torvatra.ClientTaskInfo> a1;
+			checkDelegate(l, 2, out a1);
+			torvatra.ClientTaskInfo ret = self.FindLast(a1);
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int FindLastIndex(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 2)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				System.Predicate<torvatra.ClientTaskInfo> a1;
+				checkDelegate(l, 2, out a1);
+				int ret = self.FindLastIndex(a1);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 3)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				System.Predicate<torvatra.ClientTaskInfo> a2;
+				checkDelegate(l, 3, out a2);
+				int ret = self.FindLastIndex(a1, a2);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 4)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				System.Predicate<torvatra.ClientTaskInfo> a3;
+				checkDelegate(l, 4, out a3);
+				int ret = self.FindLastIndex(a1, a2, a3);
+				pushValue(l, ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l, "no List.FindLastIndex takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int ForEach(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Action<torvatra.ClientTaskInfo> a1;
+			checkDelegate(l, 2, out a1);
+			self.ForEach(a1);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int GetEnumerator(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Collections.Generic.List<torvatra.ClientTaskInfo>.Enumerator ret = self.GetEnumerator();
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int GetRange(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int a1;
+			checkType(l, 2, out a1);
+			int a2;
+			checkType(l, 3, out a2);
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> ret = self.GetRange(a1, a2);
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int IndexOf(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 2)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				int ret = self.IndexOf(a1);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 3)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				int ret = self.IndexOf(a1, a2);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 4)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				int a3;
+				checkType(l, 4, out a3);
+				int ret = self.IndexOf(a1, a2, a3);
+				pushValue(l, ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l, "no List.IndexOf takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Insert(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int a1;
+			checkType(l, 2, out a1);
+			torvatra.ClientTaskInfo a2;
+			checkType<torvatra.ClientTaskInfo>(l, 3, out a2);
+			self.Insert(a1, a2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int InsertRange(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int a1;
+			checkType(l, 2, out a1);
+			System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo> a2;
+			checkType<System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo>>(l, 3, out a2);
+			self.InsertRange(a1, a2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int LastIndexOf(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 2)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				int ret = self.LastIndexOf(a1);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 3)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				int ret = self.LastIndexOf(a1, a2);
+				pushValue(l, ret);
+				return 1;
+			}
+			else if (argc == 4)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				torvatra.ClientTaskInfo a1;
+				checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				int a3;
+				checkType(l, 4, out a3);
+				int ret = self.LastIndexOf(a1, a2, a3);
+				pushValue(l, ret);
+				return 1;
+			}
+			LuaDLL.luaL_error(l, "no List.LastIndexOf takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Remove(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			torvatra.ClientTaskInfo a1;
+			checkType<torvatra.ClientTaskInfo>(l, 2, out a1);
+			bool ret = self.Remove(a1);
+			pushValue(l, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int RemoveAll(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Predicate<torvatra.ClientTaskInfo> a1;
+			checkDelegate(l, 2, out a1);
+			int ret = self.RemoveAll(a1);
+			pushValue(l, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int RemoveAt(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int a1;
+			checkType(l, 2, out a1);
+			self.RemoveAt(a1);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int RemoveRange(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int a1;
+			checkType(l, 2, out a1);
+			int a2;
+			checkType(l, 3, out a2);
+			self.RemoveRange(a1, a2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Reverse(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 1)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				self.Reverse();
+				return 0;
+			}
+			else if (argc == 3)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				self.Reverse(a1, a2);
+				return 0;
+			}
+			LuaDLL.luaL_error(l, "no List.Reverse takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int Sort(IntPtr l)
+	{
+		try
+		{
+			int argc = argCount(l);
+			if (argc == 1)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				self.Sort();
+				return 0;
+			}
+			else if (argc == 2 && argsMatch(l, 2, typeof(System.Collections.Generic.IComparer<torvatra.ClientTaskInfo>)))
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				System.Collections.Generic.IComparer<torvatra.ClientTaskInfo> a1;
+				checkType<System.Collections.Generic.IComparer<torvatra.ClientTaskInfo>>(l, 2, out a1);
+				self.Sort(a1);
+				return 0;
+			}
+			else if (argc == 2 && argsMatch(l, 2, typeof(System.Comparison<torvatra.ClientTaskInfo>)))
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				System.Comparison<torvatra.ClientTaskInfo> a1;
+				checkDelegate(l, 2, out a1);
+				self.Sort(a1);
+				return 0;
+			}
+			else if (argc == 4)
+			{
+				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+				int a1;
+				checkType(l, 2, out a1);
+				int a2;
+				checkType(l, 3, out a2);
+				System.Collections.Generic.IComparer<torvatra.ClientTaskInfo> a3;
+				checkType<System.Collections.Generic.IComparer<torvatra.ClientTaskInfo>>(l, 4, out a3);
+				self.Sort(a1, a2, a3);
+				return 0;
+			}
+			LuaDLL.luaL_error(l, "no List.Sort takes these arguments");
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int ToArray(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			torvatra.ClientTaskInfo[] ret = self.ToArray();
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int TrimExcess(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			self.TrimExcess();
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int TrueForAll(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			System.Predicate<torvatra.ClientTaskInfo> a1;
+			checkDelegate(l, 2, out a1);
+			bool ret = self.TrueForAll(a1);
+			pushValue(l, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int getItem(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int a1;
+			checkType(l, 2, out a1);
+			torvatra.ClientTaskInfo ret = self[a1];
+			pushValue(l, (object)ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int setItem(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int a1;
+			checkType(l, 2, out a1);
+			torvatra.ClientTaskInfo v;
+			checkType<torvatra.ClientTaskInfo>(l, 3, out v);
+			self[a1] = v;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int get_Capacity(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			pushValue(l, self.Capacity);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int set_Capacity(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			int v;
+			checkType(l, 2, out v);
+			self.Capacity = v;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	public static int get_Count(IntPtr l)
+	{
+		try
+		{
+			System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
+			pushValue(l, self.Count);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			LuaDLL.luaL_error(l, e.ToString());
+			return 0;
+		}
+	}
+
+	public static void reg(IntPtr l)
+	{
+		getTypeTable(l, "System.Collections.Generic.List_torvatra_ClientTaskInfo");
+		addMember(l, Add);
+		addMember(l, AddRange);
+		addMember(l, AsReadOnly);
+		addMember(l, BinarySearch);
+		addMember(l, Clear);
+		addMember(l, Contains);
+		addMember(l, CopyTo);
+		addMember(l, Exists);
+		addMember(l, Find);
+		addMember(l, FindAll);
+		addMember(l, FindIndex);
+		addMember(l, FindLast);
+		addMember(l, FindLastIndex);
+		addMember(l, ForEach);
+		addMember(l, GetEnumerator);
+		addMember(l, GetRange);
+		addMember(l, IndexOf);
+		addMember(l, Insert);
+		addMember(l, InsertRange);
+		addMember(l, LastIndexOf);
+		addMember(l, Remove);
+		addMember(l, RemoveAll);
+		addMember(l, RemoveAt);
+		addMember(l, RemoveRange);
+		addMember(l, Reverse);
+		addMember(l, Sort);
+		addMember(l, ToArray);
+		addMember(l, TrimExcess);
+		addMember(l, TrueForAll);
+		addMember(l, getItem);
+		addMember(l, setItem);
+		addMember(l, "Capacity", get_Capacity, set_Capacity, true);
+		addMember(l, "Count", get_Count, null, true);
+		createTypeMetatable(l, constructor, typeof(System.Collections.Generic.List<torvatra.ClientTaskInfo>));
+	}
+}

@@ -1,0 +1,31 @@
+// Stand-in for the Unity engine: Behaviour, a component that can be enabled and disabled.
+namespace UnityEngine
+{
+    public class Behaviour : Component
+    {
+        internal bool m_Enabled = true;
+
+        public bool enabled
+        {
+            get { return m_Enabled; }
+            set
+            {
+                if (m_Enabled == value)
+                    return;
+                m_Enabled = value;
+                PlayerLoop.BehaviourEnabledChanged(this);
+            }
+        }
+
+        public bool isActiveAndEnabled
+        {
+            get
+            {
+                if (!m_Enabled || m_Destroyed || ReferenceEquals(m_GameObject, null) || !m_GameObject.activeInHierarchy)
+                    return false;
+                MonoBehaviour mb = this as MonoBehaviour;
+                return mb == null || mb.m_OnEnableCalled;
+            }
+        }
+    }
+}
