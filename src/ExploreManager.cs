@@ -14,8 +14,8 @@ public class ExploreManager : EventDispatcher, IPacketReceiver
     public int _openCount;
     public int _timeNormal;
     public int _timeGood;
-    public List<ExploreInfo> exploList;
-    public ExploreInfo _currentOpenEx;
+    public List<DB_ExploreInfo> exploList;
+    public DB_ExploreInfo _currentOpenEx;
     public List<ExploreList> _ExploreList;
     private enExploreType curExploreType;
 

@@ -139,7 +139,7 @@ public class ExploreUI : MonoBehaviour {
     /// Accepts any number of entries; only the normal and good types are read, and a later entry of
     /// the same type overwrites an earlier one.
     /// </summary>
-    public void updateView(List<ExploreInfo> exploList)
+    public void updateView(List<DB_ExploreInfo> exploList)
     {
      
         for (int i = 0; i < exploList.Count; i++)
@@ -148,14 +148,14 @@ public class ExploreUI : MonoBehaviour {
             {
                 // The server time becomes the new start for the per-second countdown in
                 // repeatTime.
-                ExploreManager.Instance._timeNormal = exploList[i].itemTime;
-                // ItemDayCount is treated as the free openings left out of 5; the label shows the
+                ExploreManager.Instance._timeNormal = (int)exploList[i].lastExploreTime;
+                // ExploreDayCount is treated as the free openings left out of 5; the label shows the
                 // used count, e.g. 3 left gives "2/5".
-                if (exploList[i].ItemDayCount > 0) {
-                    if (exploList[i].itemTime > 0) {
-                        _freeN.text = "后免费" + (5- exploList[i].ItemDayCount) +"/5";
+                if (exploList[i].ExploreDayCount > 0) {
+                    if (exploList[i].lastExploreTime > 0) {
+                        _freeN.text = "后免费" + (5- exploList[i].ExploreDayCount) +"/5";
                     } else {
-                        _freeN.text = "后免费" + (5 - (exploList[i].ItemDayCount)) + "/5";
+                        _freeN.text = "后免费" + (5 - (exploList[i].ExploreDayCount)) + "/5";
                         // With no wait left the timer is pinned to zero, but the next tick of
                         // repeatTime overwrites it from the counter, which is then below zero.
                         _timeN.text = "00:00:00";                      
@@ -169,12 +169,12 @@ public class ExploreUI : MonoBehaviour {
 
             if (exploList[i].exploreType == enExploreType.enExploreType_good)
             { 
-                ExploreManager.Instance._timeGood = exploList[i].itemTime;
-                if (exploList[i].ItemDayCount > 0) {
-                    if (exploList[i].itemTime > 0) {
-                        _freeD.text = "后免费" + (5 - exploList[i].ItemDayCount) + "/5";
+                ExploreManager.Instance._timeGood = (int)exploList[i].lastExploreTime;
+                if (exploList[i].ExploreDayCount > 0) {
+                    if (exploList[i].lastExploreTime > 0) {
+                        _freeD.text = "后免费" + (5 - exploList[i].ExploreDayCount) + "/5";
                     } else {
-                        _freeD.text = "后免费" + (5 - (exploList[i].ItemDayCount)) + "/5";
+                        _freeD.text = "后免费" + (5 - (exploList[i].ExploreDayCount)) + "/5";
                         _timeD.text = "00:00:00";
                         
                     }
@@ -397,7 +397,7 @@ public class ExploreUI : MonoBehaviour {
         }
 
         _openbg.gameObject.SetActive(true);
-        List<ExploreInfo> list = new List<ExploreInfo>();
+        List<DB_ExploreInfo> list = new List<DB_ExploreInfo>();
         // Feeds only the opened type into updateView so its free-count label and timer are
         // refreshed.
         list.Add(ExploreManager.Instance._currentOpenEx);

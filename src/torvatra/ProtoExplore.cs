@@ -1,45 +1,6 @@
 namespace torvatra
 {
   /// <summary>
-  /// State of one explore chest type, the same record as DB_ExploreInfo (same tags) seen from the
-  /// client: itemTime is the seconds left until the next free opening, ItemDayCount the free
-  /// openings used today.
-  /// </summary>
-  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ExploreInfo")]
-  public partial class ExploreInfo : global::ProtoBuf.IExtensible
-  {
-    public ExploreInfo() {}
-
-    private global::torvatra.enExploreType _exploreType;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"exploreType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::torvatra.enExploreType exploreType
-    {
-      get { return _exploreType; }
-      set { _exploreType = value; }
-    }
-
-    private int _itemTime;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"itemTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int itemTime
-    {
-      get { return _itemTime; }
-      set { _itemTime = value; }
-    }
-
-    private int _ItemDayCount;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"ItemDayCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public int ItemDayCount
-    {
-      get { return _ItemDayCount; }
-      set { _ItemDayCount = value; }
-    }
-
-    private global::ProtoBuf.IExtension extensionObject;
-    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-  }
-
-  /// <summary>
   /// One item an opening gave.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ExploreList")]
@@ -75,16 +36,16 @@ namespace torvatra
   }
 
   /// <summary>
-  /// 32770: one ExploreInfo per chest type.
+  /// 32770: one DB_ExploreInfo per chest type.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ResGetExploreList")]
   public partial class ResGetExploreList : global::ProtoBuf.IExtensible
   {
     public ResGetExploreList() {}
 
-    private readonly global::System.Collections.Generic.List<global::torvatra.ExploreInfo> _exploreInfo = new global::System.Collections.Generic.List<global::torvatra.ExploreInfo>();
+    private readonly global::System.Collections.Generic.List<global::torvatra.DB_ExploreInfo> _exploreInfo = new global::System.Collections.Generic.List<global::torvatra.DB_ExploreInfo>();
     [global::ProtoBuf.ProtoMember(1, Name=@"exploreInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<global::torvatra.ExploreInfo> exploreInfo
+    public global::System.Collections.Generic.List<global::torvatra.DB_ExploreInfo> exploreInfo
     {
       get { return _exploreInfo; }
     }

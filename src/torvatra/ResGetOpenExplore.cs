@@ -18,9 +18,9 @@ public class ResGetOpenExplore : IExtensible
         get { return _iRet; }
         set { _iRet = value; }
     }
-    private ExploreInfo _exploreInfo;
+    private DB_ExploreInfo _exploreInfo;
     [ProtoMember(2, IsRequired = true, Name = @"exploreInfo", DataFormat = DataFormat.Default)]
-    public ExploreInfo exploreInfo
+    public DB_ExploreInfo exploreInfo
     {
         get { return _exploreInfo; }
         set { _exploreInfo = value; }

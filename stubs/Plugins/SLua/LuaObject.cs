@@ -208,7 +208,11 @@ return S
         /// <summary>Adds an instance method under the C# method's name.</summary>
         public static void addMember(IntPtr l, LuaCSFunction func)
         {
-            setBuilderField(l, "methods", func.Method.Name, func);
+            // The wrappers name a static method's function X_s; Lua calls it X.
+            string name = func.Method.Name;
+            if (name.EndsWith("_s"))
+                name = name.Substring(0, name.Length - 2);
+            setBuilderField(l, "methods", name, func);
         }
 
         /// <summary>Adds a property: get and set may be null (write-only or read-only).</summary>
