@@ -61,7 +61,16 @@ public class PacketBuffer {
 
 		NetworkStream stream = (NetworkStream)ar.AsyncState;// 先取状态
 
-		int length = stream.EndRead(ar);// 再获取读取长度
+		int length;
+		try {
+			length = stream.EndRead(ar);// 再获取读取长度
+		} catch (Exception) {
+			// Disconnect closed the stream under the pending read. Releasing lets the stopped
+			// thread leave recv and end; the closed stream makes a live thread's next read fail.
+			stream.Close();
+			semaphore.Release();
+			return;
+		}
 		if (length > 0)
 		{
 			m_nLen += length;

@@ -1,0 +1,49 @@
+using System.IO;
+using System.Linq;
+using rallavio;
+using UnityEngine;
+using Xunit;
+
+public class DataManagerTests
+{
+    static void Write(string path, params string[] titles)
+    {
+        STATIC_HELP_INFO_ARRAY table = new STATIC_HELP_INFO_ARRAY();
+        for (int i = 0; i < titles.Length; i++)
+            table.items.Add(new STATIC_HELP_INFO { id = i + 1, helpTitle = titles[i] });
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        using (FileStream file = File.Create(path))
+            ProtoBuf.Serializer.Serialize(file, table);
+    }
+
+    [Fact]
+    public void MissingTableThrowsThenHotUpdateCopyIsReadAndKept()
+    {
+        // A name of its own: DataManager keeps every table it reads for the rest of the process.
+        const string name = "tests_help_config";
+        string updated = Application.persistentDataPath + "/DataConfig/" + name + ".bytes";
+        string shipped = Application.streamingAssetsPath + "/DataConfig/" + name + ".bytes";
+        try
+        {
+            Assert.ThrowsAny<IOException>(() => DataManager.Instance.ReadOneDataConfig<STATIC_HELP_INFO_ARRAY>(name));
+
+            // The copy in persistentDataPath wins over the one in StreamingAssets.
+            Write(shipped, "shipped");
+            Write(updated, "first", "second");
+            STATIC_HELP_INFO_ARRAY table = DataManager.Instance.ReadOneDataConfig<STATIC_HELP_INFO_ARRAY>(name);
+            Assert.Equal(new[] { 1, 2 }, table.items.Select(row => row.id));
+            Assert.Equal(new[] { "first", "second" }, table.items.Select(row => row.helpTitle));
+
+            File.Delete(updated);
+            File.Delete(shipped);
+            Assert.Same(table, DataManager.Instance.ReadOneDataConfig<STATIC_HELP_INFO_ARRAY>(name));
+        }
+        finally
+        {
+            if (File.Exists(updated))
+                File.Delete(updated);
+            if (File.Exists(shipped))
+                File.Delete(shipped);
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Foundation;
+using torvatra;
+using UnityEngine;
+using Xunit;
+
+public class NetEngineTests
+{
+    class Recorder : IPacketReceiver
+    {
+        public readonly List<ClientCmd> cmds = new List<ClientCmd>();
+        public readonly List<byte[]> bodies = new List<byte[]>();
+        public int threadId;
+
+        public void onPacketArrived(ClientCmd cmd, Packet packet)
+        {
+            cmds.Add(cmd);
+            bodies.Add(packet.m_body);
+            threadId = Thread.CurrentThread.ManagedThreadId;
+        }
+    }
+
+    // A server frame built with the project's own Packet/ClientHeader encoding.
+    internal static byte[] Frame<T>(ClientCmd cmd, T body)
+    {
+        Packet p = new Packet();
+        p.getClientHeader().uiCMD = (ushort)cmd;
+        p.writePBBody(ref body);
+        return p.Encode();
+    }
+
+    internal static byte[] Join(byte[] a, byte[] b)
+    {
+        byte[] all = new byte[a.Length + b.Length];
+        Buffer.BlockCopy(a, 0, all, 0, a.Length);
+        Buffer.BlockCopy(b, 0, all, a.Length, b.Length);
+        return all;
+    }
+
+    static void RunFramesUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+            PlayerLoop.RunFrame();
+    }
+
+    static ResUserEnter.enEnterRet Ret(byte[] body)
+    {
+        return ZyGames.Framework.Common.Serialization.ProtoBufUtils.Deserialize<ResUserEnter>(body).iRet;
+    }
+
+    [Fact]
+    public void PacketsReachTheReceiversOfTheirCommandOnMainThreadUntilDisconnect()
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        TcpClient server = null;
+        NetEngine net = NetEngine.Instance;
+        try
+        {
+            new GameObject("Facade").AddComponent<Facade>();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            bool connected = false;
+            net.Connect("127.0.0.1", port, ok => connected = (bool)ok);
+            Assert.True(connected);
+            server = listener.AcceptTcpClient();
+            NetworkStream toClient = server.GetStream();
+
+            Recorder first = new Recorder(), second = new Recorder(), other = new Recorder();
+            net.addPacketReceiver(ClientCmd.CMD_RES_USER_ENTER, first);
+            net.addPacketReceiver(ClientCmd.CMD_RES_USER_ENTER, second);
+            net.addPacketReceiver(ClientCmd.CMD_RES_GET_ACTOR, other);
+
+            byte[] enter = Frame(ClientCmd.CMD_RES_USER_ENTER, new ResUserEnter { iRet = ResUserEnter.enEnterRet.Fail });
+            toClient.Write(enter, 0, enter.Length);
+            RunFramesUntil(() => first.cmds.Count > 0 && second.cmds.Count > 0);
+
+            Assert.Equal(ClientCmd.CMD_RES_USER_ENTER, Assert.Single(first.cmds));
+            Assert.Equal(ResUserEnter.enEnterRet.Fail, Ret(first.bodies[0]));
+            Assert.Equal(ClientCmd.CMD_RES_USER_ENTER, Assert.Single(second.cmds));
+            Assert.Empty(other.cmds);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, first.threadId);
+
+            // A removed receiver gets no more packets; the others still get theirs.
+            net.removePacketReceiver(ClientCmd.CMD_RES_USER_ENTER, first);
+            byte[] two = Join(Frame(ClientCmd.CMD_RES_USER_ENTER, new ResUserEnter { iRet = ResUserEnter.enEnterRet.OK }),
+                Frame(ClientCmd.CMD_RES_GET_ACTOR, new ResGetActor { HomeSrvID = 3 }));
+            toClient.Write(two, 0, two.Length);
+            RunFramesUntil(() => second.cmds.Count > 1 && other.cmds.Count > 0);
+
+            Assert.Single(first.cmds);
+            Assert.Equal(2, second.cmds.Count);
+            Assert.Equal(ResUserEnter.enEnterRet.OK, Ret(second.bodies[1]));
+            Assert.Equal(ClientCmd.CMD_RES_GET_ACTOR, Assert.Single(other.cmds));
+
+            // Disconnect ends the read the receiver thread waits in (step 1); its last pass
+            // ends at step 13, before Reset destroys the NetEngine it writes to.
+            net.Disconnect();
+            Assert.True(SpinWait.SpinUntil(() => net.step == 13, 2000));
+        }
+        finally
+        {
+            net.Disconnect();
+            if (server != null)
+                server.Close();
+            listener.Stop();
+            PlayerLoop.Reset();
+        }
+    }
+}
