@@ -8,15 +8,6 @@ using SLua;
 /// </summary>
 public class Lua_AssetLoader : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int constructor(IntPtr l)
 	{
@@ -189,7 +180,7 @@ public class Lua_AssetLoader : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			AssetLoader self = (AssetLoader)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);
@@ -236,7 +227,7 @@ public class Lua_AssetLoader : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			AssetLoader self = (AssetLoader)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);
@@ -279,7 +270,7 @@ public class Lua_AssetLoader : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			AssetLoader self = (AssetLoader)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);
@@ -305,7 +296,7 @@ public class Lua_AssetLoader : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			AssetLoader self = (AssetLoader)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);
@@ -345,7 +336,7 @@ public class Lua_AssetLoader : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			AssetLoader self = (AssetLoader)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);
@@ -370,7 +361,7 @@ public class Lua_AssetLoader : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			AssetLoader self = (AssetLoader)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);

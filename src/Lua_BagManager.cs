@@ -8,15 +8,6 @@ using SLua;
 /// </summary>
 public class Lua_BagManager : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int constructor(IntPtr l)
 	{
@@ -454,7 +445,7 @@ public class Lua_BagManager : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			BagManager self = (BagManager)checkSelf(l);
 			int a1;
 			if (argc >= 2)
@@ -486,7 +477,7 @@ public class Lua_BagManager : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			BagManager self = (BagManager)checkSelf(l);
 			ulong a1;
 			if (argc >= 2)
@@ -508,7 +499,7 @@ public class Lua_BagManager : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			BagManager self = (BagManager)checkSelf(l);
 			int a1;
 			checkType(l, 2, out a1);

@@ -9,15 +9,6 @@ using SLua;
 /// </summary>
 public class Lua_DmLuaExt : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int initialize(IntPtr l)
 	{
@@ -116,7 +107,7 @@ public class Lua_DmLuaExt : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			ushort a1;
 			checkType(l, 1, out a1);
 			Packet a2;

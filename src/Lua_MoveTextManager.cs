@@ -8,15 +8,6 @@ using SLua;
 /// </summary>
 public class Lua_MoveTextManager : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int constructor(IntPtr l)
 	{
@@ -38,7 +29,7 @@ public class Lua_MoveTextManager : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			MoveTextManager self = (MoveTextManager)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);
@@ -62,7 +53,7 @@ public class Lua_MoveTextManager : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			MoveTextManager self = (MoveTextManager)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);

@@ -8,83 +8,19 @@ using SLua;
 /// </summary>
 public class Lua_System_Collections_Generic_Dictionary_2_int_string : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
-	/// <summary>
-	/// Whether the values from index from on can be read as the given types, one each: picks the
-	/// overload to call.
-	/// </summary>
-	static bool argsMatch(IntPtr l, int from, params Type[] types)
-	{
-		for (int i = 0; i < types.Length; i++)
-		{
-			if (!argFits(l, from + i, types[i]))
-				return false;
-		}
-		return true;
-	}
-
-	/// <summary>
-	/// Whether every value from index from to argc can be read as t (the items of a params array).
-	/// </summary>
-	static bool restMatch(IntPtr l, int from, int argc, Type t)
-	{
-		for (int i = from; i <= argc; i++)
-		{
-			if (!argFits(l, i, t))
-				return false;
-		}
-		return true;
-	}
-
-	static bool argFits(IntPtr l, int p, Type t)
-	{
-		object o;
-		checkType(l, p, out o);
-		LuaVar luaRef = o as LuaVar;
-		if (luaRef != null)
-		{
-			// A table or function was only looked at: let go of the reference to it.
-			luaRef.Dispose();
-		}
-		if (t == typeof(object))
-			return true;
-		if (o == null)
-			return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
-		t = Nullable.GetUnderlyingType(t) ?? t;
-		if (o is bool)
-			return t == typeof(bool);
-		if (o is double)
-			return t.IsEnum || (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr) && t != typeof(UIntPtr));
-		if (o is string)
-			return t == typeof(string) || t == typeof(byte[]) || t == typeof(LuaStringBuffer) || t.IsEnum;
-		if (o is LuaTable)
-			return t == typeof(LuaTable) || typeof(System.Collections.IList).IsAssignableFrom(t);
-		if (o is LuaFunction)
-			return t == typeof(LuaFunction) || typeof(Delegate).IsAssignableFrom(t);
-		return t.IsInstanceOfType(o);
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int constructor(IntPtr l)
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				System.Collections.Generic.Dictionary<int, string> o = new System.Collections.Generic.Dictionary<int, string>();
 				pushValue(l, (object)o);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(int)))
+			else if (argc == 2 && matchType(l, 2, typeof(int)))
 			{
 				int a1;
 				checkType(l, 2, out a1);
@@ -92,7 +28,7 @@ public class Lua_System_Collections_Generic_Dictionary_2_int_string : LuaObject
 				pushValue(l, (object)o);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(System.Collections.Generic.IEqualityComparer<int>)))
+			else if (argc == 2 && matchType(l, 2, typeof(System.Collections.Generic.IEqualityComparer<int>)))
 			{
 				System.Collections.Generic.IEqualityComparer<int> a1;
 				checkType<System.Collections.Generic.IEqualityComparer<int>>(l, 2, out a1);
@@ -100,7 +36,7 @@ public class Lua_System_Collections_Generic_Dictionary_2_int_string : LuaObject
 				pushValue(l, (object)o);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(System.Collections.Generic.IDictionary<int, string>)))
+			else if (argc == 2 && matchType(l, 2, typeof(System.Collections.Generic.IDictionary<int, string>)))
 			{
 				System.Collections.Generic.IDictionary<int, string> a1;
 				checkType<System.Collections.Generic.IDictionary<int, string>>(l, 2, out a1);
@@ -108,7 +44,7 @@ public class Lua_System_Collections_Generic_Dictionary_2_int_string : LuaObject
 				pushValue(l, (object)o);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(int), typeof(System.Collections.Generic.IEqualityComparer<int>)))
+			else if (argc == 3 && matchType(l, 2, typeof(int), typeof(System.Collections.Generic.IEqualityComparer<int>)))
 			{
 				int a1;
 				checkType(l, 2, out a1);
@@ -118,7 +54,7 @@ public class Lua_System_Collections_Generic_Dictionary_2_int_string : LuaObject
 				pushValue(l, (object)o);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(System.Collections.Generic.IDictionary<int, string>), typeof(System.Collections.Generic.IEqualityComparer<int>)))
+			else if (argc == 3 && matchType(l, 2, typeof(System.Collections.Generic.IDictionary<int, string>), typeof(System.Collections.Generic.IEqualityComparer<int>)))
 			{
 				System.Collections.Generic.IDictionary<int, string> a1;
 				checkType<System.Collections.Generic.IDictionary<int, string>>(l, 2, out a1);

@@ -8,83 +8,19 @@ using SLua;
 /// </summary>
 public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
-	/// <summary>
-	/// Whether the values from index from on can be read as the given types, one each: picks the
-	/// overload to call.
-	/// </summary>
-	static bool argsMatch(IntPtr l, int from, params Type[] types)
-	{
-		for (int i = 0; i < types.Length; i++)
-		{
-			if (!argFits(l, from + i, types[i]))
-				return false;
-		}
-		return true;
-	}
-
-	/// <summary>
-	/// Whether every value from index from to argc can be read as t (the items of a params array).
-	/// </summary>
-	static bool restMatch(IntPtr l, int from, int argc, Type t)
-	{
-		for (int i = from; i <= argc; i++)
-		{
-			if (!argFits(l, i, t))
-				return false;
-		}
-		return true;
-	}
-
-	static bool argFits(IntPtr l, int p, Type t)
-	{
-		object o;
-		checkType(l, p, out o);
-		LuaVar luaRef = o as LuaVar;
-		if (luaRef != null)
-		{
-			// A table or function was only looked at: let go of the reference to it.
-			luaRef.Dispose();
-		}
-		if (t == typeof(object))
-			return true;
-		if (o == null)
-			return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
-		t = Nullable.GetUnderlyingType(t) ?? t;
-		if (o is bool)
-			return t == typeof(bool);
-		if (o is double)
-			return t.IsEnum || (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr) && t != typeof(UIntPtr));
-		if (o is string)
-			return t == typeof(string) || t == typeof(byte[]) || t == typeof(LuaStringBuffer) || t.IsEnum;
-		if (o is LuaTable)
-			return t == typeof(LuaTable) || typeof(System.Collections.IList).IsAssignableFrom(t);
-		if (o is LuaFunction)
-			return t == typeof(LuaFunction) || typeof(Delegate).IsAssignableFrom(t);
-		return t.IsInstanceOfType(o);
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int constructor(IntPtr l)
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> o = new System.Collections.Generic.List<torvatra.ClientTaskInfo>();
 				pushValue(l, (object)o);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(int)))
+			else if (argc == 2 && matchType(l, 2, typeof(int)))
 			{
 				int a1;
 				checkType(l, 2, out a1);
@@ -92,7 +28,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 				pushValue(l, (object)o);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo>)))
+			else if (argc == 2 && matchType(l, 2, typeof(System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo>)))
 			{
 				System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo> a1;
 				checkType<System.Collections.Generic.IEnumerable<torvatra.ClientTaskInfo>>(l, 2, out a1);
@@ -168,7 +104,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
@@ -254,7 +190,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
@@ -359,7 +295,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
@@ -427,7 +363,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
@@ -532,7 +468,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
@@ -621,7 +557,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
@@ -746,7 +682,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
@@ -778,14 +714,14 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
 				self.Sort();
 				return 0;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(System.Collections.Generic.IComparer<torvatra.ClientTaskInfo>)))
+			else if (argc == 2 && matchType(l, 2, typeof(System.Collections.Generic.IComparer<torvatra.ClientTaskInfo>)))
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
 				System.Collections.Generic.IComparer<torvatra.ClientTaskInfo> a1;
@@ -793,7 +729,7 @@ public class Lua_System_Collections_Generic_List_1_torvatra_ClientTaskInfo : Lua
 				self.Sort(a1);
 				return 0;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(System.Comparison<torvatra.ClientTaskInfo>)))
+			else if (argc == 2 && matchType(l, 2, typeof(System.Comparison<torvatra.ClientTaskInfo>)))
 			{
 				System.Collections.Generic.List<torvatra.ClientTaskInfo> self = (System.Collections.Generic.List<torvatra.ClientTaskInfo>)checkSelf(l);
 				System.Comparison<torvatra.ClientTaskInfo> a1;

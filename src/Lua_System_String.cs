@@ -10,76 +10,12 @@ using SLua;
 /// </summary>
 public class Lua_System_String : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
-	/// <summary>
-	/// Whether the values from index from on can be read as the given types, one each: picks the
-	/// overload to call.
-	/// </summary>
-	static bool argsMatch(IntPtr l, int from, params Type[] types)
-	{
-		for (int i = 0; i < types.Length; i++)
-		{
-			if (!argFits(l, from + i, types[i]))
-				return false;
-		}
-		return true;
-	}
-
-	/// <summary>
-	/// Whether every value from index from to argc can be read as t (the items of a params array).
-	/// </summary>
-	static bool restMatch(IntPtr l, int from, int argc, Type t)
-	{
-		for (int i = from; i <= argc; i++)
-		{
-			if (!argFits(l, i, t))
-				return false;
-		}
-		return true;
-	}
-
-	static bool argFits(IntPtr l, int p, Type t)
-	{
-		object o;
-		checkType(l, p, out o);
-		LuaVar luaRef = o as LuaVar;
-		if (luaRef != null)
-		{
-			// A table or function was only looked at: let go of the reference to it.
-			luaRef.Dispose();
-		}
-		if (t == typeof(object))
-			return true;
-		if (o == null)
-			return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
-		t = Nullable.GetUnderlyingType(t) ?? t;
-		if (o is bool)
-			return t == typeof(bool);
-		if (o is double)
-			return t.IsEnum || (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr) && t != typeof(UIntPtr));
-		if (o is string)
-			return t == typeof(string) || t == typeof(byte[]) || t == typeof(LuaStringBuffer) || t.IsEnum;
-		if (o is LuaTable)
-			return t == typeof(LuaTable) || typeof(System.Collections.IList).IsAssignableFrom(t);
-		if (o is LuaFunction)
-			return t == typeof(LuaFunction) || typeof(Delegate).IsAssignableFrom(t);
-		return t.IsInstanceOfType(o);
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int constructor(IntPtr l)
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				char[] a1;
@@ -125,8 +61,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 2 && argsMatch(l, 1, typeof(string), typeof(System.Collections.Generic.IEnumerable<string>)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 2 && matchType(l, 1, typeof(string), typeof(System.Collections.Generic.IEnumerable<string>)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -136,7 +72,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 1, typeof(string), typeof(string[]), typeof(int), typeof(int)))
+			else if (argc == 4 && matchType(l, 1, typeof(string), typeof(string[]), typeof(int), typeof(int)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -150,7 +86,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 1, typeof(string), typeof(string[])))
+			else if (argc == 2 && matchType(l, 1, typeof(string), typeof(string[])))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -160,7 +96,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 1, typeof(string), typeof(object[])))
+			else if (argc == 2 && matchType(l, 1, typeof(string), typeof(object[])))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -170,7 +106,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc >= 1 && argsMatch(l, 1, typeof(string)) && restMatch(l, 2, argc, typeof(string)))
+			else if (argc >= 1 && matchType(l, 1, typeof(string)) && matchRest(l, 2, argc, typeof(string)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -183,7 +119,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc >= 1 && argsMatch(l, 1, typeof(string)) && restMatch(l, 2, argc, typeof(object)))
+			else if (argc >= 1 && matchType(l, 1, typeof(string)) && matchRest(l, 2, argc, typeof(object)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -211,8 +147,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 2 && argsMatch(l, 2, typeof(string)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 2 && matchType(l, 2, typeof(string)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -222,7 +158,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(object)))
+			else if (argc == 2 && matchType(l, 2, typeof(object)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -259,7 +195,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string a1;
@@ -322,7 +258,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				string self;
@@ -412,8 +348,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 3 && argsMatch(l, 2, typeof(char[]), typeof(int)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 3 && matchType(l, 2, typeof(char[]), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -425,7 +361,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, (object)ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(char[]), typeof(System.StringSplitOptions)))
+			else if (argc == 3 && matchType(l, 2, typeof(char[]), typeof(System.StringSplitOptions)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -437,7 +373,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, (object)ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(string[]), typeof(System.StringSplitOptions)))
+			else if (argc == 3 && matchType(l, 2, typeof(string[]), typeof(System.StringSplitOptions)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -449,7 +385,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, (object)ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(char[]), typeof(int), typeof(System.StringSplitOptions)))
+			else if (argc == 4 && matchType(l, 2, typeof(char[]), typeof(int), typeof(System.StringSplitOptions)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -463,7 +399,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, (object)ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(string[]), typeof(int), typeof(System.StringSplitOptions)))
+			else if (argc == 4 && matchType(l, 2, typeof(string[]), typeof(int), typeof(System.StringSplitOptions)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -477,7 +413,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, (object)ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(char[])))
+			else if (argc == 2 && matchType(l, 2, typeof(char[])))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -487,7 +423,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, (object)ret);
 				return 1;
 			}
-			else if (argc >= 1 && restMatch(l, 2, argc, typeof(char)))
+			else if (argc >= 1 && matchRest(l, 2, argc, typeof(char)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -515,7 +451,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -553,7 +489,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				string self;
@@ -562,7 +498,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(char[])))
+			else if (argc == 2 && matchType(l, 2, typeof(char[])))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -572,7 +508,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc >= 1 && restMatch(l, 2, argc, typeof(char)))
+			else if (argc >= 1 && matchRest(l, 2, argc, typeof(char)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -600,7 +536,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			string self;
 			checkType(l, 1, out self);
 			char[] a1 = new char[argc < 2 ? 0 : argc - 1];
@@ -624,7 +560,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			string self;
 			checkType(l, 1, out self);
 			char[] a1 = new char[argc < 2 ? 0 : argc - 1];
@@ -648,7 +584,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				string self;
@@ -682,7 +618,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				string self;
@@ -716,7 +652,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string a1;
@@ -727,7 +663,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 1, typeof(string), typeof(string), typeof(bool)))
+			else if (argc == 3 && matchType(l, 1, typeof(string), typeof(string), typeof(bool)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -739,7 +675,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 1, typeof(string), typeof(string), typeof(System.StringComparison)))
+			else if (argc == 3 && matchType(l, 1, typeof(string), typeof(string), typeof(System.StringComparison)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -751,7 +687,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 1, typeof(string), typeof(string), typeof(System.Globalization.CultureInfo), typeof(System.Globalization.CompareOptions)))
+			else if (argc == 4 && matchType(l, 1, typeof(string), typeof(string), typeof(System.Globalization.CultureInfo), typeof(System.Globalization.CompareOptions)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -765,7 +701,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 1, typeof(string), typeof(string), typeof(bool), typeof(System.Globalization.CultureInfo)))
+			else if (argc == 4 && matchType(l, 1, typeof(string), typeof(string), typeof(bool), typeof(System.Globalization.CultureInfo)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -795,7 +731,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 6 && argsMatch(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(bool)))
+			else if (argc == 6 && matchType(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(bool)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -813,7 +749,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 6 && argsMatch(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(System.StringComparison)))
+			else if (argc == 6 && matchType(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(System.StringComparison)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -831,7 +767,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 7 && argsMatch(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(bool), typeof(System.Globalization.CultureInfo)))
+			else if (argc == 7 && matchType(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(bool), typeof(System.Globalization.CultureInfo)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -851,7 +787,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 7 && argsMatch(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(System.Globalization.CultureInfo), typeof(System.Globalization.CompareOptions)))
+			else if (argc == 7 && matchType(l, 1, typeof(string), typeof(int), typeof(string), typeof(int), typeof(int), typeof(System.Globalization.CultureInfo), typeof(System.Globalization.CompareOptions)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -886,8 +822,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 2 && argsMatch(l, 2, typeof(string)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 2 && matchType(l, 2, typeof(string)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -897,7 +833,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(object)))
+			else if (argc == 2 && matchType(l, 2, typeof(object)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -922,7 +858,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string a1;
@@ -984,7 +920,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -1036,8 +972,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 2 && argsMatch(l, 2, typeof(char)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 2 && matchType(l, 2, typeof(char)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1047,7 +983,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(string)))
+			else if (argc == 2 && matchType(l, 2, typeof(string)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1057,7 +993,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(char), typeof(int)))
+			else if (argc == 3 && matchType(l, 2, typeof(char), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1069,7 +1005,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(string), typeof(int)))
+			else if (argc == 3 && matchType(l, 2, typeof(string), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1081,7 +1017,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(string), typeof(System.StringComparison)))
+			else if (argc == 3 && matchType(l, 2, typeof(string), typeof(System.StringComparison)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1093,7 +1029,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(char), typeof(int), typeof(int)))
+			else if (argc == 4 && matchType(l, 2, typeof(char), typeof(int), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1107,7 +1043,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(string), typeof(int), typeof(int)))
+			else if (argc == 4 && matchType(l, 2, typeof(string), typeof(int), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1121,7 +1057,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(string), typeof(int), typeof(System.StringComparison)))
+			else if (argc == 4 && matchType(l, 2, typeof(string), typeof(int), typeof(System.StringComparison)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1166,7 +1102,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -1218,8 +1154,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 2 && argsMatch(l, 2, typeof(char)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 2 && matchType(l, 2, typeof(char)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1229,7 +1165,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 2, typeof(string)))
+			else if (argc == 2 && matchType(l, 2, typeof(string)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1239,7 +1175,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(char), typeof(int)))
+			else if (argc == 3 && matchType(l, 2, typeof(char), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1251,7 +1187,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(string), typeof(int)))
+			else if (argc == 3 && matchType(l, 2, typeof(string), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1263,7 +1199,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(string), typeof(System.StringComparison)))
+			else if (argc == 3 && matchType(l, 2, typeof(string), typeof(System.StringComparison)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1275,7 +1211,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(char), typeof(int), typeof(int)))
+			else if (argc == 4 && matchType(l, 2, typeof(char), typeof(int), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1289,7 +1225,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(string), typeof(int), typeof(int)))
+			else if (argc == 4 && matchType(l, 2, typeof(string), typeof(int), typeof(int)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1303,7 +1239,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 2, typeof(string), typeof(int), typeof(System.StringComparison)))
+			else if (argc == 4 && matchType(l, 2, typeof(string), typeof(int), typeof(System.StringComparison)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1348,7 +1284,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -1400,7 +1336,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -1438,7 +1374,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -1476,7 +1412,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -1528,7 +1464,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				string self;
@@ -1580,7 +1516,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				string self;
@@ -1632,7 +1568,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 1)
 			{
 				string self;
@@ -1706,8 +1642,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 3 && argsMatch(l, 2, typeof(char), typeof(char)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 3 && matchType(l, 2, typeof(char), typeof(char)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1719,7 +1655,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 2, typeof(string), typeof(string)))
+			else if (argc == 3 && matchType(l, 2, typeof(string), typeof(string)))
 			{
 				string self;
 				checkType(l, 1, out self);
@@ -1746,7 +1682,7 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			if (argc == 2)
 			{
 				string self;
@@ -1784,8 +1720,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 2 && argsMatch(l, 1, typeof(string), typeof(object)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 2 && matchType(l, 1, typeof(string), typeof(object)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -1795,7 +1731,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object)))
+			else if (argc == 3 && matchType(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object)))
 			{
 				System.IFormatProvider a1;
 				checkType<System.IFormatProvider>(l, 1, out a1);
@@ -1807,7 +1743,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 1, typeof(string), typeof(object), typeof(object)))
+			else if (argc == 3 && matchType(l, 1, typeof(string), typeof(object), typeof(object)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -1819,7 +1755,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object), typeof(object)))
+			else if (argc == 4 && matchType(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object), typeof(object)))
 			{
 				System.IFormatProvider a1;
 				checkType<System.IFormatProvider>(l, 1, out a1);
@@ -1833,7 +1769,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 1, typeof(string), typeof(object), typeof(object), typeof(object)))
+			else if (argc == 4 && matchType(l, 1, typeof(string), typeof(object), typeof(object), typeof(object)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -1847,7 +1783,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 5 && argsMatch(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object), typeof(object), typeof(object)))
+			else if (argc == 5 && matchType(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object), typeof(object), typeof(object)))
 			{
 				System.IFormatProvider a1;
 				checkType<System.IFormatProvider>(l, 1, out a1);
@@ -1863,7 +1799,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 1, typeof(string), typeof(object[])))
+			else if (argc == 2 && matchType(l, 1, typeof(string), typeof(object[])))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -1873,7 +1809,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object[])))
+			else if (argc == 3 && matchType(l, 1, typeof(System.IFormatProvider), typeof(string), typeof(object[])))
 			{
 				System.IFormatProvider a1;
 				checkType<System.IFormatProvider>(l, 1, out a1);
@@ -1885,7 +1821,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc >= 1 && argsMatch(l, 1, typeof(string)) && restMatch(l, 2, argc, typeof(object)))
+			else if (argc >= 1 && matchType(l, 1, typeof(string)) && matchRest(l, 2, argc, typeof(object)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -1898,7 +1834,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc >= 2 && argsMatch(l, 1, typeof(System.IFormatProvider), typeof(string)) && restMatch(l, 3, argc, typeof(object)))
+			else if (argc >= 2 && matchType(l, 1, typeof(System.IFormatProvider), typeof(string)) && matchRest(l, 3, argc, typeof(object)))
 			{
 				System.IFormatProvider a1;
 				checkType<System.IFormatProvider>(l, 1, out a1);
@@ -1946,8 +1882,8 @@ public class Lua_System_String : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
-			if (argc == 1 && argsMatch(l, 1, typeof(System.Collections.Generic.IEnumerable<string>)))
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 1 && matchType(l, 1, typeof(System.Collections.Generic.IEnumerable<string>)))
 			{
 				System.Collections.Generic.IEnumerable<string> a1;
 				checkType<System.Collections.Generic.IEnumerable<string>>(l, 1, out a1);
@@ -1955,7 +1891,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 1 && argsMatch(l, 1, typeof(object)))
+			else if (argc == 1 && matchType(l, 1, typeof(object)))
 			{
 				object a1;
 				checkType<object>(l, 1, out a1);
@@ -1963,7 +1899,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 1, typeof(string), typeof(string)))
+			else if (argc == 2 && matchType(l, 1, typeof(string), typeof(string)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -1973,7 +1909,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 2 && argsMatch(l, 1, typeof(object), typeof(object)))
+			else if (argc == 2 && matchType(l, 1, typeof(object), typeof(object)))
 			{
 				object a1;
 				checkType<object>(l, 1, out a1);
@@ -1983,7 +1919,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 1, typeof(string), typeof(string), typeof(string)))
+			else if (argc == 3 && matchType(l, 1, typeof(string), typeof(string), typeof(string)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -1995,7 +1931,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 3 && argsMatch(l, 1, typeof(object), typeof(object), typeof(object)))
+			else if (argc == 3 && matchType(l, 1, typeof(object), typeof(object), typeof(object)))
 			{
 				object a1;
 				checkType<object>(l, 1, out a1);
@@ -2007,7 +1943,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 4 && argsMatch(l, 1, typeof(string), typeof(string), typeof(string), typeof(string)))
+			else if (argc == 4 && matchType(l, 1, typeof(string), typeof(string), typeof(string), typeof(string)))
 			{
 				string a1;
 				checkType(l, 1, out a1);
@@ -2021,7 +1957,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 1 && argsMatch(l, 1, typeof(object[])))
+			else if (argc == 1 && matchType(l, 1, typeof(object[])))
 			{
 				object[] a1;
 				checkType<object[]>(l, 1, out a1);
@@ -2029,7 +1965,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc == 1 && argsMatch(l, 1, typeof(string[])))
+			else if (argc == 1 && matchType(l, 1, typeof(string[])))
 			{
 				string[] a1;
 				checkType<string[]>(l, 1, out a1);
@@ -2037,7 +1973,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc >= 0 && restMatch(l, 1, argc, typeof(object)))
+			else if (argc >= 0 && matchRest(l, 1, argc, typeof(object)))
 			{
 				object[] a1 = new object[argc < 1 ? 0 : argc - 0];
 				for (int i = 0; i < a1.Length; i++)
@@ -2048,7 +1984,7 @@ public class Lua_System_String : LuaObject
 				pushValue(l, ret);
 				return 1;
 			}
-			else if (argc >= 0 && restMatch(l, 1, argc, typeof(string)))
+			else if (argc >= 0 && matchRest(l, 1, argc, typeof(string)))
 			{
 				string[] a1 = new string[argc < 1 ? 0 : argc - 0];
 				for (int i = 0; i < a1.Length; i++)

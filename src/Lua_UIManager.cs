@@ -8,21 +8,12 @@ using SLua;
 /// </summary>
 public class Lua_UIManager : LuaObject
 {
-	/// <summary>
-	/// The number of values on the Lua stack: the arguments, plus the object or type table first
-	/// for methods and constructors.
-	/// </summary>
-	static int argCount(IntPtr l)
-	{
-		return KeraLua.Lua.FromIntPtr(l).GetTop();
-	}
-
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	public static int push(IntPtr l)
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			UIManager self = (UIManager)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);
@@ -65,7 +56,7 @@ public class Lua_UIManager : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			UIManager self = (UIManager)checkSelf(l);
 			UnityEngine.GameObject a1;
 			checkType<UnityEngine.GameObject>(l, 2, out a1);
@@ -90,7 +81,7 @@ public class Lua_UIManager : LuaObject
 	{
 		try
 		{
-			int argc = argCount(l);
+			int argc = LuaDLL.lua_gettop(l);
 			UIManager self = (UIManager)checkSelf(l);
 			string a1;
 			checkType(l, 2, out a1);

@@ -8,6 +8,12 @@ namespace LuaInterface
 {
     public static class LuaDLL
     {
+        /// <summary>The number of values on the stack: a callback's argument count.</summary>
+        public static int lua_gettop(IntPtr l)
+        {
+            return KeraLua.Lua.FromIntPtr(l).GetTop();
+        }
+
         /// <summary>Raises a Lua error with message in the Lua code that called the current C#
         /// callback. The error is raised when the callback returns (the Lua_* wrappers return right
         /// after calling this), so no native unwind crosses managed frames.</summary>

@@ -206,6 +206,58 @@ return S
         }
 
         /// <summary>Adds an instance method under the C# method's name.</summary>
+        /// <summary>Whether the values from index from on can be read as the given types, one each:
+        /// the wrappers pick an overload with it.</summary>
+        public static bool matchType(IntPtr l, int from, params Type[] types)
+        {
+            for (int i = 0; i < types.Length; i++)
+            {
+                if (!argFits(l, from + i, types[i]))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>Whether every value from index from to argc can be read as t (the items of a
+        /// params array).</summary>
+        public static bool matchRest(IntPtr l, int from, int argc, Type t)
+        {
+            for (int i = from; i <= argc; i++)
+            {
+                if (!argFits(l, i, t))
+                    return false;
+            }
+            return true;
+        }
+
+        static bool argFits(IntPtr l, int p, Type t)
+        {
+            object o;
+            checkType(l, p, out o);
+            LuaVar luaRef = o as LuaVar;
+            if (luaRef != null)
+            {
+                // A table or function was only looked at: let go of the reference to it.
+                luaRef.Dispose();
+            }
+            if (t == typeof(object))
+                return true;
+            if (o == null)
+                return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
+            t = Nullable.GetUnderlyingType(t) ?? t;
+            if (o is bool)
+                return t == typeof(bool);
+            if (o is double)
+                return t.IsEnum || (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr) && t != typeof(UIntPtr));
+            if (o is string)
+                return t == typeof(string) || t == typeof(byte[]) || t == typeof(LuaStringBuffer) || t.IsEnum;
+            if (o is LuaTable)
+                return t == typeof(LuaTable) || typeof(System.Collections.IList).IsAssignableFrom(t);
+            if (o is LuaFunction)
+                return t == typeof(LuaFunction) || typeof(Delegate).IsAssignableFrom(t);
+            return t.IsInstanceOfType(o);
+        }
+
         public static void addMember(IntPtr l, LuaCSFunction func)
         {
             // The wrappers name a static method's function X_s; Lua calls it X.
