@@ -674,11 +674,9 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
                 tmplist1_3.Add(data.level_id, data);
             }
         }
-        // These keys are added without a check, so running Init a second time throws on the
-        // duplicate key.
-        singleFuBenInfos.Add(0, tmplist1_1);
-        singleFuBenInfos.Add(1, tmplist1_2);
-        singleFuBenInfos.Add(2, tmplist1_3);
+        singleFuBenInfos[0] = tmplist1_1;
+        singleFuBenInfos[1] = tmplist1_2;
+        singleFuBenInfos[2] = tmplist1_3;
         //多人副本
         List<rallavio.STATIC_FUBEN_M_INFO> tmplist2 = DataManager.Instance.ReadOneDataConfig<rallavio.STATIC_FUBEN_M_INFO_ARRAY>("rallavio_fuben_m_info").items;
     }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using GameServer;
 using UnityEngine;
 using UnityEngine.UI;
 using ValnoZa;
@@ -24,6 +26,7 @@ static class GameClient
         Transform mainUI = canvas.Child("mainUI");
         mainUI.Child("center");
         mainUI.Child("top_layer");
+        canvas.Child("NetDelay").gameObject.AddComponent<Text>().gameObject.AddComponent<NetDelayUI>();
         Transform debug = canvas.Child("TestDebug");
         debug.gameObject.AddComponent<TestDebugUI>().txt = debug.Child("txt").gameObject.AddComponent<Text>();
         new GameObject("SceneManager").AddComponent<SceneManager>();
@@ -65,6 +68,125 @@ static class GameClient
         wnd.ServerItem = item.gameObject;
         PlayerLoop.RunFrame();
         return wnd;
+    }
+
+    /// <summary>
+    /// The one way a job's test reaches the main city: the actor (seeded in the stand-in's store by
+    /// the test before this) logs in through the login view, picks its actor in the role view and
+    /// enters; returns once the main city's state and menu stand.
+    /// </summary>
+    public static void EnterCity(GameServerStandIn server, GameServerStandIn.Actor actor, string password)
+    {
+        LoginWnd login = ToLoginView();
+        CreateRole roles = RoleViewPrefab();
+        RolePrefab(ModelName.GetResourceUrl(actor.info.modelID));
+        MainCityScene();
+        string userName = null;
+        server.Change(() => userName = server.UserNameOf(actor));
+        login.username.text = userName;
+        login.password.text = password;
+        login.login();
+        if (!RunUntil(() => ClientHeader.UserID == actor.userID))
+        {
+            throw new InvalidOperationException("login failed: " + log_label.obj.text);
+        }
+        login.ChangeToGateView();
+        if (!RunUntil(() => roles.chooseRoleUI.activeSelf))
+        {
+            throw new InvalidOperationException("the actor list did not come");
+        }
+        GameObject.Find(RoleViewPath).GetComponent<CreateRole>().EnterGame();
+        if (!RunUntil(() => GameObject.Find(MainMenuPath) != null && IsIn(torvatra.GAME_STATE_TYPE.GameState_MainCity)))
+        {
+            throw new InvalidOperationException("the main city was not reached");
+        }
+    }
+
+    public const string RoleViewPath = "Canvas_GO/mainUI/center/Module_selectRoleUI(Clone)/selectRoleUI(Clone)";
+    public const string MainMenuPath = "Canvas_GO/mainUI/center/Module_mainMenu(Clone)/mainMenu(Clone)";
+
+    /// <summary>
+    /// The role view's script in its prefab, with the widgets its fields name, the stage of the
+    /// select-avatar scene and the rising-message prefab its handlers show.
+    /// </summary>
+    public static CreateRole RoleViewPrefab()
+    {
+        PlayerFlat stage = new GameObject("PlayerFlat").AddComponent<PlayerFlat>();
+        stage.flat = new List<Transform>();
+        for (int i = 0; i < 4; i++)
+        {
+            stage.flat.Add(stage.transform.Child("flat" + i));
+        }
+        stage.lizi = stage.transform.Child("lizi").gameObject;
+        stage.zhuanpan = stage.transform.Child("zhuanpan");
+
+        GameObject message = Prefab("Prefabs/PublicPrefabs/2DMoveText");
+        message.AddComponent<Text>();
+        message.AddComponent<MoveText2D>();
+
+        Transform ui = new GameObject("selectRoleUI widgets", typeof(RectTransform)).transform;
+        CreateRole view = Prefab("Prefabs/ModulePrefabs/LoginModule/selectRoleUI").AddComponent<CreateRole>();
+        view.createRoleUI = ui.Child("createRoleUI").gameObject;
+        view.createRoleUI.SetActive(false);
+        view.chooseRoleUI = ui.Child("chooseRoleUI").gameObject;
+        view.chooseRoleUI.SetActive(false);
+        view.heroNameText = ui.Child("heroName").gameObject.AddComponent<InputField>();
+        view.heroNameText.textComponent = ui.Child("heroNameText").gameObject.AddComponent<Text>();
+        view.btn_createBt = ui.Child("createBt").gameObject.AddComponent<Button>();
+        view.enterBt = ui.Child("enterBt").gameObject;
+        view.enterBt.AddComponent<Button>();
+        view.decript = ui.Child("decript").gameObject.AddComponent<Text>();
+        view.decriptCreate = ui.Child("decriptCreate").gameObject.AddComponent<Text>();
+        view.attr1 = ui.Child("attr1").gameObject.AddComponent<Text>();
+        view.attr2 = ui.Child("attr2").gameObject.AddComponent<Text>();
+        view.attr3 = ui.Child("attr3").gameObject.AddComponent<Text>();
+        view.attr4 = ui.Child("attr4").gameObject.AddComponent<Text>();
+        view.flashNum1 = ui.Child("flashNum1").gameObject.AddComponent<Text>();
+        view.BeChooseUI = new List<Transform>();
+        view.roleMaskList = new GameObject[0];
+        view.RolesUI = new List<Transform>();
+        for (int i = 0; i < 4; i++)
+        {
+            Transform slot = ui.Child("role" + i);
+            slot.gameObject.AddComponent<Image>();
+            slot.Child("name").gameObject.AddComponent<Text>();
+            slot.Child("head").gameObject.AddComponent<Image>();
+            view.RolesUI.Add(slot);
+        }
+        return view;
+    }
+
+    /// <summary>
+    /// A role model's prefab with what its Suit finds: the animated body as child 0 (with a child of
+    /// its own) and the run effect.
+    /// </summary>
+    public static Suit RolePrefab(string path)
+    {
+        GameObject role = Prefab(path);
+        Suit suit = role.GetComponent<Suit>();
+        if (suit == null)
+        {
+            Transform body = role.transform.Child("body");
+            body.gameObject.AddComponent<Animator>();
+            body.Child("mesh");
+            role.transform.Child("effect_run");
+            suit = role.AddComponent<Suit>();
+        }
+        return suit;
+    }
+
+    /// <summary>
+    /// The scene objects the main city state uses: the other players' root, the minimap the scene
+    /// load switches to the city's mode, and the joystick controller it turns on.
+    /// </summary>
+    public static void MainCityScene()
+    {
+        new GameObject("OtherPlayer");
+        Transform map = new GameObject("Canvas_map", typeof(RectTransform)).transform.Child("Smallmap").Child("map");
+        map.gameObject.AddComponent<MiNiMap>().uiCamera = map.Child("uiCamera").gameObject;
+        MoveJoystickController joystick = new GameObject("MoveJoystickController").AddComponent<MoveJoystickController>();
+        joystick.MoveJoystick = joystick.transform.Child("MoveJoystick").gameObject.AddComponent<EasyJoystick>();
+        joystick.Handler = joystick.gameObject.AddComponent<FingerHandler>();
     }
 
     /// <summary>

@@ -2,20 +2,22 @@
 // in-process by the tests. It speaks the client's frames with the client's own classes (ClientHeader
 // for the 17-byte header, ProtoBufUtils and the torvatra messages for the bodies), one thread per
 // connection, and answers each request with the response the client's handler reads. It keeps only
-// what a later request must see: accounts, the actors of each user, and which actors entered the
-// game server (the city list).
+// what a later request must see: accounts, the actors of each user with the data their PushBuildActor
+// carries, and which actors entered the game server (the city list). Each feature's requests stand in a
+// file of their own (GameServerStandIn.<feature>.cs), as methods marked [Handles(cmd)].
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using torvatra;
 using ZyGames.Framework.Common.Serialization;
 
 namespace GameServer
 {
-    public sealed class GameServerStandIn : IDisposable
+    public sealed partial class GameServerStandIn : IDisposable
     {
         /// <summary>
         /// The one game server the login answer lists; the gateway reports it back on entering.
@@ -29,12 +31,35 @@ namespace GameServer
             public int userID;
         }
 
-        private class Actor
+        /// <summary>
+        /// An actor of the store: data is what 8994 sends when it enters, kept up to date by the
+        /// requests that change it, and seeded by a test before it enters.
+        /// </summary>
+        public sealed class Actor
         {
             public int userID;
             public ActorInfo info;
-            public ReqCreateActor created;
+            public PushBuildActor data;
         }
+
+        /// <summary>
+        /// Marks a method (Session session, byte[] body) → frames as the answer to a request on the gateway.
+        /// </summary>
+        [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+        private sealed class HandlesAttribute : Attribute
+        {
+            public readonly ClientCmd cmd;
+
+            public HandlesAttribute(ClientCmd cmd)
+            {
+                this.cmd = cmd;
+            }
+        }
+
+        private delegate IEnumerable<KeyValuePair<ClientCmd, object>> Handler(Session session, byte[] body);
+
+        private readonly Dictionary<ClientCmd, Handler> _handlers = new Dictionary<ClientCmd, Handler>();
+        private readonly List<Session> _sessions = new List<Session>();
 
         private readonly object _lock = new object();
         private readonly Dictionary<string, Account> _accounts = new Dictionary<string, Account>();
@@ -64,6 +89,13 @@ namespace GameServer
             _gateway = Listen();
             LoginPort = ((IPEndPoint)_login.LocalEndpoint).Port;
             GatewayPort = ((IPEndPoint)_gateway.LocalEndpoint).Port;
+            foreach (MethodInfo method in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                foreach (HandlesAttribute handles in method.GetCustomAttributes(typeof(HandlesAttribute), false))
+                {
+                    _handlers[handles.cmd] = (Handler)Delegate.CreateDelegate(typeof(Handler), this, method);
+                }
+            }
             StartThread(() => AcceptLoop(_login, false), "stand-in login accept");
             StartThread(() => AcceptLoop(_gateway, true), "stand-in gateway accept");
         }
@@ -77,6 +109,46 @@ namespace GameServer
             lock (_lock)
             {
                 return StoreAccount(userName, password);
+            }
+        }
+
+        /// <summary>
+        /// An account with one actor in the store, as register and create would leave them, for a test to
+        /// seed the actor's data before it logs in and enters.
+        /// </summary>
+        public Actor AddActor(string userName, string password, string actorName)
+        {
+            lock (_lock)
+            {
+                ReqCreateActor req = new ReqCreateActor();
+                req.UserID = StoreAccount(userName, password);
+                req.strNmae = actorName;
+                req.facadeID = 1;
+                req.modelID = 1;
+                return NewActor(req);
+            }
+        }
+
+        public string UserNameOf(Actor actor)
+        {
+            foreach (KeyValuePair<string, Account> account in _accounts)
+            {
+                if (account.Value.userID == actor.userID)
+                {
+                    return account.Key;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Runs a change of the store under its lock, for a test to seed what the actors have.
+        /// </summary>
+        public void Change(Action change)
+        {
+            lock (_lock)
+            {
+                change();
             }
         }
 
@@ -160,9 +232,14 @@ namespace GameServer
         private void Serve(TcpClient client, bool gateway)
         {
             Session session = new Session();
+            session.stream = client.GetStream();
+            lock (_lock)
+            {
+                _sessions.Add(session);
+            }
             try
             {
-                NetworkStream stream = client.GetStream();
+                Stream stream = session.stream;
                 byte[] head = new byte[Packet.CLIENT_HEAD_LENGTH];
                 while (!_stopped && ReadFully(stream, head, head.Length))
                 {
@@ -179,7 +256,7 @@ namespace GameServer
                     }
                     foreach (KeyValuePair<ClientCmd, object> answer in Answer(session, gateway, (ClientCmd)header.uiCMD, body))
                     {
-                        Write(stream, answer.Key, answer.Value);
+                        Send(session, answer.Key, answer.Value);
                     }
                 }
             }
@@ -194,6 +271,7 @@ namespace GameServer
                 lock (_lock)
                 {
                     _inCity.RemoveAll(a => a == session.entered);
+                    _sessions.Remove(session);
                 }
                 lock (_clients)
                 {
@@ -218,6 +296,40 @@ namespace GameServer
             return true;
         }
 
+        /// <summary>
+        /// Writes one frame to a session; frames to one session don't interleave.
+        /// </summary>
+        private static void Send(Session session, ClientCmd cmd, object message)
+        {
+            lock (session)
+            {
+                try
+                {
+                    Write(session.stream, cmd, message);
+                }
+                catch (IOException)
+                {
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            }
+        }
+
+        /// <summary>
+        /// A push to the client the actor plays on, if it is connected.
+        /// </summary>
+        private void Push(Actor actor, ClientCmd cmd, object message)
+        {
+            foreach (Session session in _sessions.ToArray())
+            {
+                if (session.entered == actor)
+                {
+                    Send(session, cmd, message);
+                }
+            }
+        }
+
         private static void Write(Stream stream, ClientCmd cmd, object message)
         {
             byte[] body = ProtoBufUtils.Serialize(message, true);
@@ -240,6 +352,7 @@ namespace GameServer
         {
             public int userID;
             public Actor entered;
+            public Stream stream;
         }
 
         private static KeyValuePair<ClientCmd, object> Reply(ClientCmd cmd, object message)
@@ -285,6 +398,12 @@ namespace GameServer
                         return EnterServer(session, Read<ReqEnterServer>(body));
                     case ClientCmd.CMD_REQ_GET_CITYACTOR:
                         return new[] { Reply(ClientCmd.CMD_RES_GET_CITYACTOR, CityActors()) };
+                }
+                Handler handler;
+                if (_handlers.TryGetValue(cmd, out handler))
+                {
+                    // Materialized under the lock, so the answer sees one state of the store.
+                    return new List<KeyValuePair<ClientCmd, object>>(handler(session, body));
                 }
                 return new KeyValuePair<ClientCmd, object>[0];
             }
@@ -382,18 +501,23 @@ namespace GameServer
                 res.iRet = (int)ResCreateActor.enRetCode.enRetCode_ExistActorName;
                 return res;
             }
+            res.iRet = (int)ResCreateActor.enRetCode.enRetCode_OK;
+            res.actorInfo = NewActor(req).info;
+            return res;
+        }
+
+        private Actor NewActor(ReqCreateActor req)
+        {
             Actor actor = new Actor();
             actor.userID = req.UserID;
-            actor.created = req;
             actor.info = new ActorInfo();
             actor.info.Uid = _nextActorUid++;
             actor.info.strNmae = req.strNmae;
             actor.info.facadeID = req.facadeID;
             actor.info.modelID = req.modelID;
+            actor.data = BuildActor(actor, req);
             _actors.Add(actor);
-            res.iRet = (int)ResCreateActor.enRetCode.enRetCode_OK;
-            res.actorInfo = actor.info;
-            return res;
+            return actor;
         }
 
         private ResDeleteActor DeleteActor(ReqDeleteActor req)
@@ -422,7 +546,7 @@ namespace GameServer
             return new[]
             {
                 Reply(ClientCmd.CMD_RES_ENTER_SERVER, res),
-                Reply(ClientCmd.CMD_PUSH_BUILD_ACTOR, BuildActor(actor)),
+                Reply(ClientCmd.CMD_PUSH_BUILD_ACTOR, actor.data),
             };
         }
 
@@ -430,9 +554,8 @@ namespace GameServer
         /// The actor as created: the required parts, and the task, skill, equipment and buff lists
         /// (empty) that the client reads without a null check.
         /// </summary>
-        private static PushBuildActor BuildActor(Actor actor)
+        private static PushBuildActor BuildActor(Actor actor, ReqCreateActor created)
         {
-            ReqCreateActor created = actor.created;
             ClientActorBasicData basic = new ClientActorBasicData();
             basic.uid = actor.info.Uid;
             basic.szNickName = actor.info.strNmae;

@@ -172,6 +172,13 @@ namespace UnityEngine
             s_Roots.Add(go.m_Transform);
         }
 
+        internal static void MoveIntoAsset(GameObject go)
+        {
+            RefList.Remove(s_Objects, go);
+            RefList.Remove(s_Roots, go.m_Transform);
+            go.m_IsAsset = true;
+        }
+
         internal static List<GameObject> SceneObjectsSnapshot()
         {
             return s_Objects;

@@ -73,6 +73,9 @@ namespace UnityEngine
             if (path == null)
                 return null;
             Type type = systemTypeInstance ?? typeof(Object);
+            // A prefab is one asset whether it is asked for as an Object or as a GameObject.
+            if (type == typeof(Object) && FindTextFile(path) == null)
+                type = typeof(GameObject);
             string key = type.FullName + "|" + path;
             Object loaded;
             if (s_Loaded.TryGetValue(key, out loaded) && loaded)

@@ -217,6 +217,11 @@ namespace UnityEngine
                 return;
             }
             GameObject go = m_GameObject;
+            // A new, empty root object put under a prefab becomes part of that prefab, as a child made
+            // in the prefab's editor: how a test builds the hierarchy of a prefab that isn't shipped.
+            if (!ReferenceEquals(parent, null) && parent.m_GameObject.m_IsAsset && !go.m_IsAsset && m_Parent == null
+                && m_Children.Count == 0 && go.m_Components.Count == 1)
+                PlayerLoop.MoveIntoAsset(go);
             if (!ReferenceEquals(parent, null) && go.m_IsAsset != parent.m_GameObject.m_IsAsset)
             {
                 // An asset (a loaded prefab) and a scene object can't share a hierarchy.
