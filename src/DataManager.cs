@@ -70,6 +70,7 @@ public class DataManager : EventDispatcher
 		_configLoader.addPath("rallavio_mouse_info");
 		_configLoader.addPath("rallavio_map");
 		_configLoader.addPath("rallavio_npc");
+		_configLoader.addPath("rallavio_object");
 
 		_configLoader.load();
 	}
@@ -86,6 +87,7 @@ public class DataManager : EventDispatcher
 		DecodeOne("rallavio_mouse_info");
 		DecodeOne("rallavio_map");
 		DecodeOne("rallavio_npc");
+		DecodeOne("rallavio_object");
 	}
 	
 	
@@ -112,6 +114,10 @@ public class DataManager : EventDispatcher
 		case "rallavio_npc":
 			STATIC_NPC_INFO_ARRAY _building_info = ConfigLoader.ReadOneDataConfig<STATIC_NPC_INFO_ARRAY>(stream);
                 BuildingInfo.decode<STATIC_NPC_INFO_ARRAY>(_building_info);
+			break;
+		case "rallavio_object":
+			STATIC_OBJECT_INFO_ARRAY _object_info = ConfigLoader.ReadOneDataConfig<STATIC_OBJECT_INFO_ARRAY>(stream);
+			ObjectInfo.decode<STATIC_OBJECT_INFO_ARRAY>(_object_info);
 			break;
 		}
 		
