@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GameServer;
+using TextToSpeech;
 using torvatra;
 using UnityEngine;
 using UnityEngine.UI;
@@ -75,6 +76,30 @@ public class KnowledgeHouseTests : IDisposable
         else
         {
             Assert.True(GameClient.RunUntil(() => BagManager.Instance.GetBagDataById(301001) != null));
+        }
+    }
+
+    [Fact]
+    public void ReadAloudPlaysTheServiceClipAndKeepsItForTheEntry()
+    {
+        GameServerStandIn.Actor actor = SeededActor();
+        MainViewPrefab();
+        GameClient.EnterCity(server, actor, "secret1");
+        KnowledgeHouseManager manager = KnowledgeHouseManager.Instance;
+        Assert.True(GameClient.RunUntil(() => manager.GetTotalCount() == 3));
+        using (new TextToSpeechStandIn("openapi.baidu.com", "tsn.baidu.com"))
+        {
+            KnowledgeHouseMainView view = OpenMainView();
+            Assert.True(GameClient.RunUntil(() => manager.ttsData != null));
+
+            view.viewList[0].GetComponent<KnowledgeHouseOverviewView>().ReadBtnClickHandler();
+            view.viewList[1].GetComponent<KnowledgeHouseBookcaseView>().BookBtnClickHandler(1);
+            KnowledgeHouseListView list = view.viewList[2].GetComponent<KnowledgeHouseListView>();
+            list.contentView.GetComponentsInChildren<KnowledgeHouseListViewCell>()[1].CellClickHandler();
+            list.readView.ReadBtnClickHandler();
+            AudioSource audio = list.readView.GetComponent<AudioSource>();
+            Assert.True(GameClient.RunUntil(() => audio.isPlaying));
+            Assert.Same(audio.clip, manager.audioClipDic[1010002]);
         }
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: WWW (files, file:// URLs and plain paths are read at once; http(s) is tried for real on a
-// background thread and reports its error) and WWWForm.
+// background thread and reports its error, unless a test has handed the host to a stand-in of its own) and WWWForm.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +20,10 @@ namespace UnityEngine
         AssetBundle m_AssetBundle;
         bool m_AssetBundleMade;
 
+        /// <summary>Hosts a test hands to an in-process stand-in of an outside service: a request for one is answered by
+        /// its function (url, posted body) → response body, a null body being an error, and never leaves the machine.</summary>
+        public static readonly Dictionary<string, Func<string, byte[], byte[]>> StandIns = new Dictionary<string, Func<string, byte[], byte[]>>(StringComparer.OrdinalIgnoreCase);
+
         public WWW(string url) : this(url, null, null)
         {
         }
@@ -32,7 +36,16 @@ namespace UnityEngine
         {
             m_Url = url ?? string.Empty;
             string lower = m_Url.ToLowerInvariant();
-            if (lower.StartsWith("http://", StringComparison.Ordinal) || lower.StartsWith("https://", StringComparison.Ordinal))
+            Func<string, byte[], byte[]> standIn;
+            if ((lower.StartsWith("http://", StringComparison.Ordinal) || lower.StartsWith("https://", StringComparison.Ordinal))
+                && StandIns.TryGetValue(new Uri(m_Url).Host, out standIn))
+            {
+                m_Bytes = standIn(m_Url, postData);
+                m_Error = m_Bytes == null ? "404 Not Found" : null;
+                m_Progress = 1f;
+                m_IsDone = true;
+            }
+            else if (lower.StartsWith("http://", StringComparison.Ordinal) || lower.StartsWith("https://", StringComparison.Ordinal))
             {
                 Thread thread = new Thread(() => Download(postData, headers));
                 thread.IsBackground = true;
