@@ -174,15 +174,16 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The actor's gold raised in the store, and the 9001 push that tells its client.
+        /// The actor's gold (or, with ticket, its tickets) changed in the store, and the 9001 push
+        /// that tells its client.
         /// </summary>
-        private KeyValuePair<ClientCmd, object> AddGold(Actor actor, int gold)
+        private KeyValuePair<ClientCmd, object> AddGold(Actor actor, int amount, bool ticket = false)
         {
-            actor.data.actorBasiceData.Gold += gold;
+            ClientActorBasicData basic = actor.data.actorBasiceData;
             UpdateActorBasicData push = new UpdateActorBasicData();
             push.Uid = actor.info.Uid;
-            push.PropID = ActorPropID.ActorPropID_Gold;
-            push.PropValue = actor.data.actorBasiceData.Gold;
+            push.PropID = ticket ? ActorPropID.ActorPropID_Ticket : ActorPropID.ActorPropID_Gold;
+            push.PropValue = ticket ? (basic.Ticket += amount) : (basic.Gold += amount);
             return Reply(ClientCmd.CMD_PUSH_UPDATE_ACTOR, push);
         }
 
