@@ -10,6 +10,8 @@ using Xunit;
 public class KnowledgeHouseTests : IDisposable
 {
     readonly GameServerStandIn server = new GameServerStandIn();
+    // The read-aloud's outside service, so that no request leaves the machine.
+    readonly TextToSpeechStandIn tts = new TextToSpeechStandIn("openapi.baidu.com", "tsn.baidu.com");
 
     public KnowledgeHouseTests()
     {
@@ -20,6 +22,7 @@ public class KnowledgeHouseTests : IDisposable
     {
         GameClient.Stop();
         server.Dispose();
+        tts.Dispose();
     }
 
     [Fact]
@@ -87,20 +90,17 @@ public class KnowledgeHouseTests : IDisposable
         GameClient.EnterCity(server, actor, "secret1");
         KnowledgeHouseManager manager = KnowledgeHouseManager.Instance;
         Assert.True(GameClient.RunUntil(() => manager.GetTotalCount() == 3));
-        using (new TextToSpeechStandIn("openapi.baidu.com", "tsn.baidu.com"))
-        {
-            KnowledgeHouseMainView view = OpenMainView();
-            Assert.True(GameClient.RunUntil(() => manager.ttsData != null));
+        KnowledgeHouseMainView view = OpenMainView();
+        Assert.True(GameClient.RunUntil(() => manager.ttsData != null));
 
-            view.viewList[0].GetComponent<KnowledgeHouseOverviewView>().ReadBtnClickHandler();
-            view.viewList[1].GetComponent<KnowledgeHouseBookcaseView>().BookBtnClickHandler(1);
-            KnowledgeHouseListView list = view.viewList[2].GetComponent<KnowledgeHouseListView>();
-            list.contentView.GetComponentsInChildren<KnowledgeHouseListViewCell>()[1].CellClickHandler();
-            list.readView.ReadBtnClickHandler();
-            AudioSource audio = list.readView.GetComponent<AudioSource>();
-            Assert.True(GameClient.RunUntil(() => audio.isPlaying));
-            Assert.Same(audio.clip, manager.audioClipDic[1010002]);
-        }
+        view.viewList[0].GetComponent<KnowledgeHouseOverviewView>().ReadBtnClickHandler();
+        view.viewList[1].GetComponent<KnowledgeHouseBookcaseView>().BookBtnClickHandler(1);
+        KnowledgeHouseListView list = view.viewList[2].GetComponent<KnowledgeHouseListView>();
+        list.contentView.GetComponentsInChildren<KnowledgeHouseListViewCell>()[1].CellClickHandler();
+        list.readView.ReadBtnClickHandler();
+        AudioSource audio = list.readView.GetComponent<AudioSource>();
+        Assert.True(GameClient.RunUntil(() => audio.isPlaying));
+        Assert.Same(audio.clip, manager.audioClipDic[1010002]);
     }
 
     /// <summary>
