@@ -36,16 +36,16 @@ namespace UnityEngine
         {
             m_Url = url ?? string.Empty;
             string lower = m_Url.ToLowerInvariant();
+            bool http = lower.StartsWith("http://", StringComparison.Ordinal) || lower.StartsWith("https://", StringComparison.Ordinal);
             Func<string, byte[], byte[]> standIn;
-            if ((lower.StartsWith("http://", StringComparison.Ordinal) || lower.StartsWith("https://", StringComparison.Ordinal))
-                && StandIns.TryGetValue(new Uri(m_Url).Host, out standIn))
+            if (http && StandIns.TryGetValue(new Uri(m_Url).Host, out standIn))
             {
                 m_Bytes = standIn(m_Url, postData);
                 m_Error = m_Bytes == null ? "404 Not Found" : null;
                 m_Progress = 1f;
                 m_IsDone = true;
             }
-            else if (lower.StartsWith("http://", StringComparison.Ordinal) || lower.StartsWith("https://", StringComparison.Ordinal))
+            else if (http)
             {
                 Thread thread = new Thread(() => Download(postData, headers));
                 thread.IsBackground = true;
