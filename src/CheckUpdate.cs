@@ -30,7 +30,7 @@ public class CheckUpdate : MonoBehaviour
     {
         if (File.Exists(m_StrPath))
         {
-            if (AutoUpdate.replaceVersion >= Convert.ToInt32(GlobalVar.replaceVersion))
+            if (AutoUpdate.replaceVersion > Convert.ToInt32(GlobalVar.replaceVersion))
             {
                 AutoUpdate.ins.DeleteDirectory();
                 return true;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using GameServer;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using ValnoZa;
 
@@ -14,60 +15,98 @@ static class GameClient
 {
     /// <summary>
     /// Main_CS on the first scene's object, as Unity starts the game, after the login server's port
-    /// is written where the program reads it; returns once Main_CS has built the app and the states.
+    /// is written where the program reads it, with the update screen's prefab that Main_CS opens;
+    /// returns once Main_CS has built the app and the states. The boot (AutoUpdate) goes on in the
+    /// frames that follow and enters the login state by itself.
     /// </summary>
     public static void Start(int loginPort)
     {
         PlayerLoop.Reset();
         AnalysisCustomConfig.changeIpAndPort("127.0.0.1", loginPort.ToString());
         // What the first scene holds for the code on the way: the canvas's layers for the views, the
-        // debug panel that map loads clear, and the map loader.
+        // UI camera and event system Main_CS keeps, the heartbeat's delay label, the debug panel that
+        // map loads clear, and the map loader.
         Transform canvas = new GameObject("Canvas_GO", typeof(RectTransform)).transform;
         Transform mainUI = canvas.Child("mainUI");
         mainUI.Child("center");
         mainUI.Child("top_layer");
+        mainUI.Child("nameLayer");
+        canvas.Child("UICamera").gameObject.AddComponent<Camera>();
+        canvas.Child("EventSystem").gameObject.AddComponent<EventSystem>();
         canvas.Child("NetDelay").gameObject.AddComponent<Text>().gameObject.AddComponent<NetDelayUI>();
         Transform debug = canvas.Child("TestDebug");
         debug.gameObject.AddComponent<TestDebugUI>().txt = debug.Child("txt").gameObject.AddComponent<Text>();
         new GameObject("SceneManager").AddComponent<SceneManager>();
+        Transform update = Prefab("Prefabs/autoUpdate").transform;
+        AutoUpdate boot = update.gameObject.AddComponent<AutoUpdate>();
+        boot.progressBar = update.Child("progressBar").gameObject.AddComponent<Slider>();
+        boot.waringTxt = update.Child("waringTxt").gameObject.AddComponent<Text>();
+        boot.versionTXT = update.Child("versionTXT").gameObject.AddComponent<Text>();
+        boot.loadingTip = update.Child("loadingTip").gameObject.AddComponent<Text>();
         new GameObject("Main").AddComponent<Main_CS>();
         RunUntil(() => ValnoZaApp.app != null && GlobalVar.center);
     }
 
+    public const string LoginViewPath = "Canvas_GO/mainUI/center/Module_LoginUI(Clone)/LoginUI(Clone)";
+
     /// <summary>
-    /// The state changes AutoUpdate makes once the data is in place, then the login view's script on
-    /// the view LoginState opened, with the widgets its fields name.
+    /// The login view's script in its prefab, with the widgets its fields name, then the frames of
+    /// the boot until the login state has opened that view; returns the view's script.
     /// </summary>
     public static LoginWnd ToLoginView()
     {
         // The account-login build; any other channel logs in through the Android SDK.
         OtherManager.Instance.channelID = 0;
-        GameStateManager.Instance.GotoState(torvatra.GAME_STATE_TYPE.GameState_Go);
-        GameStateManager.Instance.GotoState(torvatra.GAME_STATE_TYPE.GameState_Login);
-
-        Transform view = GameObject.Find("Canvas_GO/mainUI/center/Module_LoginUI(Clone)/LoginUI(Clone)").transform;
-        view.Child("log").gameObject.AddComponent<Text>().gameObject.AddComponent<log_label>();
-        LoginWnd wnd = view.gameObject.AddComponent<LoginWnd>();
-        wnd.username = view.Child("username").gameObject.AddComponent<InputField>();
-        wnd.password = view.Child("password").gameObject.AddComponent<InputField>();
-        wnd.loginView = view.Child("loginView").gameObject;
-        wnd.levelupView = view.Child("levelupView").gameObject;
-        wnd.RegisterView = view.Child("RegisterView").gameObject;
-        wnd.gateView = view.Child("gateView").gameObject;
-        wnd.serverName2 = view.Child("serverName2").gameObject.AddComponent<Text>();
-        wnd.LoginBG1 = view.Child("LoginBG1").gameObject;
-        wnd.LoginBG2 = view.Child("LoginBG2").gameObject;
-        wnd.ServerList = view.Child("ServerList").gameObject;
-        Transform item = view.Child("ServerItem");
-        item.gameObject.AddComponent<Image>();
-        item.gameObject.AddComponent<Button>();
-        Transform info = item.Child("info");
-        info.gameObject.AddComponent<Text>();
-        info.Child("servername").gameObject.AddComponent<Text>();
-        info.Child("num").gameObject.AddComponent<Text>();
-        wnd.ServerItem = item.gameObject;
+        GameObject prefab = Prefab("Prefabs/ModulePrefabs/LoginModule/LoginUI");
+        if (prefab.GetComponent<LoginWnd>() == null)
+        {
+            Transform view = prefab.transform;
+            view.Child("log").gameObject.AddComponent<Text>().gameObject.AddComponent<log_label>();
+            LoginWnd wnd = prefab.AddComponent<LoginWnd>();
+            wnd.username = view.Child("username").gameObject.AddComponent<InputField>();
+            wnd.password = view.Child("password").gameObject.AddComponent<InputField>();
+            wnd.reg_username = view.Child("reg_username").gameObject.AddComponent<InputField>();
+            wnd.reg_password = view.Child("reg_password").gameObject.AddComponent<InputField>();
+            wnd.reg_password_repeat = view.Child("reg_password_repeat").gameObject.AddComponent<InputField>();
+            wnd.loginView = view.Child("loginView").gameObject;
+            wnd.levelupView = view.Child("levelupView").gameObject;
+            wnd.levelupView.SetActive(false);
+            QucikLogin levelUp = wnd.levelupView.AddComponent<QucikLogin>();
+            levelUp.username = wnd.levelupView.transform.Child("username").gameObject.AddComponent<InputField>();
+            levelUp.password = wnd.levelupView.transform.Child("password").gameObject.AddComponent<InputField>();
+            wnd.RegisterView = view.Child("RegisterView").gameObject;
+            wnd.gateView = view.Child("gateView").gameObject;
+            wnd.gateView.SetActive(false);
+            wnd.chooseSeverView = view.Child("chooseSeverView").gameObject;
+            wnd.chooseSeverView.SetActive(false);
+            wnd.serverName = view.Child("serverName").gameObject.AddComponent<Text>();
+            wnd.serverName2 = view.Child("serverName2").gameObject.AddComponent<Text>();
+            wnd.LoginBG1 = view.Child("LoginBG1").gameObject;
+            wnd.LoginBG2 = view.Child("LoginBG2").gameObject;
+            wnd.ServerList = view.Child("ServerList").gameObject;
+            // A server item: its button calls HideChangeSeverView on the item's own script, which
+            // reads the item's info and writes the view's widgets.
+            Transform item = view.Child("ServerItem");
+            item.gameObject.SetActive(false);
+            item.gameObject.AddComponent<Image>();
+            item.gameObject.AddComponent<Button>();
+            Transform info = item.Child("info");
+            info.gameObject.AddComponent<Text>();
+            info.Child("servername").gameObject.AddComponent<Text>();
+            info.Child("num").gameObject.AddComponent<Text>();
+            LoginWnd choice = item.gameObject.AddComponent<LoginWnd>();
+            choice.chooseSeverView = wnd.chooseSeverView;
+            choice.serverName2 = wnd.serverName2;
+            choice.LoginBG1 = wnd.LoginBG1;
+            choice.LoginBG2 = wnd.LoginBG2;
+            wnd.ServerItem = item.gameObject;
+        }
+        if (!RunUntil(() => IsIn(torvatra.GAME_STATE_TYPE.GameState_Login) && GameObject.Find(LoginViewPath) != null))
+        {
+            throw new InvalidOperationException("the boot did not reach the login view");
+        }
         PlayerLoop.RunFrame();
-        return wnd;
+        return GameObject.Find(LoginViewPath).GetComponent<LoginWnd>();
     }
 
     /// <summary>
