@@ -277,6 +277,8 @@ static class GameClient
         }
         Foundation.Facade.g_timer = new Foundation.Utils.XTimer();
         LoginState.Instance.Initialize();
+        LoginState.Instance.isQuickLogin = false;
+        LoginState.Instance.isSDKLogin = false;
         ClientHeader.UserID = 0;
         SceneLoad.isLoding = false;
     }

@@ -20,10 +20,15 @@ namespace GameServer
     public sealed partial class GameServerStandIn : IDisposable
     {
         /// <summary>
-        /// The one game server the login answer lists; the gateway reports it back on entering.
+        /// The first game server the login answer lists; the gateway reports it back on entering.
         /// </summary>
         public const int ServerID = 1;
         public const string ServerName = "Loopback";
+        /// <summary>
+        /// A second game server the login answer lists, behind the same gateway.
+        /// </summary>
+        public const int SecondServerID = 2;
+        public const string SecondServerName = "Loopback 2";
 
         private class Account
         {
@@ -43,7 +48,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Marks a method (Session session, byte[] body) → frames as the answer to a request on the gateway.
+        /// Marks a method (Session session, byte[] body) → frames as the answer to a request (on either port).
         /// </summary>
         [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
         private sealed class HandlesAttribute : Attribute
@@ -382,9 +387,8 @@ namespace GameServer
                         case ClientCmd.CMD_REQ_USER_REGISTER:
                             return new[] { Reply(ClientCmd.CMD_RES_USER_REGISTER, Register(Read<ReqRegister>(body))) };
                     }
-                    return new KeyValuePair<ClientCmd, object>[0];
                 }
-                switch (cmd)
+                else switch (cmd)
                 {
                     case ClientCmd.CMD_REQ_USER_ENTER:
                         return new[] { Reply(ClientCmd.CMD_RES_USER_ENTER, UserEnter(session, Read<ReqUserEnter>(body))) };
@@ -413,6 +417,12 @@ namespace GameServer
         {
             ResLogin res = new ResLogin();
             Account account;
+            if (req.strUserName != null && req.strUserName == req.strPassword && !_accounts.ContainsKey(req.strUserName))
+            {
+                // A quick or SDK login (the device's id or the SDK's account as name and password) makes
+                // its account: the client's register that follows its first try waits for no answer.
+                StoreAccount(req.strUserName, req.strPassword);
+            }
             if (req.strUserName == null || !_accounts.TryGetValue(req.strUserName, out account))
             {
                 res.iRet = ResLogin.enLoginRet.NoExitUserName;
@@ -433,6 +443,11 @@ namespace GameServer
             server.strServerName = ServerName;
             server.iShowOrder = 1;
             res.vectServerInfo.Add(server);
+            ServerInfo second = new ServerInfo();
+            second.serverID = SecondServerID;
+            second.strServerName = SecondServerName;
+            second.iShowOrder = 2;
+            res.vectServerInfo.Add(second);
             return res;
         }
 
