@@ -276,6 +276,8 @@ static class GameClient
             ValnoZaApp.app.destroy();
         }
         Foundation.Facade.g_timer = new Foundation.Utils.XTimer();
+        // The sounds played were items on the scene's camera.
+        AudioManager.Instance.stopAllMusic();
         LoginState.Instance.Initialize();
         LoginState.Instance.isQuickLogin = false;
         LoginState.Instance.isSDKLogin = false;

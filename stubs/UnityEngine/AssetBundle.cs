@@ -104,11 +104,12 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Every asset of the type in the bundle. A placeholder bundle has no list of its contents, so: none.</summary>
+        /// <summary>Every asset of the type in the bundle. A placeholder bundle has no list of its contents: it holds one
+        /// blank asset of the type asked for, named as the bundle (none for a component type).</summary>
         public Object[] LoadAllAssets(Type type)
         {
-            CheckLoaded();
-            return new Object[0];
+            Object one = LoadAsset(name ?? string.Empty, type);
+            return one != null ? new[] { one } : new Object[0];
         }
 
         public Object[] LoadAllAssets()

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: WWW (files, file:// URLs and plain paths are read at once; http(s) is tried for real on a
-// background thread and reports its error) and WWWForm.
+// Stand-in for the Unity engine: WWW (files, file:// URLs and plain paths are read at once, a missing asset bundle as a
+// blank one; http(s) is tried for real on a background thread and reports its error) and WWWForm.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -84,7 +84,8 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>No real bundles exist here: a downloaded file gives AssetBundle.CreateFromMemoryImmediate's bundle, a failed request null.</summary>
+        /// <summary>No real bundles exist here: a downloaded file (or a missing .ab) gives AssetBundle.CreateFromMemoryImmediate's
+        /// bundle, named after the file, a failed request null.</summary>
         public AssetBundle assetBundle
         {
             get
@@ -94,7 +95,10 @@ namespace UnityEngine
                 {
                     m_AssetBundleMade = true;
                     if (m_Error == null && m_Bytes != null)
+                    {
                         m_AssetBundle = AssetBundle.CreateFromMemoryImmediate(m_Bytes);
+                        m_AssetBundle.name = Path.GetFileNameWithoutExtension(m_Url);
+                    }
                 }
                 return m_AssetBundle;
             }
@@ -137,9 +141,12 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                m_Error = e is FileNotFoundException || e is DirectoryNotFoundException
-                    ? "Couldn't open file " + path
-                    : e.Message;
+                bool missing = e is FileNotFoundException || e is DirectoryNotFoundException;
+                // An asset bundle holds art, which isn't here: like art from Resources.Load, it reads as a blank one.
+                if (missing && path.EndsWith(".ab", StringComparison.OrdinalIgnoreCase))
+                    m_Bytes = new byte[0];
+                else
+                    m_Error = missing ? "Couldn't open file " + path : e.Message;
             }
             m_Progress = 1f;
             m_IsDone = true;
