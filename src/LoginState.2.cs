@@ -42,6 +42,10 @@ public class LoginState : IEventListener, IPacketReceiver, IGameState
                     PlayerPrefs.SetString("lastservername", serverList[0].strServerName);
                     
                 }
+                else
+                {
+                    ServerIndex = PlayerPrefs.GetInt("lastserverindex");
+                }
 
                 GameObject.Find("Canvas_GO/mainUI/center/Module_LoginUI(Clone)/LoginUI(Clone)").GetComponent<LoginWnd>().UpdateServerInfoList(serverList);               
                 // userEnter returns false until the gateway connects, so it is expected to run

@@ -55,6 +55,9 @@ public class NetEngineTests
     [Fact]
     public void PacketsReachTheReceiversOfTheirCommandOnMainThreadUntilDisconnect()
     {
+        // A fresh timer, as a new run has: no removal that an earlier run left pending.
+        PlayerLoop.Reset();
+        Facade.g_timer = new Foundation.Utils.XTimer();
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         TcpClient server = null;
