@@ -152,6 +152,7 @@ public class DmRuntimeData : ValnoZa.EventDispatcher
             // Listeners get the raw update, so they can branch on PropID.
             evt.data = data;
             this.TriggerEvent(evt);
+            ValnoZa.EventMgr.Instance.TriggerEvent(evt);
             CustomEventHandler.ExecuteCustomEvent();
         }
         else

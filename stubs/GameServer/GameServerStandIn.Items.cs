@@ -1,0 +1,158 @@
+// The stand-in's bag, equipment and compose requests. The bag, the worn equipment and the money stay
+// where 8994 sends them from (the actor's PushBuildActor), so a later entry shows them; each change
+// goes to the client as the pushes the bag and the actor's data read (9001, 9002, 9003, 9004).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using rallavio;
+using torvatra;
+using ZyGames.Framework.Common.Serialization;
+
+namespace GameServer
+{
+    public sealed partial class GameServerStandIn
+    {
+        private ulong _nextGoodsUid = 700001;
+        private Dictionary<int, STATIC_ITEM_INFO> _itemTable;
+
+        /// <summary>
+        /// A stack in the actor's bag, as a test seeds it or a reply adds it; returns its uid.
+        /// </summary>
+        public ulong AddGoods(Actor actor, int goodsID, int number)
+        {
+            ClientGoodsData goods = NewGoods(goodsID, number);
+            actor.data.actorPacketData.GoodsList.Add(goods);
+            actor.data.actorPacketData.GoodsNum = actor.data.actorPacketData.GoodsList.Count;
+            return goods.uidGoods;
+        }
+
+        /// <summary>
+        /// The item table the client ships (sell prices, recipes).
+        /// </summary>
+        private STATIC_ITEM_INFO ItemInfo(int id)
+        {
+            if (_itemTable == null)
+            {
+                _itemTable = new Dictionary<int, STATIC_ITEM_INFO>();
+                string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets/DataConfig/rallavio_item.bytes");
+                foreach (STATIC_ITEM_INFO item in ProtoBufUtils.Deserialize<STATIC_ITEM_INFO_ARRAY>(File.ReadAllBytes(file)).items)
+                {
+                    _itemTable[item.id] = item;
+                }
+            }
+            return _itemTable[id];
+        }
+
+        private ClientGoodsData NewGoods(int goodsID, int number)
+        {
+            ClientGoodsData goods = new ClientGoodsData();
+            goods.uidGoods = _nextGoodsUid++;
+            goods.GoodsID = goodsID;
+            goods.Number = number;
+            return goods;
+        }
+
+        private static ClientGoodsData FindGoods(List<ClientGoodsData> list, ulong uid)
+        {
+            return list.Find(g => g.uidGoods == uid);
+        }
+
+        /// <summary>
+        /// A new stack in the bag and its push.
+        /// </summary>
+        private KeyValuePair<ClientCmd, object> GiveGoods(Actor actor, int goodsID, int number)
+        {
+            ulong uid = AddGoods(actor, goodsID, number);
+            PushPacketAddGoods push = new PushPacketAddGoods();
+            push.goodsData = FindGoods(actor.data.actorPacketData.GoodsList, uid);
+            return Reply(ClientCmd.CMD_PUSH_PACKET_ADDGOODS, push);
+        }
+
+        /// <summary>
+        /// number taken from a stack: its new count (9002), or its removal (9004) when none is left.
+        /// </summary>
+        private KeyValuePair<ClientCmd, object> TakeGoods(Actor actor, ClientGoodsData goods, int number)
+        {
+            goods.Number -= number;
+            if (goods.Number > 0)
+            {
+                UpdateGoodsData update = new UpdateGoodsData();
+                update.Uid = goods.uidGoods;
+                update.PropID = GoodsPropID.GoodsPropID_Number;
+                update.PropValue = goods.Number;
+                return Reply(ClientCmd.CMD_PUSH_UPDATE_GOODS, update);
+            }
+            return RemoveGoods(actor, goods);
+        }
+
+        private KeyValuePair<ClientCmd, object> RemoveGoods(Actor actor, ClientGoodsData goods)
+        {
+            actor.data.actorPacketData.GoodsList.Remove(goods);
+            actor.data.actorPacketData.GoodsNum = actor.data.actorPacketData.GoodsList.Count;
+            PushPacketRemoveGoods remove = new PushPacketRemoveGoods();
+            remove.UidGoods = goods.uidGoods;
+            return Reply(ClientCmd.CMD_PUSH_PACKET_REMOVEGOODS, remove);
+        }
+
+        /// <summary>
+        /// A change of the actor's gold or tickets and its push (9001).
+        /// </summary>
+        private KeyValuePair<ClientCmd, object> ChangeMoney(Actor actor, enMoneyType type, int change)
+        {
+            UpdateActorBasicData update = new UpdateActorBasicData();
+            update.Uid = actor.info.Uid;
+            if (type == enMoneyType.enMoneyType_Ticket)
+            {
+                actor.data.actorBasiceData.Ticket += change;
+                update.PropID = ActorPropID.ActorPropID_Ticket;
+                update.PropValue = actor.data.actorBasiceData.Ticket;
+            }
+            else
+            {
+                actor.data.actorBasiceData.Gold += change;
+                update.PropID = ActorPropID.ActorPropID_Gold;
+                update.PropValue = actor.data.actorBasiceData.Gold;
+            }
+            return Reply(ClientCmd.CMD_PUSH_UPDATE_ACTOR, update);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_USE_GOODS)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> UseGoods(Session session, byte[] body)
+        {
+            ReqUseGoods req = Read<ReqUseGoods>(body);
+            ResUseGoods res = new ResUseGoods();
+            res.uidGoods = req.uidGoods;
+            ClientGoodsData goods = FindGoods(session.entered.data.actorPacketData.GoodsList, req.uidGoods);
+            if (goods == null)
+            {
+                res.iRet = ResUseGoods.enRetCode.enRetCode_NoGoods;
+                yield return Reply(ClientCmd.CMD_RES_USE_GOODS, res);
+                yield break;
+            }
+            res.goodsID = goods.GoodsID;
+            yield return Reply(ClientCmd.CMD_RES_USE_GOODS, res);
+            yield return TakeGoods(session.entered, goods, 1);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_PACKET_SELL_GOODS)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> SellGoods(Session session, byte[] body)
+        {
+            ReqSellGoods req = Read<ReqSellGoods>(body);
+            ResSellGoods res = new ResSellGoods();
+            res.MoneyType = enMoneyType.enMoneyType_Gold;
+            ClientGoodsData goods = FindGoods(session.entered.data.actorPacketData.GoodsList, req.uidGoods);
+            if (goods == null || goods.Number < req.Number)
+            {
+                res.iRet = ResSellGoods.enRetCode.enRetCode_NoGoods;
+                yield return Reply(ClientCmd.CMD_RES_PACKET_SELL_GOODS, res);
+                yield break;
+            }
+            res.GoodsID = goods.GoodsID;
+            res.Number = req.Number;
+            res.Money = ItemInfo(goods.GoodsID).sellPrice * req.Number;
+            yield return Reply(ClientCmd.CMD_RES_PACKET_SELL_GOODS, res);
+            yield return TakeGoods(session.entered, goods, req.Number);
+            yield return ChangeMoney(session.entered, enMoneyType.enMoneyType_Gold, res.Money);
+        }
+    }
+}
