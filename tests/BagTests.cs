@@ -67,6 +67,64 @@ public class BagTests : IDisposable
         Assert.True(GameClient.RunUntil(() => bag.gold.text == "140"));
     }
 
+    [Fact]
+    public void PuttingOnAndTakingOffMoveEquipmentBetweenTheBagAndTheSlots()
+    {
+        GameServerStandIn.Actor actor = server.AddActor("wearer", "secret1", "Wearer");
+        ulong hat = 0, coat = 0, shoes = 0;
+        server.Change(() =>
+        {
+            actor.data.actorPacketData.PacketCapacity = 30;
+            hat = server.AddGoods(actor, 201001, 1);
+            coat = server.AddGoods(actor, 202001, 1);
+            shoes = server.WearGoods(actor, 204004);
+        });
+        BagView();
+        GameClient.EnterCity(server, actor, "secret1");
+        Assert.Equal(shoes, EquipManager.Instance.equitDic[1004].goodsData.object_uid);
+
+        // Put on the hat and the coat from their tips in the bag.
+        BagManager.Instance.openBagUI();
+        Assert.True(GameClient.RunUntil(() => BagManager.Instance.bagUI != null));
+        BagTipView tip = BagManager.Instance.bagUI.BagTipViewPrefab.GetComponent<BagTipView>();
+        foreach (ulong uid in new[] { hat, coat })
+        {
+            tip.SetBagData(BagManager.Instance.getBagDataByUid(uid));
+            tip.UseBtnClickHandler();
+            Assert.True(GameClient.RunUntil(() => BagManager.Instance.getBagDataByUid(uid) == null));
+        }
+        Assert.Equal(201001, EquipManager.Instance.equitDic[1001].goodsData.itemID);
+        Assert.Equal(202001, EquipManager.Instance.equitDic[1002].goodsData.itemID);
+
+        // Take off the shoes from the equipment tip.
+        PlayerInfoTipUI takeOff = EquipTip();
+        BagManager.Instance.currentTipData = EquipManager.Instance.equitDic[1004];
+        takeOff.SetData(BagManager.Instance.currentTipData);
+        takeOff.putOnClick();
+        Assert.True(GameClient.RunUntil(() => BagManager.Instance.getBagDataByUid(shoes) != null));
+        Assert.Equal(0, EquipManager.Instance.equitDic[1004].goodsData.itemID);
+        server.Change(() => Assert.Equal(new[] { hat, coat }, actor.data.actorEquipData.GoodsList.ConvertAll(g => g.uidGoods)));
+    }
+
+    /// <summary>
+    /// The worn item's tip, with the widgets its fields name.
+    /// </summary>
+    static PlayerInfoTipUI EquipTip()
+    {
+        Transform t = new GameObject("PlayerInfoTip", typeof(RectTransform)).transform;
+        PlayerInfoTipUI tip = t.gameObject.AddComponent<PlayerInfoTipUI>();
+        tip.bagCell = Cell(t.Child("cell"));
+        tip.nameTxt = t.Child("name").gameObject.AddComponent<Text>();
+        tip.typeTxt = t.Child("type").gameObject.AddComponent<Text>();
+        tip.bindTxt = t.Child("bind").gameObject.AddComponent<Text>();
+        tip.sellPriceTxt = t.Child("sellPrice").gameObject.AddComponent<Text>();
+        tip.descTxt = t.Child("desc").gameObject.AddComponent<Text>();
+        tip.needLevelTxt = t.Child("needLevel").gameObject.AddComponent<Text>();
+        tip.useBtn = t.Child("use").gameObject.AddComponent<Button>();
+        tip.sellBtn = t.Child("sell").gameObject.AddComponent<Button>();
+        return tip;
+    }
+
     /// <summary>
     /// The bag's prefab with the view's widgets: the tab buttons, the cell template, the item tip
     /// with its sell dialog, and the scene's event system the tip reads.

@@ -21,8 +21,17 @@ namespace GameServer
         public ulong AddGoods(Actor actor, int goodsID, int number)
         {
             ClientGoodsData goods = NewGoods(goodsID, number);
-            actor.data.actorPacketData.GoodsList.Add(goods);
-            actor.data.actorPacketData.GoodsNum = actor.data.actorPacketData.GoodsList.Count;
+            PutInBag(actor, goods);
+            return goods.uidGoods;
+        }
+
+        /// <summary>
+        /// An item the actor wears, as a test seeds it; returns its uid.
+        /// </summary>
+        public ulong WearGoods(Actor actor, int goodsID)
+        {
+            ClientGoodsData goods = NewGoods(goodsID, 1);
+            actor.data.actorEquipData.GoodsList.Add(goods);
             return goods.uidGoods;
         }
 
@@ -62,10 +71,7 @@ namespace GameServer
         /// </summary>
         private KeyValuePair<ClientCmd, object> GiveGoods(Actor actor, int goodsID, int number)
         {
-            ulong uid = AddGoods(actor, goodsID, number);
-            PushPacketAddGoods push = new PushPacketAddGoods();
-            push.goodsData = FindGoods(actor.data.actorPacketData.GoodsList, uid);
-            return Reply(ClientCmd.CMD_PUSH_PACKET_ADDGOODS, push);
+            return PutInBag(actor, NewGoods(goodsID, number));
         }
 
         /// <summary>
@@ -153,6 +159,64 @@ namespace GameServer
             yield return Reply(ClientCmd.CMD_RES_PACKET_SELL_GOODS, res);
             yield return TakeGoods(session.entered, goods, req.Number);
             yield return ChangeMoney(session.entered, enMoneyType.enMoneyType_Gold, res.Money);
+        }
+
+        /// <summary>
+        /// Wearing moves the stack from the bag to the worn list, and what it replaces (the same
+        /// slot, the item's subType) back to the bag.
+        /// </summary>
+        [Handles(ClientCmd.CMD_REQ_ADD_EQUIP)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> AddEquip(Session session, byte[] body)
+        {
+            ReqAddEquip req = Read<ReqAddEquip>(body);
+            ResAddEquip res = new ResAddEquip();
+            res.uidGoods = req.uidGoods;
+            Actor actor = session.entered;
+            ClientGoodsData goods = FindGoods(actor.data.actorPacketData.GoodsList, req.uidGoods);
+            if (goods == null)
+            {
+                res.iRet = ResAddEquip.enRetCode.enRetCode_NoGoods;
+                yield return Reply(ClientCmd.CMD_RES_ADD_EQUIP, res);
+                yield break;
+            }
+            List<ClientGoodsData> worn = actor.data.actorEquipData.GoodsList;
+            ClientGoodsData old = worn.Find(g => ItemInfo(g.GoodsID).subType == ItemInfo(goods.GoodsID).subType);
+            yield return Reply(ClientCmd.CMD_RES_ADD_EQUIP, res);
+            yield return RemoveGoods(actor, goods);
+            worn.Add(goods);
+            if (old != null)
+            {
+                worn.Remove(old);
+                yield return PutInBag(actor, old);
+            }
+        }
+
+        [Handles(ClientCmd.CMD_REQ_REMOVE_EQUIP)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> RemoveEquip(Session session, byte[] body)
+        {
+            ReqRemoveEquip req = Read<ReqRemoveEquip>(body);
+            ResRemoveEquip res = new ResRemoveEquip();
+            res.uidGoods = req.uidGoods;
+            List<ClientGoodsData> worn = session.entered.data.actorEquipData.GoodsList;
+            ClientGoodsData goods = FindGoods(worn, req.uidGoods);
+            if (goods == null)
+            {
+                res.iRet = ResRemoveEquip.enRetCode.enRetCode_NoGoods;
+                yield return Reply(ClientCmd.CMD_RES_REMOVE_EQUIP, res);
+                yield break;
+            }
+            worn.Remove(goods);
+            yield return Reply(ClientCmd.CMD_RES_REMOVE_EQUIP, res);
+            yield return PutInBag(session.entered, goods);
+        }
+
+        private KeyValuePair<ClientCmd, object> PutInBag(Actor actor, ClientGoodsData goods)
+        {
+            actor.data.actorPacketData.GoodsList.Add(goods);
+            actor.data.actorPacketData.GoodsNum = actor.data.actorPacketData.GoodsList.Count;
+            PushPacketAddGoods push = new PushPacketAddGoods();
+            push.goodsData = goods;
+            return Reply(ClientCmd.CMD_PUSH_PACKET_ADDGOODS, push);
         }
     }
 }

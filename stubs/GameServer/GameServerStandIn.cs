@@ -591,6 +591,7 @@ namespace GameServer
                 info.strNmae = actor.info.strNmae;
                 info.facadeID = actor.info.facadeID;
                 info.modelID = actor.info.modelID;
+                info.equipList.AddRange(actor.data.actorEquipData.GoodsList.ConvertAll(g => g.GoodsID));
                 res.listAcotr.Add(info);
             }
             return res;
