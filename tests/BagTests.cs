@@ -106,6 +106,40 @@ public class BagTests : IDisposable
         server.Change(() => Assert.Equal(new[] { hat, coat }, actor.data.actorEquipData.GoodsList.ConvertAll(g => g.uidGoods)));
     }
 
+    [Fact]
+    public void UsingAFullSetOfFragmentsComposesTheProduct()
+    {
+        GameServerStandIn.Actor actor = server.AddActor("composer", "secret1", "Composer");
+        ulong first = 0, second = 0;
+        server.Change(() =>
+        {
+            actor.data.actorPacketData.PacketCapacity = 30;
+            first = server.AddGoods(actor, 501001, 6);
+            second = server.AddGoods(actor, 501001, 5);
+        });
+        BagView();
+        GameClient.EnterCity(server, actor, "secret1");
+
+        BagManager.Instance.openBagUI();
+        Assert.True(GameClient.RunUntil(() => BagManager.Instance.bagUI != null));
+        BagTipView tip = BagManager.Instance.bagUI.BagTipViewPrefab.GetComponent<BagTipView>();
+        tip.SetBagData(BagManager.Instance.getBagDataByUid(first));
+        Assert.True(tip.useBtn.interactable);
+        tip.UseBtnClickHandler();
+        Assert.True(GameClient.RunUntil(() => BagManager.Instance.IsItemOwnedById(201001)));
+        Assert.Null(BagManager.Instance.getBagDataByUid(first));
+        Assert.Equal(1, BagManager.Instance.getBagDataByUid(second).goodsData.number);
+        Assert.True(GameClient.RunUntil(() => Shown("合成成功")));
+    }
+
+    /// <summary>
+    /// Whether a rising message shows text.
+    /// </summary>
+    public static bool Shown(string text)
+    {
+        return Array.Exists(UnityEngine.Object.FindObjectsOfType<MoveText2D>(), m => m.GetComponent<Text>().text == text);
+    }
+
     /// <summary>
     /// The worn item's tip, with the widgets its fields name.
     /// </summary>

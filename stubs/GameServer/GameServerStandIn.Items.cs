@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using rallavio;
 using torvatra;
 using ZyGames.Framework.Common.Serialization;
@@ -217,6 +218,39 @@ namespace GameServer
             PushPacketAddGoods push = new PushPacketAddGoods();
             push.goodsData = goods;
             return Reply(ClientCmd.CMD_PUSH_PACKET_ADDGOODS, push);
+        }
+
+        /// <summary>
+        /// The recipe's count of fragments (prop6 of the fragment's row) go, from the first stacks
+        /// on, and the product (prop5) comes.
+        /// </summary>
+        [Handles(ClientCmd.CMD_REQ_COMPOSITE)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> Composite(Session session, byte[] body)
+        {
+            ReqComposite req = Read<ReqComposite>(body);
+            ResComposite res = new ResComposite();
+            res.Composition = req.Composition;
+            res.FragmentGoodsID = req.FragmentGoodsID;
+            Actor actor = session.entered;
+            List<ClientGoodsData> fragments = actor.data.actorPacketData.GoodsList.FindAll(g => g.GoodsID == req.FragmentGoodsID);
+            int need = ItemInfo(req.FragmentGoodsID).prop6;
+            if (fragments.ConvertAll(g => g.Number).Sum() < need)
+            {
+                res.iRet = ResComposite.enRetCode.enRetCode_NoFragment;
+                yield return Reply(ClientCmd.CMD_RES_COMPOSITE, res);
+                yield break;
+            }
+            yield return Reply(ClientCmd.CMD_RES_COMPOSITE, res);
+            foreach (ClientGoodsData stack in fragments)
+            {
+                int take = Math.Min(need, stack.Number);
+                need -= take;
+                if (take > 0)
+                {
+                    yield return TakeGoods(actor, stack, take);
+                }
+            }
+            yield return GiveGoods(actor, ItemInfo(req.FragmentGoodsID).prop5, 1);
         }
     }
 }
