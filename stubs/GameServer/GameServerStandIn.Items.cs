@@ -102,23 +102,27 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A change of the actor's gold or tickets and its push (9001).
+        /// A change of the actor's gold, tickets or liveness and its push (9001).
         /// </summary>
         private KeyValuePair<ClientCmd, object> ChangeMoney(Actor actor, enMoneyType type, int change)
         {
+            ClientActorBasicData basic = actor.data.actorBasiceData;
             UpdateActorBasicData update = new UpdateActorBasicData();
             update.Uid = actor.info.Uid;
-            if (type == enMoneyType.enMoneyType_Ticket)
+            switch (type)
             {
-                actor.data.actorBasiceData.Ticket += change;
-                update.PropID = ActorPropID.ActorPropID_Ticket;
-                update.PropValue = actor.data.actorBasiceData.Ticket;
-            }
-            else
-            {
-                actor.data.actorBasiceData.Gold += change;
-                update.PropID = ActorPropID.ActorPropID_Gold;
-                update.PropValue = actor.data.actorBasiceData.Gold;
+                case enMoneyType.enMoneyType_Ticket:
+                    update.PropID = ActorPropID.ActorPropID_Ticket;
+                    update.PropValue = basic.Ticket += change;
+                    break;
+                case enMoneyType.enMoneyType_Lively:
+                    update.PropID = ActorPropID.ActorPropID_Liveness;
+                    update.PropValue = basic.Liveness += change;
+                    break;
+                default:
+                    update.PropID = ActorPropID.ActorPropID_Gold;
+                    update.PropValue = basic.Gold += change;
+                    break;
             }
             return Reply(ClientCmd.CMD_PUSH_UPDATE_ACTOR, update);
         }
