@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: AndroidJavaObject and AndroidJavaClass, the bridge to Java on Android. There is no
-// Android (or Java) here: each call logs that it was not made and returns a default. A static object field reads as
+// Android (or Java) here: a payment on the current activity goes to the billing stand-in (AndroidBilling); any other
+// call logs that it was not made and returns a default. A static object field reads as
 // a stand-in object, so a call on it is logged the same way.
 namespace UnityEngine
 {
@@ -12,9 +13,11 @@ namespace UnityEngine
             m_Name = name;
         }
 
-        /// <summary>Logs that the Java method was not called (there is no Android here).</summary>
+        /// <summary>A payment goes to the billing stand-in; otherwise logs that the Java method was not called.</summary>
         public void Call(string methodName, params object[] args)
         {
+            if (AndroidBilling.Call(m_Name, methodName, args))
+                return;
             Debug.LogWarning("No Android here: " + m_Name + "." + methodName + "(" + (args != null ? args.Length : 0) + " arguments) was not called.");
         }
     }
