@@ -23,13 +23,13 @@ public class AuctionShelveTip : MonoBehaviour {
 		{
 			return;
 		}
-		_icon.sprite = IconManager.Instance.LoadIcon("Icon_01", data.id.ToString());
+		_icon.sprite = IconManager.Instance.LoadIcon("Icon_01", data.goodsID.ToString());
 		_name.text = data.name;
 		_num.text = data.number.ToString();
 		_goldNum.text = data.price.ToString();
-		// Looks up the bag entry by the listing id. If none is found, the quantity cannot be
+		// Looks up the bag entry by the item id. If none is found, the quantity cannot be
 		// raised.
-		_bagdata = BagManager.Instance.GetBagDataById((int)data.id);
+		_bagdata = BagManager.Instance.GetBagDataById(data.goodsID);
 		
 	}
 	
