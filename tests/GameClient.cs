@@ -77,6 +77,10 @@ static class GameClient
     /// </summary>
     public static void EnterCity(GameServerStandIn server, GameServerStandIn.Actor actor, string password)
     {
+        // EquipManager registers its replies once, when it is made, on the NetEngine of that time: in
+        // the game that one lives as long as the process, here each run makes a new one.
+        EquipManager.Instance.leave();
+        EquipManager.Instance.SetNetEngine();
         LoginWnd login = ToLoginView();
         CreateRole roles = RoleViewPrefab();
         RolePrefab(ModelName.GetResourceUrl(actor.info.modelID));
