@@ -79,7 +79,7 @@ namespace GameServer
             else
             {
                 claimed.Add(req.TuJianNum);
-                yield return AddGoods(session.entered, book.awardGoods);
+                yield return GiveGoods(session.entered, book.awardGoods, 1);
             }
             yield return Reply(ClientCmd.CMD_RES_TAKE_TUJIANAWARD, res);
         }

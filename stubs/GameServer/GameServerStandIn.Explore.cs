@@ -75,7 +75,7 @@ namespace GameServer
             }
             else
             {
-                yield return AddGold(session.entered, -price, ticket);
+                yield return ChangeMoney(session.entered, ticket ? enMoneyType.enMoneyType_Ticket : enMoneyType.enMoneyType_Gold, -price);
             }
             if (res.iRet == ResGetOpenExplore.enRetCode.enRetCode_OK)
             {
@@ -84,7 +84,7 @@ namespace GameServer
                     ExploreList won = new ExploreList();
                     won.goodsID = explore.prizes[explore.nextPrize++ % explore.prizes.Count];
                     res.exploreList.Add(won);
-                    yield return AddGoods(session.entered, won.goodsID);
+                    yield return GiveGoods(session.entered, won.goodsID, 1);
                 }
             }
             yield return Reply(ClientCmd.CMD_RES_EXPLORE_OPEN, res);

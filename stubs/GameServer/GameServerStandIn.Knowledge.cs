@@ -27,7 +27,6 @@ namespace GameServer
         }
 
         private readonly Dictionary<Actor, KnowledgeHouse> _knowledge = new Dictionary<Actor, KnowledgeHouse>();
-        private ulong _nextGoodsUid = 700001;
 
         public KnowledgeHouse KnowledgeOf(Actor actor)
         {
@@ -115,7 +114,7 @@ namespace GameServer
             entry.GoldHasGot += req.Gold;
             entry.GoldCanGet = 0;
             yield return Reply(ClientCmd.CMD_RES_TAKE_LEARNING_GOLD, res);
-            yield return AddGold(session.entered, req.Gold);
+            yield return ChangeMoney(session.entered, enMoneyType.enMoneyType_Gold, req.Gold);
         }
 
         /// <summary>
@@ -170,37 +169,7 @@ namespace GameServer
             res.iRet = ResGetRandomLearningAward.enRetCode.enRetCode_OK;
             res.Req = req;
             yield return Reply(ClientCmd.CMD_RES_GET_RANDOM_LEARNING_AWARD, res);
-            yield return gold ? AddGold(session.entered, req.Value) : AddGoods(session.entered, req.Value);
-        }
-
-        /// <summary>
-        /// The actor's gold (or, with ticket, its tickets) changed in the store, and the 9001 push
-        /// that tells its client.
-        /// </summary>
-        private KeyValuePair<ClientCmd, object> AddGold(Actor actor, int amount, bool ticket = false)
-        {
-            ClientActorBasicData basic = actor.data.actorBasiceData;
-            UpdateActorBasicData push = new UpdateActorBasicData();
-            push.Uid = actor.info.Uid;
-            push.PropID = ticket ? ActorPropID.ActorPropID_Ticket : ActorPropID.ActorPropID_Gold;
-            push.PropValue = ticket ? (basic.Ticket += amount) : (basic.Gold += amount);
-            return Reply(ClientCmd.CMD_PUSH_UPDATE_ACTOR, push);
-        }
-
-        /// <summary>
-        /// One of the goods put in the actor's bag in the store, and the 9003 push that tells its client.
-        /// </summary>
-        private KeyValuePair<ClientCmd, object> AddGoods(Actor actor, int goodsID)
-        {
-            ClientGoodsData goods = new ClientGoodsData();
-            goods.uidGoods = _nextGoodsUid++;
-            goods.GoodsID = goodsID;
-            goods.Number = 1;
-            actor.data.actorPacketData.GoodsList.Add(goods);
-            actor.data.actorPacketData.GoodsNum = actor.data.actorPacketData.GoodsList.Count;
-            PushPacketAddGoods push = new PushPacketAddGoods();
-            push.goodsData = goods;
-            return Reply(ClientCmd.CMD_PUSH_PACKET_ADDGOODS, push);
+            yield return gold ? ChangeMoney(session.entered, enMoneyType.enMoneyType_Gold, req.Value) : GiveGoods(session.entered, req.Value, 1);
         }
     }
 }
