@@ -54,6 +54,6 @@ public class HomeLandManager : MonoBehaviour
 	public void ReturnMainCity()
 	{
 		UIManager.Instance.pop();
-		GameStateManager.Instance.GotoState(GAME_STATE_TYPE.GameState_MainCity,null);
+		GameStateManager.Instance.GotoState(GAME_STATE_TYPE.GameState_MainCity,true);
 	}
 }
