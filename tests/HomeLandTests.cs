@@ -46,6 +46,33 @@ public class HomeLandTests : IDisposable
         Assert.False(homeRoot.activeSelf);
     }
 
+    [Fact]
+    public void BuildsABuildingFromTheBagAndRemovesIt()
+    {
+        HomeLandEdit edit = EnterHome(Seed("home", "Homer", 7, 701));
+        GameObject.Find("HomeLandCanvas/Edit").GetComponent<Scene000>().Edit();
+        PlayerLoop.RunFrame();
+
+        // The bag's flower bed, the last of its kind: it follows the pointer to where the drag leaves it.
+        BagItem(edit, "101002").GetComponent<Building>().OnClick();
+        GameObject building = edit.currentEdit;
+        building.transform.position = new Vector3(21, 1, 33);
+        GameObject.Find("Canvas_GO/mainUI/center/control/ok").GetComponent<Scene000>().NewHomeLandAdd();
+        Assert.True(GameClient.RunUntil(() => building.name == "700001"));
+        Assert.Same(homeRoot.transform, building.transform.parent);
+        Assert.Equal(new Vector3(20, 0, 30), building.transform.position);
+        Assert.True(GameClient.RunUntil(() => BagItem(edit, "101002") == null));
+        Assert.Equal(0, BagManager.Instance.GetItemCountById(101002));
+
+        // The pick (a ray on the placed buildings' layer) makes it the one in edit; delete removes it.
+        edit.currentEdit = building;
+        GameObject.Find("HomeLandCanvas/DeleteBtn").GetComponent<Scene000>().OnDeleteclick();
+        Assert.True(GameClient.RunUntil(() => BagItem(edit, "101002") != null));
+        Assert.Equal(1, BagManager.Instance.GetItemCountById(101002));
+        Assert.False(building);
+        Assert.Equal(2, homeRoot.transform.childCount);
+    }
+
     /// <summary>
     /// An actor at the level that opens the home land, with two buildings in the home and two building
     /// items in the bag (two of one, one of the other).

@@ -1,0 +1,100 @@
+// Stand-in for the game's server, home land: building from the bag (8964), removing (8966) and moving
+// (8968) the actor's buildings. The buildings, map, prosperity and flowers are the actor's
+// PushBuildActor.actorHomeData (what 8994 sends); the goods a building uses or gives back change its
+// actorPacketData, with the bag pushes the client's BagManager reads.
+using System.Collections.Generic;
+using torvatra;
+
+namespace GameServer
+{
+    public sealed partial class GameServerStandIn
+    {
+        private ulong _nextHomeUid = 700001;
+
+        [Handles(ClientCmd.CMD_REQ_HOME_ADDBUILDING)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> AddBuilding(Session session, byte[] body)
+        {
+            ReqHomeAddBuilding req = Read<ReqHomeAddBuilding>(body);
+            ResHomeAddBuilding res = new ResHomeAddBuilding();
+            List<ClientGoodsData> goods = session.entered.data.actorPacketData.GoodsList;
+            ClientGoodsData used = goods.Find(g => g.uidGoods == req.UidGoods);
+            if (used == null)
+            {
+                res.iRet = ResHomeAddBuilding.enRetCode.enRetCode_NoGoods;
+                yield return Reply(ClientCmd.CMD_RES_HOME_ADDBUILDING, res);
+                yield break;
+            }
+            used.Number--;
+            if (used.Number == 0)
+            {
+                goods.Remove(used);
+                PushPacketRemoveGoods removed = new PushPacketRemoveGoods();
+                removed.UidGoods = used.uidGoods;
+                yield return Reply(ClientCmd.CMD_PUSH_PACKET_REMOVEGOODS, removed);
+            }
+            else
+            {
+                UpdateGoodsData update = new UpdateGoodsData();
+                update.Uid = used.uidGoods;
+                update.PropID = GoodsPropID.GoodsPropID_Number;
+                update.PropValue = used.Number;
+                yield return Reply(ClientCmd.CMD_PUSH_UPDATE_GOODS, update);
+            }
+            ClientObjectData building = new ClientObjectData();
+            building.uidObject = _nextHomeUid++;
+            building.ObjectID = used.GoodsID;
+            building.position = req.position;
+            session.entered.data.actorHomeData.homeBuildData.Add(building);
+            res.iRet = ResHomeAddBuilding.enRetCode.enRetCode_Succ;
+            res.buildingObject = building;
+            yield return Reply(ClientCmd.CMD_RES_HOME_ADDBUILDING, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_HOME_REMOVEBUILDING)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> RemoveBuilding(Session session, byte[] body)
+        {
+            ReqHomeRemoveBuilding req = Read<ReqHomeRemoveBuilding>(body);
+            ResHomeRemoveBuilding res = new ResHomeRemoveBuilding();
+            res.UidObject = req.UidObject;
+            List<ClientObjectData> buildings = session.entered.data.actorHomeData.homeBuildData;
+            ClientObjectData building = buildings.Find(b => b.uidObject == req.UidObject);
+            if (building == null)
+            {
+                res.iRet = ResHomeRemoveBuilding.enRetCode.enRetCode_Fail;
+                yield return Reply(ClientCmd.CMD_RES_HOME_REMOVEBUILDING, res);
+                yield break;
+            }
+            buildings.Remove(building);
+            ClientGoodsData back = new ClientGoodsData();
+            back.uidGoods = _nextHomeUid++;
+            back.GoodsID = building.ObjectID;
+            back.Number = 1;
+            session.entered.data.actorPacketData.GoodsList.Add(back);
+            PushPacketAddGoods added = new PushPacketAddGoods();
+            added.goodsData = back;
+            yield return Reply(ClientCmd.CMD_PUSH_PACKET_ADDGOODS, added);
+            res.iRet = ResHomeRemoveBuilding.enRetCode.enRetCode_Succ;
+            yield return Reply(ClientCmd.CMD_RES_HOME_REMOVEBUILDING, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_HOME_MOVEBUILDING)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> MoveBuilding(Session session, byte[] body)
+        {
+            ReqHomeMoveBuilding req = Read<ReqHomeMoveBuilding>(body);
+            ResHomeMoveBuilding res = new ResHomeMoveBuilding();
+            res.UidObject = req.UidObject;
+            res.position = req.position;
+            ClientObjectData building = session.entered.data.actorHomeData.homeBuildData.Find(b => b.uidObject == req.UidObject);
+            if (building == null)
+            {
+                res.iRet = ResHomeMoveBuilding.enRetCode.enRetCode_Fail;
+            }
+            else
+            {
+                building.position = req.position;
+                res.iRet = ResHomeMoveBuilding.enRetCode.enRetCode_Succ;
+            }
+            yield return Reply(ClientCmd.CMD_RES_HOME_MOVEBUILDING, res);
+        }
+    }
+}
