@@ -44,7 +44,7 @@ public class HomeLandFriend : MonoBehaviour,IPacketReceiver
 			{
 				Debug.Log("失败了");
 			}
-			else if(thumpupfriend.iRet == ResThumpUpFriend.enRetCode.enRetCode_FailNoFriend)
+			else if(thumpupfriend.iRet == ResThumpUpFriend.enRetCode.enRetCode_FailHaveThumpUp)
 			{
 				Debug.Log("已点赞了");
 			}

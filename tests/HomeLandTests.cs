@@ -73,6 +73,50 @@ public class HomeLandTests : IDisposable
         Assert.Equal(2, homeRoot.transform.childCount);
     }
 
+    [Fact]
+    public void VisitsAFriendsHomeAndLikesIt()
+    {
+        GameServerStandIn.Actor me = Seed("home", "Homer", 7, 701);
+        GameServerStandIn.Actor friend = Seed("friend", "Marge", 3, 801);
+        server.MakeFriends(me, friend);
+        EnterHome(me);
+
+        NewHomeLandManager.Instance.NetGotoFriend(friend.info.Uid);
+        Assert.True(GameClient.RunUntil(() => !homeRoot.activeSelf));
+        Assert.Equal(friend.info.Uid, NewHomeLandManager.Instance.friendUID);
+        // The friend's home scene replaces the own one.
+        UnityEngine.Object.Destroy(GameObject.Find("Plane"));
+        PlayerLoop.RunFrame();
+        HomeLandFriend visit = new GameObject("Plane").AddComponent<HomeLandFriend>();
+        visit.admireText = new GameObject("admire").AddComponent<Text>();
+        PlayerLoop.RunFrame();
+        Assert.Equal(2, visit._homelandList.Count);
+        Assert.Equal(new Vector3(10, 1, -10), GameObject.Find("801").transform.position);
+        Assert.Equal(new Vector3(-20, 1, 35), GameObject.Find("802").transform.position);
+        Assert.Equal("3", visit.admireText.text);
+
+        GameObject.Find("HomeLandCanvas/AdmireBtn").GetComponent<Scene000>().AdmireFriend();
+        Assert.True(GameClient.RunUntil(() => visit.admireText.text == "4"));
+    }
+
+    [Fact]
+    public void VisitingAPlayerWhoIsNoFriendLeavesThePlayerAtHome()
+    {
+        GameServerStandIn.Actor me = Seed("home", "Homer", 7, 701);
+        GameServerStandIn.Actor stranger = Seed("stranger", "Ned", 3, 901);
+        EnterHome(me);
+        bool answered = false;
+        Application.LogCallback log = (text, stack, type) => answered |= text == "nofriend";
+        Application.logMessageReceived += log;
+
+        NewHomeLandManager.Instance.NetGotoFriend(stranger.info.Uid);
+        Assert.True(GameClient.RunUntil(() => answered));
+        Application.logMessageReceived -= log;
+        Assert.True(homeRoot.activeSelf);
+        Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_HomeLand));
+        Assert.NotNull(GameObject.Find("Plane").GetComponent<HomeLandEdit>());
+    }
+
     /// <summary>
     /// An actor at the level that opens the home land, with two buildings in the home and two building
     /// items in the bag (two of one, one of the other).

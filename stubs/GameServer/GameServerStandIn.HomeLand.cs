@@ -1,7 +1,8 @@
 // Stand-in for the game's server, home land: building from the bag (8964), removing (8966) and moving
-// (8968) the actor's buildings. The buildings, map, prosperity and flowers are the actor's
-// PushBuildActor.actorHomeData (what 8994 sends); the goods a building uses or gives back change its
-// actorPacketData, with the bag pushes the client's BagManager reads.
+// (8968) the actor's buildings, visiting a friend's home (10768) and liking it (10770). The buildings,
+// map, prosperity and flowers are the actor's PushBuildActor.actorHomeData (what 8994 sends); the goods a
+// building uses or gives back change its actorPacketData, with the bag pushes the client's BagManager
+// reads. Friends and the likes given are kept here.
 using System.Collections.Generic;
 using torvatra;
 
@@ -9,7 +10,32 @@ namespace GameServer
 {
     public sealed partial class GameServerStandIn
     {
+        private readonly Dictionary<Actor, List<Actor>> _homeFriends = new Dictionary<Actor, List<Actor>>();
+        private readonly List<KeyValuePair<Actor, Actor>> _homeLikes = new List<KeyValuePair<Actor, Actor>>();
         private ulong _nextHomeUid = 700001;
+
+        /// <summary>
+        /// Makes two actors friends, as an accepted friend request leaves them, for a test to seed.
+        /// </summary>
+        public void MakeFriends(Actor a, Actor b)
+        {
+            lock (_lock)
+            {
+                HomeFriends(a).Add(b);
+                HomeFriends(b).Add(a);
+            }
+        }
+
+        private List<Actor> HomeFriends(Actor actor)
+        {
+            List<Actor> friends;
+            if (!_homeFriends.TryGetValue(actor, out friends))
+            {
+                friends = new List<Actor>();
+                _homeFriends[actor] = friends;
+            }
+            return friends;
+        }
 
         [Handles(ClientCmd.CMD_REQ_HOME_ADDBUILDING)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> AddBuilding(Session session, byte[] body)
@@ -95,6 +121,50 @@ namespace GameServer
                 res.iRet = ResHomeMoveBuilding.enRetCode.enRetCode_Succ;
             }
             yield return Reply(ClientCmd.CMD_RES_HOME_MOVEBUILDING, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_VISIT_FRIENDHOME)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> VisitFriendHome(Session session, byte[] body)
+        {
+            ReqVisitFriendHome req = Read<ReqVisitFriendHome>(body);
+            ResVisitFriendHome res = new ResVisitFriendHome();
+            res.uidFriend = req.uidFriend;
+            Actor friend = HomeFriends(session.entered).Find(a => a.info.Uid == req.uidFriend);
+            if (friend == null)
+            {
+                res.iRet = ResVisitFriendHome.enRetCode.enRetCode_FailNoFriend;
+            }
+            else
+            {
+                res.iRet = ResVisitFriendHome.enRetCode.enRetCode_Succ;
+                res.FriendHomeData = friend.data.actorHomeData;
+            }
+            yield return Reply(ClientCmd.CMD_RES_VISIT_FRIENDHOME, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_THUMPUP_FRIEND)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> ThumpUpFriend(Session session, byte[] body)
+        {
+            ReqThumpUpFriend req = Read<ReqThumpUpFriend>(body);
+            ResThumpUpFriend res = new ResThumpUpFriend();
+            res.uidFriend = req.uidFriend;
+            Actor friend = HomeFriends(session.entered).Find(a => a.info.Uid == req.uidFriend);
+            KeyValuePair<Actor, Actor> like = new KeyValuePair<Actor, Actor>(session.entered, friend);
+            if (friend == null)
+            {
+                res.iRet = ResThumpUpFriend.enRetCode.enRetCode_FailNoFriend;
+            }
+            else if (_homeLikes.Contains(like))
+            {
+                res.iRet = ResThumpUpFriend.enRetCode.enRetCode_FailHaveThumpUp;
+            }
+            else
+            {
+                _homeLikes.Add(like);
+                friend.data.actorHomeData.flower++;
+                res.iRet = ResThumpUpFriend.enRetCode.enRetCode_OK;
+            }
+            yield return Reply(ClientCmd.CMD_RES_THUMPUP_FRIEND, res);
         }
     }
 }
