@@ -19,11 +19,14 @@ public class HomeLandTests : IDisposable
 
     public void Dispose()
     {
-        // Leaving the home land needs its scene's Plane, which the run's end takes away.
+        // Leaving the home land needs its scene's Plane. The Plane's script detaches from NetEngine
+        // when destroyed, so it goes before the run's end takes NetEngine away.
         if (GameClient.IsIn(GAME_STATE_TYPE.GameState_HomeLand))
         {
             GameStateManager.Instance.GotoState(GAME_STATE_TYPE.GameState_MainCity, true);
         }
+        UnityEngine.Object.Destroy(GameObject.Find("Plane"));
+        PlayerLoop.RunFrame();
         GameClient.Stop();
         server.Dispose();
         // The program builds the own home once per run; each test is a run of its own.
