@@ -36,4 +36,19 @@ public class CityTests : IDisposable
             Assert.NotNull(unit.GetComponent<Suit>());
         }
     }
+
+    [Fact]
+    public void TheMenuShowsTheNoticeListAndAPushedNotice()
+    {
+        server.AddNotice("Welcome");
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        CityViews.MainMenu();
+        GameClient.EnterCity(server, hero, "secret1");
+        Assert.True(GameClient.RunUntil(() => CityViews.Notices().Count == 1));
+        Assert.Equal("Welcome", CityViews.Notices()[0]);
+
+        server.AddNotice("Maintenance at noon");
+        Assert.True(GameClient.RunUntil(() => CityViews.Notices().Count == 2));
+        Assert.Equal(new[] { "Welcome", "Maintenance at noon" }, CityViews.Notices());
+    }
 }
