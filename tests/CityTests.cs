@@ -5,6 +5,7 @@ using torvatra;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using Object = UnityEngine.Object;
 
 public class CityTests : IDisposable
 {
@@ -50,5 +51,56 @@ public class CityTests : IDisposable
         server.AddNotice("Maintenance at noon");
         Assert.True(GameClient.RunUntil(() => CityViews.Notices().Count == 2));
         Assert.Equal(new[] { "Welcome", "Maintenance at noon" }, CityViews.Notices());
+    }
+
+    [Fact]
+    public void ConfirmedAttributePointsLandInTheActorsData()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.Change(() =>
+        {
+            hero.data.actorBasiceData.PropPoint = 3;
+            hero.data.actorBasiceData.Intelligence = 5;
+            hero.data.actorBasiceData.Charm = 2;
+        });
+        GameClient.EnterCity(server, hero, "secret1");
+        PlayInforAttribute panel = CityViews.AttributePanel();
+        PlayerLoop.RunFrame();
+
+        panel.zhiliAddOnclick();
+        panel.zhiliAddOnclick();
+        panel.meiliAddOnclick();
+        panel.confirm();
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("添加成功")));
+        Assert.Equal(0, DmRuntimeData.Instance.getActorBasicData().propPoint);
+        Assert.Equal(7, DmRuntimeData.Instance.getActorBasicData().intelligence);
+        Assert.Equal(3, DmRuntimeData.Instance.getActorBasicData().charm);
+        Assert.Equal("0", panel.text_attribute.GetComponent<Text>().text);
+        Assert.Equal("7", panel.text_zhili.GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void LookingAtAFriendOpensTheDetailsAndANonFriendIsRefused()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        GameServerStandIn.Actor friend = server.AddActor("friend", "secret1", "Friend");
+        GameServerStandIn.Actor stranger = server.AddActor("stranger", "secret1", "Stranger");
+        server.MakeFriends(hero, friend);
+        server.Change(() => friend.data.actorBasiceData.level = 6);
+        GameClient.EnterCity(server, hero, "secret1");
+
+        Item_list row = CityViews.FriendRow();
+        row.Init(friend.info.Uid, 1, "Friend", 6);
+        row.m_operation.onClick.Invoke();
+        Object.FindObjectOfType<ItemListInfo>().btn_look.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => Object.FindObjectOfType<OtherPlayerInfor>() != null));
+        PlayerLoop.RunFrame();
+        OtherPlayerInfor details = Object.FindObjectOfType<OtherPlayerInfor>();
+        Assert.Equal("Friend", details.nameRightText.text);
+        Assert.Equal("6", details.levelText.text);
+
+        PlayInforManager.Instance.ShowOtherPlayerInforById(stranger.info.Uid);
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("已经不是好友")));
+        Assert.Single(Object.FindObjectsOfType<OtherPlayerInfor>());
     }
 }

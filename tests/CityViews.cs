@@ -87,4 +87,74 @@ static class CityViews
         }
         return texts;
     }
+
+    /// <summary>
+    /// The texts of the rising messages shown and not yet faded.
+    /// </summary>
+    public static List<string> Messages()
+    {
+        List<string> texts = new List<string>();
+        foreach (MoveText2D message in Object.FindObjectsOfType<MoveText2D>())
+        {
+            texts.Add(message.GetComponent<Text>().text);
+        }
+        return texts;
+    }
+
+    /// <summary>
+    /// The player info's attribute panel, as its view holds it: free points and the four stats.
+    /// </summary>
+    public static PlayInforAttribute AttributePanel()
+    {
+        Transform panel = new GameObject("attributionContent", typeof(RectTransform)).transform;
+        PlayInforAttribute attribute = panel.gameObject.AddComponent<PlayInforAttribute>();
+        attribute.text_attribute = panel.Child("text_attribute").gameObject;
+        attribute.text_attribute.AddComponent<Text>();
+        attribute.text_ph = panel.Child("text_ph");
+        attribute.text_zhili = panel.Child("text_zhili");
+        attribute.text_meili = panel.Child("text_meili");
+        attribute.text_xingyun = panel.Child("text_xingyun");
+        foreach (Transform text in new[] { attribute.text_ph, attribute.text_zhili, attribute.text_meili, attribute.text_xingyun })
+        {
+            text.gameObject.AddComponent<Text>();
+        }
+        return attribute;
+    }
+
+    /// <summary>
+    /// A friend's row in the friend view (four levels under the view, which holds the mask), with the
+    /// popup prefab its button opens and the details view the popup's look leads to.
+    /// </summary>
+    public static Item_list FriendRow()
+    {
+        Transform view = new GameObject("FriendUI", typeof(RectTransform)).transform;
+        view.Child("mask");
+        Item_list row = view.Child("list").Child("viewport").Child("content").Child("row").gameObject.AddComponent<Item_list>();
+        row.m_head = row.transform.Child("head").gameObject.AddComponent<Image>();
+        row.m_name = row.transform.Child("name").gameObject.AddComponent<Text>();
+        row.m_lv = row.transform.Child("lv").gameObject.AddComponent<Text>();
+        row.m_operation = row.transform.Child("operation").gameObject.AddComponent<Button>();
+
+        Transform popup = GameClient.Prefab("Prefabs/ModulePrefabs/FriendModule/panel_itsInfo").transform;
+        ItemListInfo info = popup.gameObject.AddComponent<ItemListInfo>();
+        info.btn_look = popup.Child("look").gameObject.AddComponent<Button>();
+        info.btn_private = popup.Child("private").gameObject.AddComponent<Button>();
+        info.btn_give = popup.Child("give").gameObject.AddComponent<Button>();
+        info.txt_showDelete = popup.Child("showDelete").gameObject.AddComponent<Text>();
+        info.btn_delete = popup.Child("delete").gameObject.AddComponent<Button>();
+
+        Transform details = GameClient.Prefab("Prefabs/ModulePrefabs/PlayerInfoModule/playerInfoLookOver").transform;
+        OtherPlayerInfor other = details.gameObject.AddComponent<OtherPlayerInfor>();
+        other.nameRightText = details.Child("name").gameObject.AddComponent<Text>();
+        other.useidText = details.Child("uid").gameObject.AddComponent<Text>();
+        other.levelText = details.Child("level").gameObject.AddComponent<Text>();
+        other.studyUnionText = details.Child("union").gameObject.AddComponent<Text>();
+        other.dutiesText = details.Child("duty").gameObject.AddComponent<Text>();
+        other.titleText = details.Child("title").gameObject.AddComponent<Text>();
+        other.skillIcon1 = details.Child("skill1").gameObject.AddComponent<Image>();
+        other.skillIcon2 = details.Child("skill2").gameObject.AddComponent<Image>();
+        other.skillIcon3 = details.Child("skill3").gameObject.AddComponent<Image>();
+        other.skillIcon4 = details.Child("skill4").gameObject.AddComponent<Image>();
+        return row;
+    }
 }
