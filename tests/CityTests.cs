@@ -103,4 +103,50 @@ public class CityTests : IDisposable
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("已经不是好友")));
         Assert.Single(Object.FindObjectsOfType<OtherPlayerInfor>());
     }
+
+    static ClientTaskInfo Task(int id, enTaskClass taskClass, enTaskState state, int allCount)
+    {
+        ClientTaskInfo task = new ClientTaskInfo();
+        task.TaskID = id;
+        task.TaskName = "Task " + id;
+        task.TaskDesc = "Do it";
+        task.TaskClass = taskClass;
+        task.TaskState = state;
+        task.AwardID = 1;
+        task.TaskAllCount = allCount;
+        return task;
+    }
+
+    [Fact]
+    public void TasksAreListedAcceptedAdvancedAwardedAndAdded()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.Change(() =>
+        {
+            hero.data.actorTaskData.TaskList.Add(Task(1003, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 2));
+            hero.data.actorTaskData.TaskList.Add(Task(2001, enTaskClass.enTaskClass_Everyday, enTaskState.enTaskState_Open, 5));
+        });
+        CityViews.MainMenu();
+        GameClient.EnterCity(server, hero, "secret1");
+        Assert.Equal(new[] { 1003, 2001 }, TaskManager.Instance._taskList.ConvertAll(t => t.TaskID));
+
+        TaskManager.Instance.taskGo(1003);
+        ClientTaskInfo task = TaskManager.Instance.getTaskById(1003);
+        Assert.True(GameClient.RunUntil(() => task.TaskState == enTaskState.enTaskState_Open));
+
+        server.TaskProgress(hero, 1003, 2);
+        Assert.True(GameClient.RunUntil(() => task.TaskState == enTaskState.enTaskState_Finished));
+        Assert.Equal(2, task.TaskCount);
+
+        TeskScrollItem row = CityViews.TaskRow();
+        row.updateData(task);
+        row.onClickItem();
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("领取成功")));
+        Assert.Equal(enTaskState.enTaskState_AwarDed, task.TaskState);
+        Assert.Equal(100, DmRuntimeData.Instance.getActorBasicData().gold);
+        Assert.Equal(50, DmRuntimeData.Instance.getActorBasicData().exp);
+
+        server.AddTask(hero, Task(1004, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 1));
+        Assert.True(GameClient.RunUntil(() => TaskManager.Instance.getTaskById(1004) != null));
+    }
 }

@@ -157,4 +157,36 @@ static class CityViews
         other.skillIcon4 = details.Child("skill4").gameObject.AddComponent<Image>();
         return row;
     }
+
+    /// <summary>
+    /// A row of the task view's list: the task's texts, three award slots, the button and its four looks.
+    /// </summary>
+    public static TeskScrollItem TaskRow()
+    {
+        Transform row = new GameObject("TaskItem", typeof(RectTransform)).transform;
+        TeskScrollItem item = row.gameObject.AddComponent<TeskScrollItem>();
+        item.name_des = row.Child("name_des").gameObject.AddComponent<Text>();
+        item.body_des = row.Child("body_des").gameObject.AddComponent<Text>();
+        item.rewardItem1 = row.Child("rewardItem1").gameObject;
+        item.rewardItem2 = row.Child("rewardItem2").gameObject;
+        item.rewardItem3 = row.Child("rewardItem3").gameObject;
+        item.iconImg1 = item.rewardItem1.transform.Child("icon").gameObject.AddComponent<Image>();
+        item.iconImg2 = item.rewardItem2.transform.Child("icon").gameObject.AddComponent<Image>();
+        item.iconImg3 = item.rewardItem3.transform.Child("icon").gameObject.AddComponent<Image>();
+        item.name1 = item.rewardItem1.transform.Child("name").gameObject.AddComponent<Text>();
+        item.name2 = item.rewardItem2.transform.Child("name").gameObject.AddComponent<Text>();
+        item.name3 = item.rewardItem3.transform.Child("name").gameObject.AddComponent<Text>();
+        item.num1 = item.rewardItem1.transform.Child("num").gameObject.AddComponent<Text>();
+        item.num2 = item.rewardItem2.transform.Child("num").gameObject.AddComponent<Text>();
+        item.num3 = item.rewardItem3.transform.Child("num").gameObject.AddComponent<Text>();
+        item.taskBt = row.Child("taskBt").gameObject.AddComponent<Button>();
+        item.go = item.taskBt.transform.Child("go").gameObject;
+        item.get = item.taskBt.transform.Child("get").gameObject;
+        item.geted = item.taskBt.transform.Child("geted").gameObject;
+        item.doing = item.taskBt.transform.Child("doing").gameObject;
+        item.task_selectBG = row.Child("task_selectBG").gameObject;
+        item.TaskItemBG = row.Child("TaskItemBG").gameObject;
+        item.hasReward = row.Child("hasReward").gameObject;
+        return item;
+    }
 }
