@@ -27,6 +27,8 @@ public class CityTests : IDisposable
     {
         GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
         GameServerStandIn.Actor other = server.AddActor("other", "secret1", "Other");
+        server.Change(() => other.data.actorBasiceData.Title = "Champion");
+        CityViews.PlayerNameTag();
         using (new OtherClient(server, other, "secret1"))
         {
             GameClient.EnterCity(server, hero, "secret1");
@@ -35,6 +37,9 @@ public class CityTests : IDisposable
             PlayerUnit unit = players.GetChild(0).GetComponent<PlayerUnit>();
             Assert.Equal("Other", unit.playerName);
             Assert.NotNull(unit.GetComponent<Suit>());
+            PlayerName tag = unit.nameObj.GetComponent<PlayerName>();
+            Assert.Equal("Other", tag.nameText.text);
+            Assert.Equal("Champion", tag.TitleName.text);
         }
     }
 
@@ -148,5 +153,27 @@ public class CityTests : IDisposable
 
         server.AddTask(hero, Task(1004, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 1));
         Assert.True(GameClient.RunUntil(() => TaskManager.Instance.getTaskById(1004) != null));
+    }
+
+    [Fact]
+    public void GoingToATasksNpcWalksTheHeroThereAndOpensItsDialogue()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.Change(() => hero.data.actorTaskData.TaskList.Add(Task(1001, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 1)));
+        CityViews.MainMenu();
+        CityViews.MainCityWithNpcDialogue();
+        CityViews.PlayerNameTag();
+        GameClient.EnterCity(server, hero, "secret1");
+        Assert.True(GameClient.RunUntil(() => GameObject.Find("MainCity(Clone)/ActorRoot/HeroPlayer") != null));
+        PlayerUnit heroUnit = GameObject.Find("MainCity(Clone)/ActorRoot/HeroPlayer").GetComponent<PlayerUnit>();
+        Assert.True(GameClient.RunUntil(() => heroUnit.IsReady));
+        PlayerLoop.RunFrame();
+
+        TaskManager.Instance.taskGo(1001);
+        Assert.True(GameClient.RunUntil(() => NpcManager.Instance._NpcDialogueUI != null, 30f));
+        Transform heroPlayer = GameObject.Find("MainCity(Clone)/ActorRoot/HeroPlayer").transform;
+        Assert.True(Vector3.Distance(heroPlayer.position, new Vector3(-3.402f, heroPlayer.position.y, -8.031f)) <= 0.5f);
+        Assert.Equal("欢迎来到小镇，先去看看你的背包吧。", NpcManager.Instance._NpcDialogueUI._promptText.text);
+        Assert.True(NpcManager.Instance._NpcDialogueUI._head[4].gameObject.activeSelf);
     }
 }

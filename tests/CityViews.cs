@@ -189,4 +189,49 @@ static class CityViews
         item.hasReward = row.Child("hasReward").gameObject;
         return item;
     }
+
+    /// <summary>
+    /// The main city scene's hero spawner with the root it puts the hero under, its camera, the touch controls and the NPC dialogue
+    /// prefab with its text and the NPCs' heads.
+    /// </summary>
+    public static void MainCityWithNpcDialogue()
+    {
+        GameObject city = GameClient.Prefab("Scenes/MainCity");
+        city.AddComponent<MainCityManager>().ActorRoot = city.transform.Child("ActorRoot");
+        GameObject camera = city.transform.Child("Main Camera").gameObject;
+        camera.AddComponent<Camera>();
+        camera.AddComponent<CameraSmooth>();
+        camera.AddComponent<LolCameraController>().CameraTransform = camera.transform;
+        // The touch controls the scene load brings from its bundle; the fourth is the move joystick.
+        Transform touch = new GameObject("FingerGestureControll").transform;
+        for (int i = 0; i < 3; i++)
+        {
+            touch.Child("control" + i);
+        }
+        touch.Child("MoveJoystick").gameObject.AddComponent<EasyJoystick>();
+
+        GameObject dialogue = GameClient.Prefab("Prefabs/PublicPrefabs/NpcDialogue");
+        NpcDialogue npc = dialogue.AddComponent<NpcDialogue>();
+        npc._promptText = dialogue.transform.Child("promptText").gameObject.AddComponent<Text>();
+        npc._head = new List<Image>();
+        for (int i = 0; i < 11; i++)
+        {
+            npc._head.Add(dialogue.transform.Child("head" + i).gameObject.AddComponent<Image>());
+        }
+    }
+
+    /// <summary>
+    /// The name tag prefab a player's unit puts on the name layer.
+    /// </summary>
+    public static void PlayerNameTag()
+    {
+        GameObject tag = GameClient.Prefab("Prefabs/Common/PlayerName");
+        PlayerName name = tag.AddComponent<PlayerName>();
+        name.rect = (RectTransform)tag.transform;
+        name.catImage = tag.transform.Child("cat").gameObject;
+        name.mouseImage = tag.transform.Child("mouse").gameObject;
+        name.nameText = tag.transform.Child("name").gameObject.AddComponent<Text>();
+        name.VipLevel = tag.transform.Child("vip").gameObject.AddComponent<Text>();
+        name.TitleName = tag.transform.Child("title").gameObject.AddComponent<Text>();
+    }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using GameServer;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using ValnoZa;
 
@@ -26,6 +27,9 @@ static class GameClient
         Transform mainUI = canvas.Child("mainUI");
         mainUI.Child("center");
         mainUI.Child("top_layer");
+        mainUI.Child("nameLayer");
+        canvas.Child("UICamera").gameObject.AddComponent<Camera>();
+        canvas.Child("EventSystem").gameObject.AddComponent<EventSystem>();
         canvas.Child("NetDelay").gameObject.AddComponent<Text>().gameObject.AddComponent<NetDelayUI>();
         Transform debug = canvas.Child("TestDebug");
         debug.gameObject.AddComponent<TestDebugUI>().txt = debug.Child("txt").gameObject.AddComponent<Text>();

@@ -591,6 +591,7 @@ namespace GameServer
                 info.strNmae = actor.info.strNmae;
                 info.facadeID = actor.info.facadeID;
                 info.modelID = actor.info.modelID;
+                info.szTilte = actor.data.actorBasiceData.Title;
                 res.listAcotr.Add(info);
             }
             return res;
