@@ -176,4 +176,72 @@ public class CityTests : IDisposable
         Assert.Equal("欢迎来到小镇，先去看看你的背包吧。", NpcManager.Instance._NpcDialogueUI._promptText.text);
         Assert.True(NpcManager.Instance._NpcDialogueUI._head[4].gameObject.activeSelf);
     }
+
+    static TitleInfo Title(uint id, string name)
+    {
+        TitleInfo title = new TitleInfo();
+        title.id = id;
+        title.name = name;
+        return title;
+    }
+
+    static AchievementInfo Achievement(uint id, string name, uint has)
+    {
+        AchievementInfo achievement = new AchievementInfo();
+        achievement.id = id;
+        achievement.name = name;
+        achievement.description = name + "!";
+        achievement.point = 10;
+        achievement.isHasIt = has;
+        return achievement;
+    }
+
+    static ClientAwardInfo Award(ClientAwardInfo.enAwardType type, uint amount)
+    {
+        ClientAwardInfo award = new ClientAwardInfo();
+        award.type = type;
+        award.param1 = amount;
+        return award;
+    }
+
+    [Fact]
+    public void AchievementsFillTheViewOpenABoxAndChangeTheTitle()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.Change(() =>
+        {
+            GameServerStandIn.AchievementState state = server.AchievementsOf(hero);
+            state.titles.Add(Title(1, "Newcomer"));
+            state.titles.Add(Title(2, "Champion"));
+            state.titleID = 1;
+            state.point = 30;
+            state.allPoint = 120;
+            state.boxes[0].boxType = AchievementBoxInfo.enBoxType.enBoxType_CanOpen;
+            state.boxes[0].awardList.Add(Award(ClientAwardInfo.enAwardType.enAwardType_Gold, 100));
+            state.achievements[enAchievementType.enAch_Grow] = new List<AchievementInfo> { Achievement(11, "First steps", 1), Achievement(12, "Level 10", 0) };
+        });
+        CityViews.Achievements();
+        CityViews.AwardPanel();
+        GameClient.EnterCity(server, hero, "secret1");
+
+        CityViews.PlayerContent().OpenAchievementUI();
+        AchievementUI ui = Object.FindObjectOfType<AchievementUI>();
+        Assert.True(GameClient.RunUntil(() => ui.txt_title.text == "Newcomer"));
+        Assert.Equal("30", ui.txt_point.text);
+        Assert.Equal(0.25f, ui.sdr_schedule.value);
+
+        ui.ReqGetAchievementList_Grow(true);
+        Assert.True(GameClient.RunUntil(() => ui.containerAchievement.childCount == 2));
+        Assert.Equal("Level 10", ui.containerAchievement.GetChild(1).GetComponent<Item_achCell>().txt_name.text);
+
+        ui.box1.GetComponent<AchievementBox>().OnPointerClick();
+        Assert.True(GameClient.RunUntil(() => Object.FindObjectOfType<ShowAwardUI>() != null));
+        Assert.Equal(new[] { "金币 100" }, CityViews.AwardsShown());
+        Assert.False(ui.box1.GetComponent<Button>().interactable);
+
+        Item_titleCell champion = ui.containerTitle.transform.GetChild(1).GetComponent<Item_titleCell>();
+        champion.OnMyClick(true);
+        Assert.True(GameClient.RunUntil(() => ui.txt_title.text == "Champion"));
+        Assert.Equal("Champion", DmRuntimeData.Instance.getActorBasicData().title);
+    }
 }

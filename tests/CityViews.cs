@@ -234,4 +234,99 @@ static class CityViews
         name.VipLevel = tag.transform.Child("vip").gameObject.AddComponent<Text>();
         name.TitleName = tag.transform.Child("title").gameObject.AddComponent<Text>();
     }
+
+    /// <summary>
+    /// The award panel: a hidden row (icon, count, name) it copies into its list for each award.
+    /// </summary>
+    public static void AwardPanel()
+    {
+        Transform panel = GameClient.Prefab("Prefabs/PublicPrefabs/ShowAwardUI").transform;
+        ShowAwardUI awards = panel.gameObject.AddComponent<ShowAwardUI>();
+        awards.m_container = panel.Child("container");
+        Transform row = panel.Child("item");
+        row.Child("icon").gameObject.AddComponent<Image>();
+        row.Child("num").gameObject.AddComponent<Text>();
+        row.Child("name").gameObject.AddComponent<Text>();
+        row.gameObject.SetActive(false);
+        awards.tempItem = row.gameObject;
+    }
+
+    /// <summary>
+    /// The "name count" of each award the award panel shows.
+    /// </summary>
+    public static List<string> AwardsShown()
+    {
+        List<string> shown = new List<string>();
+        foreach (Transform row in Object.FindObjectOfType<ShowAwardUI>().m_container)
+        {
+            shown.Add(row.Find("name").GetComponent<Text>().text + " " + row.Find("num").GetComponent<Text>().text);
+        }
+        return shown;
+    }
+
+    /// <summary>
+    /// The player's own profile view, which leads to the achievements.
+    /// </summary>
+    public static PlayerContentUI PlayerContent()
+    {
+        Transform view = new GameObject("PlayerContent", typeof(RectTransform)).transform;
+        PlayerContentUI content = view.gameObject.AddComponent<PlayerContentUI>();
+        content.nicknameText = view.Child("nickname").gameObject.AddComponent<Text>();
+        content.expText = view.Child("exp").gameObject.AddComponent<Text>();
+        content.moneyText = view.Child("money").gameObject.AddComponent<Text>();
+        content.diamondText = view.Child("diamond").gameObject.AddComponent<Text>();
+        content.livenessText = view.Child("liveness").gameObject.AddComponent<Text>();
+        content.achievementText = view.Child("achievement").gameObject.AddComponent<Text>();
+        content.knowledgeText = view.Child("knowledge").gameObject.AddComponent<Text>();
+        content.studentUionText = view.Child("studentUion").gameObject.AddComponent<Text>();
+        content.victoryText = view.Child("victory").gameObject.AddComponent<Text>();
+        content.txt_uid = view.Child("uid").gameObject.AddComponent<Text>();
+        return content;
+    }
+
+    /// <summary>
+    /// The achievement view: the worn title, points, four boxes, the title list and the achievement
+    /// list, with the cell prefabs it fills them from.
+    /// </summary>
+    public static void Achievements()
+    {
+        Transform view = GameClient.Prefab("Prefabs/ModulePrefabs/AchievementModule/AchievementUI").transform;
+        AchievementUI ui = view.gameObject.AddComponent<AchievementUI>();
+        ui.panelTitle = view.Child("panelTitle").gameObject;
+        ui.panelAchievement = view.Child("panelAchievement").gameObject;
+        ui.containerTitle = ui.panelTitle.transform.Child("containerTitle").gameObject.AddComponent<ToggleGroup>();
+        ui.containerAchievement = ui.panelAchievement.transform.Child("containerAchievement");
+        ui.txt_title = view.Child("txt_title").gameObject.AddComponent<Text>();
+        ui.txt_point = view.Child("txt_point").gameObject.AddComponent<Text>();
+        ui.sdr_schedule = view.Child("sdr_schedule").gameObject.AddComponent<Slider>();
+        GameObject[] boxes = new GameObject[4];
+        for (int i = 0; i < 4; i++)
+        {
+            Transform box = view.Child("box" + (i + 1));
+            box.gameObject.AddComponent<Button>();
+            box.gameObject.AddComponent<Animator>();
+            AchievementBox script = box.gameObject.AddComponent<AchievementBox>();
+            script.index = i;
+            script.effect = box.Child("effect").gameObject;
+            boxes[i] = box.gameObject;
+        }
+        ui.box1 = boxes[0];
+        ui.box2 = boxes[1];
+        ui.box3 = boxes[2];
+        ui.box4 = boxes[3];
+
+        Transform title = GameClient.Prefab("Prefabs/ModulePrefabs/AchievementModule/item_titleCell").transform;
+        title.gameObject.AddComponent<Toggle>();
+        Item_titleCell titleCell = title.gameObject.AddComponent<Item_titleCell>();
+        titleCell.headIcon = title.Child("headIcon").gameObject.AddComponent<Image>();
+        titleCell.txt_name = title.Child("name").gameObject.AddComponent<Text>();
+
+        Transform ach = GameClient.Prefab("Prefabs/ModulePrefabs/AchievementModule/item_achCell").transform;
+        Item_achCell achCell = ach.gameObject.AddComponent<Item_achCell>();
+        achCell.img_headIcon = ach.Child("headIcon").gameObject.AddComponent<Image>();
+        achCell.txt_name = ach.Child("name").gameObject.AddComponent<Text>();
+        achCell.txt_description = ach.Child("description").gameObject.AddComponent<Text>();
+        achCell.txt_point = ach.Child("point").gameObject.AddComponent<Text>();
+        achCell.isDark = ach.Child("isDark").gameObject;
+    }
 }
