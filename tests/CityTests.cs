@@ -244,4 +244,36 @@ public class CityTests : IDisposable
         Assert.True(GameClient.RunUntil(() => ui.txt_title.text == "Champion"));
         Assert.Equal("Champion", DmRuntimeData.Instance.getActorBasicData().title);
     }
+
+    [Fact]
+    public void SignInFillsTheMonthAndTakesTodayOnce()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.Change(() => server.SignInOf(hero).count = 3);
+        CityViews.MainMenu();
+        CityViews.SignIn();
+        GameClient.EnterCity(server, hero, "secret1");
+        // The menu's own request lights the sign-in button's dot while today is not signed.
+        MainMenu menu = GameObject.Find(GameClient.MainMenuPath).GetComponent<MainMenu>();
+        Assert.True(GameClient.RunUntil(() => menu.IsDisPlayRedPointById(1011)));
+
+        menu.showSignIn();
+        SignUI ui = Object.FindObjectOfType<SignUI>();
+        int days = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
+        Assert.True(GameClient.RunUntil(() => ui.container.childCount == days));
+        Assert.Equal("3", ui.txt_bottom.text);
+        SignCell today = ui.container.GetChild(3).GetComponent<SignCell>();
+        Assert.True(ui.container.GetChild(2).GetComponent<SignCell>().panel_mask.activeSelf);
+        Assert.True(today.cellbgHigh.activeSelf);
+        Assert.Equal("40", today.txt_num.text);
+
+        today.GetComponent<Button>().onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => ui.txt_bottom.text == "4"));
+        Assert.True(today.panel_mask.activeSelf);
+        Assert.False(today.GetComponent<Button>().interactable);
+
+        today.GetComponent<Button>().onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("签到失败！")));
+        Assert.Equal("4", ui.txt_bottom.text);
+    }
 }

@@ -68,7 +68,9 @@ static class CityViews
     static Button MenuButton(Transform ui, string name)
     {
         Transform button = ui.Child(name);
-        button.Child("redPoint").Child("Text").gameObject.AddComponent<Text>();
+        Transform dot = button.Child("redPoint");
+        dot.Child("Text").gameObject.AddComponent<Text>();
+        dot.gameObject.SetActive(false);
         return button.gameObject.AddComponent<Button>();
     }
 
@@ -328,5 +330,27 @@ static class CityViews
         achCell.txt_description = ach.Child("description").gameObject.AddComponent<Text>();
         achCell.txt_point = ach.Child("point").gameObject.AddComponent<Text>();
         achCell.isDark = ach.Child("isDark").gameObject;
+    }
+
+    /// <summary>
+    /// The sign-in view (the month's cells and the count of days signed) and its day cell prefab.
+    /// </summary>
+    public static void SignIn()
+    {
+        Transform view = GameClient.Prefab("Prefabs/ModulePrefabs/SignModule/SignUI").transform;
+        SignUI ui = view.gameObject.AddComponent<SignUI>();
+        ui.container = view.Child("container");
+        ui.txt_bottom = view.Child("txt_bottom").gameObject.AddComponent<Text>();
+
+        Transform cell = GameClient.Prefab("Prefabs/ModulePrefabs/SignModule/item-cell").transform;
+        cell.gameObject.AddComponent<Button>().interactable = false;
+        SignCell day = cell.gameObject.AddComponent<SignCell>();
+        day.icon = cell.Child("icon").gameObject.AddComponent<Image>();
+        day.txt_description = cell.Child("description").gameObject.AddComponent<Text>();
+        day.txt_num = cell.Child("num").gameObject.AddComponent<Text>();
+        day.panel_mask = cell.Child("mask").gameObject;
+        day.panel_mask.SetActive(false);
+        day.cellbgHigh = cell.Child("bgHigh").gameObject;
+        day.cellbgHigh.SetActive(false);
     }
 }
