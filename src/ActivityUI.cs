@@ -58,17 +58,33 @@ public class ActivityUI : MonoBehaviour {
         foreach (var item in ActivityList)
         {
             ActivityManager.Instance.ActivityIdWithType.Add(item.id, item.type);
-            // Only these five types get a tab here; every type is still recorded in
-            // ActivityIdWithType above.
+            // Only these seven types get a tab here; every type is still recorded in
+            // ActivityIdWithType above. The first four also fill their panel.
             switch (item.type)
             {
+                case enActivityType.enActivityType_ContinueLogin:
+                    headlineOpenList.Add(headline_ContinueLogin);
+                    headline_ContinueLogin.SetActive(true);
+                    // Each slot shows the day its NumOfWeek names, counted from the activity's start.
+                    foreach (var day in content_ContinueLogin)
+                    {
+                        day.Init(UnixTime.ConvertIntDateTime(item.beginTime).AddDays(day.NumOfWeek - 1), item.dayAwards[day.NumOfWeek - 1].awards, item.isCanTake, item.dayIndex, item.id, item_awardTemp);
+                    }
+                    break;
+                case enActivityType.enActivityType_OpenServer:
+                    headlineOpenList.Add(headline_OpenServer);
+                    headline_OpenServer.SetActive(true);
+                    content_OpenServer.Init(item.id, UnixTime.ConvertIntDateTime(item.beginTime), UnixTime.ConvertIntDateTime(item.endTime), item.content, item.dayAwards[0].awards, item.isCanTake, item_awardTemp);
+                    break;
                 case enActivityType.enActivityType_SuggestBug:
                     headlineOpenList.Add(headline_SuggestBug);
                     headline_SuggestBug.SetActive(true);
+                    content_SuggestBug.Init(item.id, item.content);
                     break;
                 case enActivityType.enActivityType_Recharge:
                     headlineOpenList.Add(headline_Recharge);
                     headline_Recharge.SetActive(true);
+                    content_Recharge.Init(item.id, item.content);
                     break;
                 case enActivityType.enActivityType_TorvatraRank:
                     headlineOpenList.Add(headline_TorvatraRank);

@@ -276,4 +276,94 @@ public class CityTests : IDisposable
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("签到失败！")));
         Assert.Equal("4", ui.txt_bottom.text);
     }
+
+    static ActivityInfo Activity(uint id, enActivityType type, string content)
+    {
+        ActivityInfo activity = new ActivityInfo();
+        activity.id = id;
+        activity.type = type;
+        activity.content = content;
+        activity.beginTime = (ulong)UnixTime.ConvertDateTimeInt(new DateTime(2026, 12, 12));
+        activity.endTime = (ulong)UnixTime.ConvertDateTimeInt(new DateTime(2026, 12, 31));
+        activity.isCanTake = true;
+        return activity;
+    }
+
+    static ActivityDayAward Awards(params ClientAwardInfo[] awards)
+    {
+        ActivityDayAward day = new ActivityDayAward();
+        day.awards.AddRange(awards);
+        return day;
+    }
+
+    [Fact]
+    public void ActivitiesFillTheirPanelsAndTodaysLoginAwardIsTaken()
+    {
+        ActivityInfo login = Activity(1, enActivityType.enActivityType_ContinueLogin, "");
+        login.dayIndex = 2;
+        for (uint day = 1; day <= 7; day++)
+        {
+            login.dayAwards.Add(Awards(Award(ClientAwardInfo.enAwardType.enAwardType_Gold, 10 * day)));
+        }
+        ActivityInfo open = Activity(2, enActivityType.enActivityType_OpenServer, "Play every day");
+        open.dayAwards.Add(Awards(Award(ClientAwardInfo.enAwardType.enAwardType_Gold, 500), Award(ClientAwardInfo.enAwardType.enAwardType_Exp, 50)));
+        server.AddActivity(login);
+        server.AddActivity(open);
+        server.AddActivity(Activity(3, enActivityType.enActivityType_SuggestBug, "Tell us what broke"));
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        CityViews.MainMenu();
+        CityViews.Activities();
+        GameClient.EnterCity(server, hero, "secret1");
+
+        GameObject.Find(GameClient.MainMenuPath).GetComponent<MainMenu>().showActivity();
+        ActivityUI ui = Object.FindObjectOfType<ActivityUI>();
+        Assert.True(GameClient.RunUntil(() => ui.headline_ContinueLogin.activeSelf));
+        Assert.True(ui.headline_ContinueLogin.GetComponent<Toggle>().isOn);
+        Assert.True(ui.headline_OpenServer.activeSelf && ui.headline_SuggestBug.activeSelf);
+        ContinueLoginDay today = ui.content_ContinueLogin[2];
+        Assert.Equal("（2026年12月14日可领取）", today.txt_top.text);
+        Assert.True(today.btn_take.interactable);
+        Assert.False(ui.content_ContinueLogin[1].btn_take.interactable);
+        Assert.True(ui.content_ContinueLogin[3].txt_taked.gameObject.activeSelf);
+        Assert.Equal(2, ui.content_OpenServer.awardContainer.childCount);
+        Assert.Equal("活动时间：2026.12.12 到 2026.12.31\n\n活动规则：Play every day", ui.content_OpenServer.txt_content.text);
+        Assert.Equal("Tell us what broke", ui.content_SuggestBug.txt_content.text);
+
+        today.btn_take.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => !today.btn_take.interactable));
+        Assert.Contains("领取成功！", CityViews.Messages());
+
+        ui.content_SuggestBug.inp_content.text = "The map froze";
+        ui.content_SuggestBug.SendBUGMsg();
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("提交成功！")));
+        Assert.Equal("", ui.content_SuggestBug.inp_content.text);
+    }
+
+    [Fact]
+    public void SettingsSendAReportAndAGiftCodeGivesItsAwardsOnce()
+    {
+        server.AddGiftCode("WELCOME2026", new List<ClientAwardInfo> { Award(ClientAwardInfo.enAwardType.enAwardType_Gold, 300) });
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        CityViews.MainMenu();
+        CityViews.Settings();
+        CityViews.AwardPanel();
+        GameClient.EnterCity(server, hero, "secret1");
+
+        GameObject.Find(GameClient.MainMenuPath).GetComponent<MainMenu>().showSetting();
+        SettingUI ui = Object.FindObjectOfType<SettingUI>();
+        ui.onClickcontact();
+        ui._inputSuggest.text = "More maps please";
+        ui.onClickOk();
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("提交成功！")));
+        Assert.False(ui._suggestImg.gameObject.activeSelf);
+
+        ui._inputExchange.text = " WELCOME2026 ";
+        ui.onClickExchange();
+        Assert.True(GameClient.RunUntil(() => Object.FindObjectOfType<ShowAwardUI>() != null));
+        Assert.Equal(new[] { "金币 300" }, CityViews.AwardsShown());
+
+        ui.onClickExchange();
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("该兑奖券已兑过奖了！")));
+        Assert.Single(Object.FindObjectsOfType<ShowAwardUI>());
+    }
 }

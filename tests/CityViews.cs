@@ -353,4 +353,73 @@ static class CityViews
         day.cellbgHigh = cell.Child("bgHigh").gameObject;
         day.cellbgHigh.SetActive(false);
     }
+
+    /// <summary>
+    /// The activity view: a headline tab for each kind, the seven daily-login slots, the launch
+    /// reward, bug report and recharge panels, and the award icon prefab the panels list.
+    /// </summary>
+    public static void Activities()
+    {
+        Transform view = GameClient.Prefab("Prefabs/ModulePrefabs/ActivityModule/ActivityUI").transform;
+        ActivityUI ui = view.gameObject.AddComponent<ActivityUI>();
+        ui.headline_ContinueLogin = Headline(view, "ContinueLogin");
+        ui.headline_OpenServer = Headline(view, "OpenServer");
+        ui.headline_SuggestBug = Headline(view, "SuggestBug");
+        ui.headline_Recharge = Headline(view, "Recharge");
+        ui.headline_TorvatraRank = Headline(view, "TorvatraRank");
+        ui.headline_ScoreGiveTeleCharge = Headline(view, "ScoreGiveTeleCharge");
+        ui.headline_First51 = Headline(view, "First51");
+        ui.content_ContinueLogin = new ContinueLoginDay[7];
+        for (int i = 0; i < 7; i++)
+        {
+            Transform slot = view.Child("day" + (i + 1));
+            ContinueLoginDay day = ui.content_ContinueLogin[i] = slot.gameObject.AddComponent<ContinueLoginDay>();
+            day.NumOfWeek = i + 1;
+            day.txt_top = slot.Child("top").gameObject.AddComponent<Text>();
+            day.awardContainer = slot.Child("awards");
+            day.btn_take = slot.Child("take").gameObject.AddComponent<Button>();
+            day.txt_taked = slot.Child("taked").gameObject.AddComponent<Text>();
+        }
+        Transform open = view.Child("OpenServer");
+        ui.content_OpenServer = open.gameObject.AddComponent<OpenServer>();
+        ui.content_OpenServer.txt_content = open.Child("content").gameObject.AddComponent<Text>();
+        ui.content_OpenServer.awardContainer = open.Child("awards");
+        ui.content_OpenServer.btn_take = open.Child("take").gameObject.AddComponent<Button>();
+        ui.content_OpenServer.txt_taked = open.Child("taked").gameObject.AddComponent<Text>();
+        Transform bug = view.Child("SuggestBug");
+        ui.content_SuggestBug = bug.gameObject.AddComponent<SuggestBug>();
+        ui.content_SuggestBug.txt_content = bug.Child("content").gameObject.AddComponent<Text>();
+        ui.content_SuggestBug.inp_title = bug.Child("title").gameObject.AddComponent<InputField>();
+        ui.content_SuggestBug.inp_content = bug.Child("input").gameObject.AddComponent<InputField>();
+        Transform recharge = view.Child("Recharge");
+        ui.content_Recharge = recharge.gameObject.AddComponent<Recharge>();
+        ui.content_Recharge.txt_content = recharge.Child("content").gameObject.AddComponent<Text>();
+
+        Transform award = GameClient.Prefab("Prefabs/ModulePrefabs/ActivityModule/item_award").transform;
+        award.gameObject.AddComponent<Image>();
+        award.Child("Text").gameObject.AddComponent<Text>().gameObject.SetActive(false);
+    }
+
+    static GameObject Headline(Transform view, string name)
+    {
+        GameObject headline = view.Child("headline_" + name).gameObject;
+        headline.AddComponent<Toggle>();
+        headline.SetActive(false);
+        return headline;
+    }
+
+    /// <summary>
+    /// The settings view: the gift code, the feedback panel with its text, and the music and sound ticks.
+    /// </summary>
+    public static void Settings()
+    {
+        Transform view = GameClient.Prefab("Prefabs/ModulePrefabs/Setting/setting").transform;
+        SettingUI ui = view.gameObject.AddComponent<SettingUI>();
+        ui._inputExchange = view.Child("exchange").gameObject.AddComponent<InputField>();
+        ui._musicTick = view.Child("musicTick").gameObject.AddComponent<Image>();
+        ui._soundTick = view.Child("soundTick").gameObject.AddComponent<Image>();
+        ui._suggestImg = view.Child("suggest").gameObject.AddComponent<Image>();
+        ui._inputTitle = ui._suggestImg.transform.Child("title").gameObject.AddComponent<InputField>();
+        ui._inputSuggest = ui._suggestImg.transform.Child("input").gameObject.AddComponent<InputField>();
+    }
 }

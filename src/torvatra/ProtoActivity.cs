@@ -1,7 +1,29 @@
 namespace torvatra
 {
   /// <summary>
-  /// One running activity: its id and which kind of tab shows it.
+  /// One day's awards of an activity.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ActivityDayAward")]
+  public partial class ActivityDayAward : global::ProtoBuf.IExtensible
+  {
+    public ActivityDayAward() {}
+
+    private readonly global::System.Collections.Generic.List<global::torvatra.ClientAwardInfo> _awards = new global::System.Collections.Generic.List<global::torvatra.ClientAwardInfo>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"awards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::torvatra.ClientAwardInfo> awards
+    {
+      get { return _awards; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+
+  /// <summary>
+  /// One running activity: its id, which kind of tab shows it, and what its panel shows: its time
+  /// (Unix seconds), its text, its awards (one list a day for the daily login, else one list), whether
+  /// an award can be taken now, and the daily login's day (0 for the first).
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ActivityInfo")]
   public partial class ActivityInfo : global::ProtoBuf.IExtensible
@@ -22,6 +44,53 @@ namespace torvatra
     {
       get { return _type; }
       set { _type = value; }
+    }
+
+    private ulong _beginTime;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"beginTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public ulong beginTime
+    {
+      get { return _beginTime; }
+      set { _beginTime = value; }
+    }
+
+    private ulong _endTime;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"endTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public ulong endTime
+    {
+      get { return _endTime; }
+      set { _endTime = value; }
+    }
+
+    private string _content = "";
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"content", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string content
+    {
+      get { return _content; }
+      set { _content = value; }
+    }
+
+    private readonly global::System.Collections.Generic.List<global::torvatra.ActivityDayAward> _dayAwards = new global::System.Collections.Generic.List<global::torvatra.ActivityDayAward>();
+    [global::ProtoBuf.ProtoMember(6, Name=@"dayAwards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::torvatra.ActivityDayAward> dayAwards
+    {
+      get { return _dayAwards; }
+    }
+
+    private bool _isCanTake;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"isCanTake", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public bool isCanTake
+    {
+      get { return _isCanTake; }
+      set { _isCanTake = value; }
+    }
+
+    private int _dayIndex;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"dayIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int dayIndex
+    {
+      get { return _dayIndex; }
+      set { _dayIndex = value; }
     }
 
     private global::ProtoBuf.IExtension extensionObject;
