@@ -366,4 +366,32 @@ public class CityTests : IDisposable
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("该兑奖券已兑过奖了！")));
         Assert.Single(Object.FindObjectsOfType<ShowAwardUI>());
     }
+
+    [Fact]
+    public void TheActorsSkillsAreListedAndOneIsUpgraded()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.Change(() =>
+        {
+            hero.data.actorBasiceData.level = 3;
+            hero.data.actorBasiceData.Gold = 150;
+            foreach (int id in new[] { 1000, 1100, 1200, 1300 })
+            {
+                SkillInfo skill = new SkillInfo();
+                skill.SkillID = id;
+                skill.Level = id == 1000 ? 1 : 0;
+                hero.data.actorSkillData.SkillList.Add(skill);
+            }
+        });
+        GameClient.EnterCity(server, hero, "secret1");
+        Assert.Equal(new[] { 1000, 1100, 1200, 1300 }, SkillManager.Instance.skillList.ConvertAll(s => s.Id));
+
+        SkillViewCell cell = CityViews.SkillCell();
+        cell.InitData(0, SkillManager.Instance.GetSkillDataById(1000));
+        Assert.Equal("疾跑（1/2）", cell.nameTxt.text);
+        Assert.True(cell.studyBtn.interactable);
+        cell.StudyBtnClickHandler();
+        Assert.True(GameClient.RunUntil(() => SkillManager.Instance.GetSkillDataById(1000).Level == 2));
+        Assert.Equal(50, DmRuntimeData.Instance.getActorBasicData().gold);
+    }
 }

@@ -422,4 +422,24 @@ static class CityViews
         ui._inputTitle = ui._suggestImg.transform.Child("title").gameObject.AddComponent<InputField>();
         ui._inputSuggest = ui._suggestImg.transform.Child("input").gameObject.AddComponent<InputField>();
     }
+
+    /// <summary>
+    /// A cell of the skill view: the skill's icon, name, needs, tip and its learn/upgrade button.
+    /// </summary>
+    public static SkillViewCell SkillCell()
+    {
+        Transform cell = new GameObject("SkillViewCell", typeof(RectTransform)).transform;
+        SkillViewCell view = cell.gameObject.AddComponent<SkillViewCell>();
+        view.iconImg = cell.Child("icon").gameObject.AddComponent<Image>();
+        view.nameTxt = cell.Child("name").gameObject.AddComponent<Text>();
+        view.needLevelTxt = cell.Child("needLevel").gameObject.AddComponent<Text>();
+        view.studyBtn = cell.Child("study").gameObject.AddComponent<Button>();
+        view.studyBtnStu = view.studyBtn.transform.Child("learn").gameObject.AddComponent<Image>();
+        view.studyBtnUp = view.studyBtn.transform.Child("upgrade").gameObject.AddComponent<Image>();
+        view.needMoneyTxt = cell.Child("needMoney").gameObject.AddComponent<Text>();
+        view.moneyIcon = cell.Child("moneyIcon").gameObject;
+        view.tipTxt = cell.Child("tip").gameObject.AddComponent<Text>();
+        view.rectSelf = (RectTransform)cell;
+        return view;
+    }
 }

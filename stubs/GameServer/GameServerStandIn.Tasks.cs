@@ -99,7 +99,7 @@ namespace GameServer
                 task.TaskState = enTaskState.enTaskState_AwarDed;
                 yield return Reply(ClientCmd.CMD_PHS_UPDATE_TASK_COUNT, TaskCount(task));
                 ClientActorBasicData basic = actor.data.actorBasiceData;
-                foreach (AWARD_GROUP_CONFIG award in AwardGroups())
+                foreach (AWARD_GROUP_CONFIG award in Table<AWARD_GROUP_CONFIG_ARRAY>("rallavio_task_award_group").items)
                 {
                     if (award.id == task.AwardID && award.award_type == 1)
                     {
@@ -116,11 +116,14 @@ namespace GameServer
             yield return Reply(ClientCmd.CMD_RES_TAKE_TASK_AWARD, res);
         }
 
-        private static List<AWARD_GROUP_CONFIG> AwardGroups()
+        /// <summary>
+        /// One of the game's config tables, which the server shares with the client.
+        /// </summary>
+        private static T Table<T>(string name)
         {
-            using (Stream table = File.OpenRead(UnityEngine.Application.streamingAssetsPath + "/DataConfig/rallavio_task_award_group.bytes"))
+            using (Stream table = File.OpenRead(UnityEngine.Application.streamingAssetsPath + "/DataConfig/" + name + ".bytes"))
             {
-                return ProtoBuf.Serializer.Deserialize<AWARD_GROUP_CONFIG_ARRAY>(table).items;
+                return ProtoBuf.Serializer.Deserialize<T>(table);
             }
         }
     }
