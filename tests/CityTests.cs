@@ -394,4 +394,29 @@ public class CityTests : IDisposable
         Assert.True(GameClient.RunUntil(() => SkillManager.Instance.GetSkillDataById(1000).Level == 2));
         Assert.Equal(50, DmRuntimeData.Instance.getActorBasicData().gold);
     }
+
+    static ClientBufferInfo Buff(int id, int seconds)
+    {
+        ClientBufferInfo buff = new ClientBufferInfo();
+        buff.BufferID = id;
+        buff.RemainTime = seconds;
+        return buff;
+    }
+
+    [Fact]
+    public void PushedBuffsAreAddedAndRemoved()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.Change(() => hero.data.actorBufferData.bufferList.Add(Buff(401001, 15)));
+        GameClient.EnterCity(server, hero, "secret1");
+        Assert.Equal(new[] { 401001 }, PlayerBuffManager.Instance.buffDic.Keys);
+
+        server.AddBuff(hero, Buff(401002, 100));
+        Assert.True(GameClient.RunUntil(() => PlayerBuffManager.Instance.buffDic.ContainsKey(401002)));
+        Assert.InRange(PlayerBuffManager.Instance.buffDic[401002].endTime, 99 + (int)Time.time, 100 + (int)Time.time);
+
+        server.RemoveBuff(hero, 401001);
+        Assert.True(GameClient.RunUntil(() => !PlayerBuffManager.Instance.buffDic.ContainsKey(401001)));
+        Assert.Equal(new[] { 401002 }, PlayerBuffManager.Instance.buffDic.Keys);
+    }
 }

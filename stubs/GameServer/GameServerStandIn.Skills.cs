@@ -34,5 +34,33 @@ namespace GameServer
             res.Level = skill == null ? 0 : skill.Level;
             yield return Reply(ClientCmd.CMD_RES_UPGRADE_SKILL, res);
         }
+    
+        /// <summary>
+        /// A buff the game puts on the actor: kept for its next 8994 and pushed.
+        /// </summary>
+        public void AddBuff(Actor actor, ClientBufferInfo buff)
+        {
+            lock (_lock)
+            {
+                actor.data.actorBufferData.bufferList.Add(buff);
+                PshAddBuffer push = new PshAddBuffer();
+                push.bufferinfo = buff;
+                Push(actor, ClientCmd.CMD_PSH_ADD_BUFFER, push);
+            }
+        }
+
+        /// <summary>
+        /// A buff the game takes off the actor.
+        /// </summary>
+        public void RemoveBuff(Actor actor, int buffID)
+        {
+            lock (_lock)
+            {
+                actor.data.actorBufferData.bufferList.RemoveAll(b => b.BufferID == buffID);
+                PshRemoveBuffer push = new PshRemoveBuffer();
+                push.BufferID = buffID;
+                Push(actor, ClientCmd.CMD_PSH_REMOVE_BUFFER, push);
+            }
+        }
     }
 }
