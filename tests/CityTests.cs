@@ -161,7 +161,8 @@ public class CityTests : IDisposable
         GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
         server.Change(() => hero.data.actorTaskData.TaskList.Add(Task(1001, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 1)));
         CityViews.MainMenu();
-        CityViews.MainCityWithNpcDialogue();
+        CityViews.MainCity();
+        CityViews.NpcDialogue();
         CityViews.PlayerNameTag();
         GameClient.EnterCity(server, hero, "secret1");
         Assert.True(GameClient.RunUntil(() => GameObject.Find("MainCity(Clone)/ActorRoot/HeroPlayer") != null));
@@ -418,5 +419,33 @@ public class CityTests : IDisposable
         server.RemoveBuff(hero, 401001);
         Assert.True(GameClient.RunUntil(() => !PlayerBuffManager.Instance.buffDic.ContainsKey(401001)));
         Assert.Equal(new[] { 401002 }, PlayerBuffManager.Instance.buffDic.Keys);
+    }
+
+    [Fact]
+    public void GuidePointZeroStartsTheGuideAndTheSavedStepIsTheNextLoginsPoint()
+    {
+        GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
+        server.SetGuidePoint(hero, 0);
+        CityViews.MainCity();
+        CityViews.PlayerNameTag();
+        CityViews.NoviceGuide();
+        GameClient.EnterCity(server, hero, "secret1");
+        Assert.True(GameClient.RunUntil(() => GameObject.Find("MainCity(Clone)/ActorRoot/HeroPlayer") != null));
+
+        // What the menu's start does once the city stands.
+        NoviceGuideManager.Instance.Point();
+        Assert.True(GameClient.RunUntil(() => GameObject.Find("GuideScene(Clone)") != null));
+        Assert.StartsWith("雅典娜：", Object.FindObjectOfType<NoviceGuideUI>()._promptText.text);
+        Assert.Null(GameObject.Find(GameClient.MainMenuPath));
+        // The step's save (16387) and its answer, which the client only logs.
+        GameClient.RunUntil(() => false, 1f);
+
+        using (OtherClient nextLogin = new OtherClient(server, hero, "secret1"))
+        {
+            ReqGuidePoint req = new ReqGuidePoint();
+            req.uidActor = hero.info.Uid;
+            nextLogin.Send(ClientCmd.CMD_REQ_GUIDE_POINT, req);
+            Assert.Equal(1u, nextLogin.Receive<ResGuidePoint>(ClientCmd.CMD_RES_GUIDE_POINT).guidePoint);
+        }
     }
 }

@@ -193,10 +193,10 @@ static class CityViews
     }
 
     /// <summary>
-    /// The main city scene's hero spawner with the root it puts the hero under, its camera, the touch controls and the NPC dialogue
-    /// prefab with its text and the NPCs' heads.
+    /// The main city scene's hero spawner with the root it puts the hero under, its camera, and the
+    /// touch controls the scene load brings from its bundle (the fourth is the move joystick).
     /// </summary>
-    public static void MainCityWithNpcDialogue()
+    public static void MainCity()
     {
         GameObject city = GameClient.Prefab("Scenes/MainCity");
         city.AddComponent<MainCityManager>().ActorRoot = city.transform.Child("ActorRoot");
@@ -204,14 +204,19 @@ static class CityViews
         camera.AddComponent<Camera>();
         camera.AddComponent<CameraSmooth>();
         camera.AddComponent<LolCameraController>().CameraTransform = camera.transform;
-        // The touch controls the scene load brings from its bundle; the fourth is the move joystick.
         Transform touch = new GameObject("FingerGestureControll").transform;
         for (int i = 0; i < 3; i++)
         {
             touch.Child("control" + i);
         }
         touch.Child("MoveJoystick").gameObject.AddComponent<EasyJoystick>();
+    }
 
+    /// <summary>
+    /// The NPC dialogue prefab with its text and the NPCs' heads.
+    /// </summary>
+    public static void NpcDialogue()
+    {
         GameObject dialogue = GameClient.Prefab("Prefabs/PublicPrefabs/NpcDialogue");
         NpcDialogue npc = dialogue.AddComponent<NpcDialogue>();
         npc._promptText = dialogue.transform.Child("promptText").gameObject.AddComponent<Text>();
@@ -220,6 +225,36 @@ static class CityViews
         {
             npc._head.Add(dialogue.transform.Child("head" + i).gameObject.AddComponent<Image>());
         }
+    }
+
+    /// <summary>
+    /// The novice guide's overlay (hand, arrow, stick, prompt, skip) and the match's skill buttons
+    /// the guide's first chapter shows.
+    /// </summary>
+    public static void NoviceGuide()
+    {
+        Transform overlay = GameClient.Prefab("Prefabs/ModulePrefabs/NoviceGuide/NoviceGuideUI").transform;
+        NoviceGuideUI guide = overlay.gameObject.AddComponent<NoviceGuideUI>();
+        guide._grayBg = overlay.Child("grayBg").gameObject.AddComponent<Image>();
+        guide._hand = overlay.Child("hand").gameObject.AddComponent<Image>();
+        guide._promptBg = overlay.Child("promptBg").gameObject.AddComponent<Image>();
+        guide._promptText = guide._promptBg.transform.Child("promptText").gameObject.AddComponent<Text>();
+        guide._arrow = overlay.Child("arrow").gameObject.AddComponent<Image>();
+        guide._stick = overlay.Child("stick").gameObject.AddComponent<Image>();
+        guide._effectLight = overlay.Child("effectLight");
+        guide._handAeffect = overlay.Child("handAeffect").gameObject.AddComponent<Image>();
+        guide._skipButton = overlay.Child("skip").gameObject.AddComponent<Button>();
+
+        Transform skills = GameClient.Prefab("Prefabs/ModulePrefabs/TORVATRAGameScene/Skill").transform;
+        SkillUI ui = skills.gameObject.AddComponent<SkillUI>();
+        ui.jumpBtn = skills.Child("jump").gameObject.AddComponent<Button>();
+        ui.catchBtn = skills.Child("catch").gameObject.AddComponent<Button>();
+        ui.changeBtn = skills.Child("change").gameObject.AddComponent<Button>();
+        ui.detectBtn = skills.Child("detect").gameObject.AddComponent<Button>();
+        ui.runBtn = skills.Child("run").gameObject.AddComponent<Button>();
+        ui.mainBtn = skills.Child("main").gameObject.AddComponent<Button>();
+        ui.mainbtnsp = skills.Child("mainbtnsp").gameObject;
+        ui.runLockImg = skills.Child("runLock").gameObject;
     }
 
     /// <summary>
