@@ -26,12 +26,7 @@ namespace GameServer
 
         private List<Actor> FriendsOf(Actor actor)
         {
-            List<Actor> friends;
-            if (!_friendsOf.TryGetValue(actor, out friends))
-            {
-                friends = _friendsOf[actor] = new List<Actor>();
-            }
-            return friends;
+            return ListOf(_friendsOf, actor);
         }
 
         /// <summary>
