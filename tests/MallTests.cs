@@ -78,8 +78,8 @@ public class MallTests : IDisposable
         GameServerStandIn.Actor second = server.AddActor("second", "secret1", "Second");
         server.Change(() =>
         {
-            server.AddFriends(actor, first);
-            server.AddFriends(actor, second);
+            server.MakeFriends(actor, first);
+            server.MakeFriends(actor, second);
         });
         MallView();
         GameClient.EnterCity(server, actor, "secret1");

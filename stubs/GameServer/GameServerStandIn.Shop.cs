@@ -25,26 +25,6 @@ namespace GameServer
         }
 
         private readonly Dictionary<Actor, Shop> _shops = new Dictionary<Actor, Shop>();
-        private readonly Dictionary<Actor, List<Actor>> _friends = new Dictionary<Actor, List<Actor>>();
-
-        /// <summary>
-        /// Makes two actors friends, as a test seeds it.
-        /// </summary>
-        public void AddFriends(Actor a, Actor b)
-        {
-            FriendsOf(a).Add(b);
-            FriendsOf(b).Add(a);
-        }
-
-        private List<Actor> FriendsOf(Actor actor)
-        {
-            List<Actor> friends;
-            if (!_friends.TryGetValue(actor, out friends))
-            {
-                friends = _friends[actor] = new List<Actor>();
-            }
-            return friends;
-        }
 
         private static ShopSellGoodsInfo Sale(int goodsID, int price, enMoneyType money)
         {

@@ -607,6 +607,7 @@ namespace GameServer
                 info.facadeID = actor.info.facadeID;
                 info.modelID = actor.info.modelID;
                 info.equipList.AddRange(actor.data.actorEquipData.GoodsList.ConvertAll(g => g.GoodsID));
+                info.szTilte = actor.data.actorBasiceData.Title;
                 res.listAcotr.Add(info);
             }
             return res;
