@@ -48,4 +48,69 @@ static class SocialViews
         slot.m_txt_num = attachment.Child("num").gameObject.AddComponent<Text>();
         return view;
     }
+
+    /// <summary>
+    /// The friend view: tabs, search, invite code, the list (three levels under the view, which
+    /// holds the mask), the row prefabs of each tab and the popup a friend's row opens.
+    /// </summary>
+    public static FriendUI Friends()
+    {
+        Transform ui = GameClient.Prefab("Prefabs/ModulePrefabs/FriendModule/FriendUI").transform;
+        FriendUI view = ui.gameObject.AddComponent<FriendUI>();
+        ui.Child("mask");
+        view.m_content = ui.Child("list").Child("viewport").Child("content");
+        view.m_searchInput = ui.Child("search").gameObject.AddComponent<InputField>();
+        view.m_txt_invite = ui.Child("txt_invite_mine").gameObject.AddComponent<Text>();
+        view.txt_invite = ui.Child("txt_invite").gameObject.AddComponent<Text>();
+        view.m_invateInput = ui.Child("inviteInput").gameObject.AddComponent<InputField>();
+        view.m_btn_invite = ui.Child("btn_invite").gameObject.AddComponent<Button>();
+        view.redPoint = ui.Child("redPoint").gameObject;
+        view.left_list = ui.Child("left_list").gameObject.AddComponent<Toggle>();
+        view.left_ask = ui.Child("left_ask").gameObject.AddComponent<Toggle>();
+        view.left_invite = ui.Child("left_invite").gameObject.AddComponent<Toggle>();
+        view.btn_search = ui.Child("btn_search").gameObject.AddComponent<Button>();
+        view.brn_newBatch = ui.Child("btn_newBatch").gameObject.AddComponent<Button>();
+        view.btn_close = ui.Child("btn_close").gameObject.AddComponent<Button>();
+
+        Transform row = FriendRow("Item_list");
+        Item_list listed = row.gameObject.AddComponent<Item_list>();
+        listed.m_head = row.Find("head").GetComponent<Image>();
+        listed.m_name = row.Find("name").GetComponent<Text>();
+        listed.m_lv = row.Find("lv").GetComponent<Text>();
+        listed.m_operation = row.Child("operation").gameObject.AddComponent<Button>();
+
+        row = FriendRow("Item_recommend");
+        Item_recommend recommended = row.gameObject.AddComponent<Item_recommend>();
+        recommended.m_head = row.Find("head").GetComponent<Image>();
+        recommended.m_name = row.Find("name").GetComponent<Text>();
+        recommended.m_lv = row.Find("lv").GetComponent<Text>();
+        recommended.m_addFriend = row.Child("btn_add").gameObject.AddComponent<Button>();
+        recommended.m_private = row.Child("btn_private").gameObject.AddComponent<Button>();
+
+        row = FriendRow("Item_ask");
+        Item_ask asking = row.gameObject.AddComponent<Item_ask>();
+        asking.m_head = row.Find("head").GetComponent<Image>();
+        asking.m_name = row.Find("name").GetComponent<Text>();
+        asking.m_lv = row.Find("lv").GetComponent<Text>();
+        asking.m_agree = row.Child("agree").gameObject.AddComponent<Button>();
+        asking.m_oppose = row.Child("oppose").gameObject.AddComponent<Button>();
+
+        Transform popup = GameClient.Prefab("Prefabs/ModulePrefabs/FriendModule/panel_itsInfo").transform;
+        ItemListInfo info = popup.gameObject.AddComponent<ItemListInfo>();
+        info.btn_look = popup.Child("look").gameObject.AddComponent<Button>();
+        info.btn_private = popup.Child("private").gameObject.AddComponent<Button>();
+        info.btn_give = popup.Child("give").gameObject.AddComponent<Button>();
+        info.txt_showDelete = popup.Child("showDelete").gameObject.AddComponent<Text>();
+        info.btn_delete = popup.Child("delete").gameObject.AddComponent<Button>();
+        return view;
+    }
+
+    static Transform FriendRow(string name)
+    {
+        Transform row = GameClient.Prefab("Prefabs/ModulePrefabs/FriendModule/" + name).transform;
+        row.Child("head").gameObject.AddComponent<Image>();
+        row.Child("name").gameObject.AddComponent<Text>();
+        row.Child("lv").gameObject.AddComponent<Text>();
+        return row;
+    }
 }

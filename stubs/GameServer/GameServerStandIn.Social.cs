@@ -212,13 +212,248 @@ namespace GameServer
         {
             ReqGetFriendList req = Read<ReqGetFriendList>(body);
             ResGetFriendList res = new ResGetFriendList();
-            List<Actor> friends = FriendsOf(session.entered);
-            res.AllCount = friends.Count;
-            for (int i = req.offset; i < friends.Count && i < req.offset + req.count; i++)
-            {
-                res.FriendList.Add(FriendInfoOf(friends[i]));
-            }
+            res.AllCount = FriendsOf(session.entered).Count;
+            res.FriendList.AddRange(Page(FriendsOf(session.entered), req.offset, req.count));
             yield return Reply(ClientCmd.CMD_RES_GET_FRIENDLIST, res);
+        }
+
+        /// <summary>
+        /// Friend rows: offset and count of a list, with the list's length.
+        /// </summary>
+        private static List<FriendInfo> Page(List<Actor> actors, int offset, int count)
+        {
+            List<FriendInfo> page = new List<FriendInfo>();
+            for (int i = offset; i < actors.Count && i < offset + count; i++)
+            {
+                page.Add(FriendInfoOf(actors[i]));
+            }
+            return page;
+        }
+
+        /// <summary>
+        /// Everyone else who is not yet a friend.
+        /// </summary>
+        private List<Actor> Strangers(Actor actor)
+        {
+            return _actors.FindAll(a => a != actor && !FriendsOf(actor).Contains(a));
+        }
+
+        [Handles(ClientCmd.CMD_REQ_GET_RECOMMEND_FRIENDLIST)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> RecommendFriends(Session session, byte[] body)
+        {
+            ReqGetRecommendFriendList req = Read<ReqGetRecommendFriendList>(body);
+            List<Actor> strangers = Strangers(session.entered);
+            ResGetRecommendFriendList res = new ResGetRecommendFriendList();
+            res.AllCount = strangers.Count;
+            res.FriendList.AddRange(Page(strangers, req.offset, req.count));
+            yield return Reply(ClientCmd.CMD_RES_GET_RECOMMEND_FRIENDLIST, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_GET_ASK_FRIENDLIST)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> AskFriends(Session session, byte[] body)
+        {
+            ReqGetAskFriendList req = Read<ReqGetAskFriendList>(body);
+            List<Actor> asks = FriendAsksOf(session.entered);
+            ResGetAskFriendList res = new ResGetAskFriendList();
+            res.AllCount = asks.Count;
+            res.FriendList.AddRange(Page(asks, req.offset, req.count));
+            yield return Reply(ClientCmd.CMD_RES_GET_ASK_FRIENDLIST, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_SEARCH_FRIENDLIST)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> SearchFriends(Session session, byte[] body)
+        {
+            ReqSearchFriend req = Read<ReqSearchFriend>(body);
+            List<Actor> found = _actors.FindAll(a => a != session.entered && a.info.strNmae.Contains(req.ActorName));
+            ResSearchFriend res = new ResSearchFriend();
+            res.AllCount = found.Count;
+            res.FriendList.AddRange(Page(found, 0, found.Count));
+            yield return Reply(ClientCmd.CMD_RES_SEARCH_FRIENDLIST, res);
+        }
+
+        /// <summary>
+        /// A request to a friend or a repeated one is refused; otherwise the other side hears of it.
+        /// </summary>
+        [Handles(ClientCmd.CMD_REQ_ADD_FRIENDAPPLY)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> AskFriend(Session session, byte[] body)
+        {
+            ReqAddFriendApply req = Read<ReqAddFriendApply>(body);
+            Actor target = ActorByUid(req.uidFriend);
+            ResAddFriendApply res = new ResAddFriendApply();
+            if (target == null || target == session.entered)
+            {
+                res.iRet = ResAddFriendApply.enRetCode.enRetCode_Fail;
+            }
+            else if (FriendsOf(session.entered).Contains(target))
+            {
+                res.iRet = ResAddFriendApply.enRetCode.enRetCode_FailIsFriend;
+            }
+            else if (FriendAsksOf(target).Contains(session.entered))
+            {
+                res.iRet = ResAddFriendApply.enRetCode.enRetCode_FailHaveApply;
+            }
+            else
+            {
+                FriendAsksOf(target).Add(session.entered);
+                Push(target, ClientCmd.CMD_PSH_ADD_FRIENDAPPLY, FriendInfoOf(session.entered));
+                res.iRet = ResAddFriendApply.enRetCode.enRetCode_OK;
+            }
+            yield return Reply(ClientCmd.CMD_RES_ADD_FRIENDAPPLY, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_AGREE_ADD_FRIEND)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> AgreeFriends(Session session, byte[] body)
+        {
+            ReqAgreeAddFriend req = Read<ReqAgreeAddFriend>(body);
+            Actor actor = session.entered;
+            ResAgreeAddFriend res = new ResAgreeAddFriend();
+            foreach (ulong uid in req.uidFriendList)
+            {
+                Actor asker = FriendAsksOf(actor).Find(a => a.info.Uid == uid);
+                if (asker == null)
+                {
+                    res.uidFriendListFail.Add(uid);
+                    continue;
+                }
+                FriendAsksOf(actor).Remove(asker);
+                MakeFriends(actor, asker);
+                Push(actor, ClientCmd.CMD_PSH_ADD_FRIEND, FriendInfoOf(asker));
+                Push(asker, ClientCmd.CMD_PSH_ADD_FRIEND, FriendInfoOf(actor));
+                res.uidFriendListOk.Add(uid);
+            }
+            yield return Reply(ClientCmd.CMD_RES_AGREE_ADD_FRIEND, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_REFUSE_ADD_FRIEND)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> RefuseFriend(Session session, byte[] body)
+        {
+            ReqRefuseAddFriend req = Read<ReqRefuseAddFriend>(body);
+            ResRefuseAddFriend res = new ResRefuseAddFriend();
+            res.uidFriend = req.uidFriend;
+            res.iRet = FriendAsksOf(session.entered).RemoveAll(a => a.info.Uid == req.uidFriend) > 0
+                ? ResRefuseAddFriend.enRetCode.enRetCode_OK : ResRefuseAddFriend.enRetCode.enRetCode_Fail;
+            yield return Reply(ClientCmd.CMD_RES_REFUSE_ADD_FRIEND, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_REMOVE_FRIEND)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> RemoveFriend(Session session, byte[] body)
+        {
+            ReqRemoveFriend req = Read<ReqRemoveFriend>(body);
+            Actor friend = FriendsOf(session.entered).Find(a => a.info.Uid == req.uidFriend);
+            ResRemoveFriend res = new ResRemoveFriend();
+            res.uidFriend = req.uidFriend;
+            res.iRet = ResRemoveFriend.enRetCode.enRetCode_Fail;
+            if (friend != null)
+            {
+                FriendsOf(session.entered).Remove(friend);
+                FriendsOf(friend).Remove(session.entered);
+                Push(friend, ClientCmd.CMD_PSH_REMOVE_FRIEND, FriendInfoOf(session.entered));
+                res.iRet = ResRemoveFriend.enRetCode.enRetCode_OK;
+            }
+            yield return Reply(ClientCmd.CMD_RES_REMOVE_FRIEND, res);
+        }
+
+        /// <summary>
+        /// An actor's invite code is its uid's last six digits.
+        /// </summary>
+        private static int InviteCodeOf(Actor actor)
+        {
+            return (int)(actor.info.Uid % 1000000);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_GET_INVITECODE)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> InviteCode(Session session, byte[] body)
+        {
+            ResGetInviteCode res = new ResGetInviteCode();
+            res.InviteCode = InviteCodeOf(session.entered);
+            foreach (int code in _boundInviteCodes.Values)
+            {
+                if (code == res.InviteCode)
+                {
+                    res.InivteNum++;
+                }
+            }
+            _boundInviteCodes.TryGetValue(session.entered, out int bound);
+            res.BindedInviteCode = bound;
+            yield return Reply(ClientCmd.CMD_RES_GET_INVITECODE, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_BIND_INVITECODE)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> BindInviteCode(Session session, byte[] body)
+        {
+            ReqBindInviteCode req = Read<ReqBindInviteCode>(body);
+            ResBindInviteCode res = new ResBindInviteCode();
+            if (_boundInviteCodes.ContainsKey(session.entered))
+            {
+                res.iRet = ResBindInviteCode.enRetCode.enRetCode_FailBinded;
+            }
+            else if (!_actors.Exists(a => a != session.entered && InviteCodeOf(a) == req.BindedInviteCode))
+            {
+                res.iRet = ResBindInviteCode.enRetCode.enRetCode_FailErrorCode;
+            }
+            else
+            {
+                _boundInviteCodes[session.entered] = req.BindedInviteCode;
+                res.iRet = ResBindInviteCode.enRetCode.enRetCode_OK;
+            }
+            yield return Reply(ClientCmd.CMD_RES_BIND_INVITECODE, res);
+        }
+
+        /// <summary>
+        /// The actor's friends who are in the game now.
+        /// </summary>
+        [Handles(ClientCmd.CMD_REQ_GET_UIDLIST_ONLINE)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> OnlineFriends(Session session, byte[] body)
+        {
+            ResGetUidListOnline res = new ResGetUidListOnline();
+            foreach (Actor friend in FriendsOf(session.entered))
+            {
+                if (_inCity.Contains(friend))
+                {
+                    res.uidFriend.Add(friend.info.Uid);
+                }
+            }
+            yield return Reply(ClientCmd.CMD_RES_GET_UIDLIST_ONLINE, res);
+        }
+
+        // ---- blacklist ----
+
+        /// <summary>
+        /// The blacklist stands in the actor's data, field 8 of what entering sends.
+        /// </summary>
+        private static List<ChatActorInfo> BlackListOf(Actor actor)
+        {
+            if (actor.data.actorChatData == null)
+            {
+                actor.data.actorChatData = new ActorChatData();
+            }
+            return actor.data.actorChatData.BlackList;
+        }
+
+        [Handles(ClientCmd.CMD_REQ_ADD_BLACK)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> AddBlack(Session session, byte[] body)
+        {
+            ReqAddBlack req = Read<ReqAddBlack>(body);
+            ChatActorInfo black = new ChatActorInfo();
+            black.uidActor = req.uidActor;
+            black.actorName = req.actorName;
+            BlackListOf(session.entered).Add(black);
+            ResAddBlack res = new ResAddBlack();
+            res.iRet = ResAddBlack.enRetCode.enRetCode_OK;
+            res.uidActor = req.uidActor;
+            res.actorName = req.actorName;
+            yield return Reply(ClientCmd.CMD_RES_ADD_BLACK, res);
+        }
+
+        [Handles(ClientCmd.CMD_REQ_REMOVE_BLACK)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> RemoveBlack(Session session, byte[] body)
+        {
+            ReqRemoveBlack req = Read<ReqRemoveBlack>(body);
+            ResRemoveBlack res = new ResRemoveBlack();
+            res.uidActor = req.uidActor;
+            res.iRet = BlackListOf(session.entered).RemoveAll(b => b.uidActor == req.uidActor) > 0
+                ? ResRemoveBlack.enRetCode.enRetCode_OK : ResRemoveBlack.enRetCode.enRetCode_Fail;
+            yield return Reply(ClientCmd.CMD_RES_REMOVE_BLACK, res);
         }
     }
 }
