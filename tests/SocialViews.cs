@@ -113,4 +113,51 @@ static class SocialViews
         row.Child("lv").gameObject.AddComponent<Text>();
         return row;
     }
+
+    /// <summary>
+    /// The main city's chat room: the show tabs, the send-channel chooser with its label, the input,
+    /// the send button and the text, and the blacklist panel with its row prefab.
+    /// </summary>
+    public static ChatRoomUI ChatRoom()
+    {
+        Transform ui = GameClient.Prefab("Prefabs/ModulePrefabs/ChatRoomModule/ChatRoom").transform;
+        ChatRoomUI view = ui.gameObject.AddComponent<ChatRoomUI>();
+        foreach (string name in new[] { "m_btnAll", "m_btnWorld", "m_btnUnion", "m_btnPrivate", "m_btnSendMess" })
+        {
+            Field(view, name, ui.Child(name).gameObject.AddComponent<Button>());
+        }
+        Field(view, "m_inputField", ui.Child("input").gameObject.AddComponent<InputField>());
+        Field(view, "m_ContantTxt", ui.Child("content").gameObject.AddComponent<Text>());
+        view.m_btnChoose = ui.Child("choose").gameObject.AddComponent<Button>();
+        view.m_btnChoose.transform.Child("label").gameObject.AddComponent<Text>();
+        view.m_chooseAll = ui.Child("chooseAll").gameObject.AddComponent<Button>();
+        view.m_chooseWorld = ui.Child("chooseWorld").gameObject.AddComponent<Button>();
+        view.m_chooseUnion = ui.Child("chooseUnion").gameObject.AddComponent<Button>();
+        view.m_choosePrivate = ui.Child("choosePrivate").gameObject.AddComponent<Button>();
+
+        BlackListPanel black = ui.Child("blackList").gameObject.AddComponent<BlackListPanel>();
+        black.m_content = black.transform.Child("content");
+        Transform row = GameClient.Prefab("Prefabs/ModulePrefabs/ChatRoomModule/item_black").transform;
+        ItemBlack item = row.gameObject.AddComponent<ItemBlack>();
+        item.txt_name = row.Child("name").gameObject.AddComponent<Text>();
+        item.btn_cancel = row.Child("cancel").gameObject.AddComponent<Button>();
+        return view;
+    }
+
+    /// <summary>
+    /// What a prefab sets in a field the script keeps to itself ([SerializeField]).
+    /// </summary>
+    static void Field(object target, string name, object value)
+    {
+        for (System.Type t = target.GetType(); t != null; t = t.BaseType)
+        {
+            System.Reflection.FieldInfo field = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
+            if (field != null)
+            {
+                field.SetValue(target, value);
+                return;
+            }
+        }
+        throw new System.MissingFieldException(target.GetType().Name, name);
+    }
 }

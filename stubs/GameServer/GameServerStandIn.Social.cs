@@ -455,5 +455,47 @@ namespace GameServer
                 ? ResRemoveBlack.enRetCode.enRetCode_OK : ResRemoveBlack.enRetCode.enRetCode_Fail;
             yield return Reply(ClientCmd.CMD_RES_REMOVE_BLACK, res);
         }
+
+        // ---- chat ----
+
+        /// <summary>
+        /// The actors in the room a team line goes to; the rooms' own file fills it.
+        /// </summary>
+        partial void RoomMembers(ulong roomId, List<Actor> members);
+
+        /// <summary>
+        /// A line goes out as push 10242 (the request itself): world to everyone in the game, the
+        /// sender too; union to the union's members in the game; team to the room's members; private
+        /// to the receiver alone, refused when the receiver is not in the game.
+        /// </summary>
+        [Handles(ClientCmd.CMD_REQ_CHAT)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> Chat(Session session, byte[] body)
+        {
+            ReqChat req = Read<ReqChat>(body);
+            List<Actor> hearers = new List<Actor>();
+            switch (req.ChatChannel)
+            {
+                case enChatChannel.enChatChannel_World:
+                    hearers.AddRange(_inCity);
+                    break;
+                case enChatChannel.enChatChannel_Union:
+                    hearers.AddRange(_inCity.FindAll(a => a.data.actorUnionData != null && a.data.actorUnionData.unionID == req.receverID));
+                    break;
+                case enChatChannel.enChatChannel_Team:
+                    RoomMembers(req.receverID, hearers);
+                    break;
+                case enChatChannel.enChatChannel_Private:
+                    hearers.AddRange(_inCity.FindAll(a => a.info.Uid == req.receverID));
+                    break;
+            }
+            ResChat res = new ResChat();
+            res.iRet = req.ChatChannel == enChatChannel.enChatChannel_Private && hearers.Count == 0
+                ? ResChat.enRetCode.enRetCode_NoRecver : ResChat.enRetCode.enRetCode_OK;
+            foreach (Actor hearer in hearers)
+            {
+                Push(hearer, ClientCmd.CMD_PSH_CHAT, req);
+            }
+            yield return Reply(ClientCmd.CMD_RES_CHAT, res);
+        }
     }
 }
