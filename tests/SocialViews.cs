@@ -160,4 +160,65 @@ static class SocialViews
         }
         throw new System.MissingFieldException(target.GetType().Name, name);
     }
+
+    /// <summary>
+    /// The script on a prefab's object, with a child widget for each UI field it names (public or
+    /// [SerializeField]: texts, images, buttons, toggles, inputs, sliders, objects and transforms)
+    /// that the caller has not set.
+    /// </summary>
+    public static T Widgets<T>(Transform ui) where T : Component
+    {
+        T script = ui.GetComponent<T>() ?? ui.gameObject.AddComponent<T>();
+        for (System.Type t = typeof(T); t != typeof(MonoBehaviour); t = t.BaseType)
+        {
+            foreach (System.Reflection.FieldInfo field in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+            {
+                if ((!field.IsPublic && !field.IsDefined(typeof(SerializeField), false)) || field.GetValue(script) as Object != null)
+                {
+                    continue;
+                }
+                if (field.FieldType == typeof(GameObject))
+                {
+                    field.SetValue(script, ui.Child(field.Name).gameObject);
+                }
+                else if (field.FieldType == typeof(Transform))
+                {
+                    field.SetValue(script, ui.Child(field.Name));
+                }
+                else if (typeof(Selectable).IsAssignableFrom(field.FieldType) || typeof(Graphic).IsAssignableFrom(field.FieldType))
+                {
+                    field.SetValue(script, ui.Child(field.Name).gameObject.AddComponent(field.FieldType));
+                }
+            }
+        }
+        return script;
+    }
+
+    /// <summary>
+    /// The rankings: the list (three levels under the view, which holds the mask), the player's own
+    /// row of each kind, the row prefabs with the page buttons, and the popup a row opens.
+    /// </summary>
+    public static RankUI Rank()
+    {
+        Transform ui = GameClient.Prefab("Prefabs/ModulePrefabs/RankModule/RankUI").transform;
+        ui.Child("mask");
+        RankUI view = ui.gameObject.AddComponent<RankUI>();
+        Field(view, "m_Container", ui.Child("list").Child("viewport").Child("content"));
+        Field(view, "myInfo_Exp", Widgets<Item_Exp>(ui.Child("myExp")));
+        Field(view, "myInfo_Learning", Widgets<Item_Learning>(ui.Child("myLearning")));
+        Field(view, "myInfo_Boom", Widgets<Item_Boom>(ui.Child("myBoom")));
+        Field(view, "myInfo_Torvatra", Widgets<Item_Torvatra>(ui.Child("myTorvatra")));
+        Field(view, "myInfo_Pay", Widgets<Item_Pay>(ui.Child("myPay")));
+        const string rows = "Prefabs/ModulePrefabs/RankModule/";
+        Widgets<Item_Exp>(GameClient.Prefab(rows + "Item_Exp").transform);
+        Widgets<Item_Learning>(GameClient.Prefab(rows + "Item_Learning").transform);
+        Widgets<Item_Torvatra>(GameClient.Prefab(rows + "Item_Torvatra").transform);
+        Widgets<Item_Union>(GameClient.Prefab(rows + "Item_Union").transform);
+        Widgets<Item_Boom>(GameClient.Prefab(rows + "Item_Boom").transform);
+        Widgets<Item_Pay>(GameClient.Prefab(rows + "Item_Pay").transform);
+        GameClient.Prefab(rows + "Item_previous").transform.Child("button").gameObject.AddComponent<Button>();
+        GameClient.Prefab(rows + "Item_next").transform.Child("button").gameObject.AddComponent<Button>();
+        Widgets<ItsInfo>(GameClient.Prefab(rows + "panel_itsInfo").transform);
+        return view;
+    }
 }

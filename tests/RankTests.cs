@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GameServer;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class RankTests : IDisposable
+{
+    readonly GameServerStandIn server = new GameServerStandIn();
+
+    public RankTests()
+    {
+        GameClient.Start(server.LoginPort);
+    }
+
+    public void Dispose()
+    {
+        GameClient.Stop();
+        server.Dispose();
+    }
+
+    static Transform Container(RankUI view)
+    {
+        return view.transform.Find("list/viewport/content");
+    }
+
+    static List<string> Rows<T>(RankUI view, Func<T, Text> name) where T : Component
+    {
+        return Container(view).GetComponentsInChildren<T>().Select(r => name(r).text).ToList();
+    }
+
+    [Fact]
+    public void TabsListTheRowsAndThePlayersPlaceAndTurnPages()
+    {
+        GameServerStandIn.Actor alice = server.AddActor("alice", "secret1", "Alice");
+        List<GameServerStandIn.Actor> others = Enumerable.Range(1, 21).Select(i => server.AddActor("p" + i, "secret1", "P" + i.ToString("00"))).ToList();
+        server.Change(() =>
+        {
+            alice.data.actorBasiceData.exp = 50;
+            for (int i = 0; i < others.Count; i++)
+            {
+                others[i].data.actorBasiceData.exp = 99 - i;
+            }
+            server.TorvatraScores[others[0]] = 300;
+            server.TorvatraScores[alice] = 200;
+            others[1].data.actorBasiceData.Learning = 40;
+            others[2].data.actorBasiceData.Learning = 30;
+            server.BoomCounts[others[3]] = 5;
+            server.BoomCounts[alice] = 9;
+        });
+        MainMenu menu = CityViews.MainMenu();
+        SocialViews.Rank();
+        GameClient.EnterCity(server, alice, "secret1");
+        menu = GameObject.Find(GameClient.MainMenuPath).GetComponent<MainMenu>();
+
+        // Exp opens first: a page of 20 with the next-page button; Alice is 22nd.
+        menu.showRank();
+        RankUI view = UnityEngine.Object.FindObjectOfType<RankUI>();
+        Item_Exp myExp = view.transform.Find("myExp").GetComponent<Item_Exp>();
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Exp>(view, r => r.m_name).Count == 20 && myExp.m_rank.text == "22"));
+        Assert.Equal("P01", Rows<Item_Exp>(view, r => r.m_name)[0]);
+        view.TurnPage(true);
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Exp>(view, r => r.m_name).SequenceEqual(new[] { "P21", "Alice" })));
+
+        view.ChooseTorvatra(true);
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Torvatra>(view, r => r.m_name).SequenceEqual(new[] { "P01", "Alice" })));
+        Assert.Equal("2", view.transform.Find("myTorvatra").GetComponent<Item_Torvatra>().m_rank.text);
+
+        view.ChooseLearning(true);
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Learning>(view, r => r.m_name).SequenceEqual(new[] { "P02", "P03" })));
+        Assert.Equal("暂无排名", view.transform.Find("myLearning").GetComponent<Item_Learning>().m_rank.text);
+
+        view.ChooseBoom(true);
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Boom>(view, r => r.m_name).SequenceEqual(new[] { "Alice", "P04" })));
+        Assert.Equal("1", view.transform.Find("myBoom").GetComponent<Item_Boom>().m_rank.text);
+
+        // Nobody has paid: the ranking is not open.
+        view.ChoosePay(true);
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("暂未开放，敬请期待！") && Container(view).childCount == 0));
+    }
+}
