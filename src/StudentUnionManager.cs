@@ -31,12 +31,9 @@ public class StudentUnionManager : EventDispatcher, IPacketReceiver
     {
         get
         {
-            // The data is fetched on first access and kept. Handlers here then mutate this same
-            // object rather than fetching it again.
-            if (_myUnionData == null)
-            {
-                _myUnionData = DmRuntimeData.Instance.GetMyUnionData();
-            }
+            // The entered actor's data, which each 8994 replaces; handlers here mutate this same
+            // object.
+            _myUnionData = DmRuntimeData.Instance.GetMyUnionData();
             return _myUnionData;
         }
     }
@@ -74,6 +71,7 @@ public class StudentUnionManager : EventDispatcher, IPacketReceiver
         net.addPacketReceiver(torvatra.ClientCmd.CMD_RES_UPGRADE_MYUNION, this); //升级我的学生会
         net.addPacketReceiver(torvatra.ClientCmd.CMD_RES_DONATE_MYUNION, this); //捐献
         net.addPacketReceiver(torvatra.ClientCmd.CMD_RES_UPDUTY_MYUNION, this); //升官
+        net.addPacketReceiver(torvatra.ClientCmd.CMD_RES_TAKE_MYUNION_EXP, this); //领取经验加成
 
         net.addPacketReceiver(torvatra.ClientCmd.CMD_RES_GET_MYUNION_MEMBERLIST, this);//列表查询我的学生会成员
         net.addPacketReceiver(torvatra.ClientCmd.CMD_RES_SET_VICECHAIRMAN, this);//任命为副主席
@@ -451,6 +449,25 @@ public class StudentUnionManager : EventDispatcher, IPacketReceiver
                             break;
                         case torvatra.ResUpMyDuty.enRetCode.enRetCode_FailContribution:
                             MoveTextManager.Instance.Add2DTextDefault("我的贡献不足！", 1f);
+                            break;
+                    }
+                }
+                break;
+            case torvatra.ClientCmd.CMD_RES_TAKE_MYUNION_EXP:
+                {
+                    torvatra.ResTakeMyUnionExp resTakeMyUnionExp = packet.readPBBody<torvatra.ResTakeMyUnionExp>();
+                    switch (resTakeMyUnionExp.iRet)
+                    {
+                        case torvatra.ResTakeMyUnionExp.enRetCode.enRetCode_OK:
+                            TorvatraCustomEvent.ExecutePanelEvent(cmd, null);
+                            MoveTextManager.Instance.Add2DTextDefault("领取成功！", 1f);
+                            break;
+                        case torvatra.ResTakeMyUnionExp.enRetCode.enRetCode_Fail:
+                            MoveTextManager.Instance.Add2DTextDefault("领取失败！", 1f);
+                            break;
+                        case torvatra.ResTakeMyUnionExp.enRetCode.enRetCode_FailNoInUnion:
+                            ClearMyStudentUnion();
+                            MoveTextManager.Instance.Add2DTextDefault("您已不是该学生会的成员！", 1f);
                             break;
                     }
                 }

@@ -110,35 +110,4 @@ public class FriendTests : IDisposable
             Assert.True(GameClient.RunUntil(() => FriendManager.Instance.MyFriendListOnline.Select(f => f.ActorName).SequenceEqual(new[] { "Dave" })));
         }
     }
-
-    [Fact]
-    public void BlacklistTakesAPlayerFromARankRowAndTheChatRoomsPanelLetsHimGo()
-    {
-        GameServerStandIn.Actor alice = server.AddActor("alice", "secret1", "Alice");
-        GameServerStandIn.Actor bob = server.AddActor("bob", "secret1", "Bob");
-        server.Change(() => bob.data.actorBasiceData.exp = 10);
-        MainMenu menu = CityViews.MainMenu();
-        SocialViews.Rank();
-        SocialViews.ChatRoom();
-        GameClient.EnterCity(server, alice, "secret1");
-        menu = GameObject.Find(GameClient.MainMenuPath).GetComponent<MainMenu>();
-
-        menu.showRank();
-        RankUI rank = UnityEngine.Object.FindObjectOfType<RankUI>();
-        Assert.True(GameClient.RunUntil(() => rank.GetComponentInChildren<Item_Exp>() != null && rank.GetComponentInChildren<Item_Exp>().m_name.text == "Bob"));
-        rank.GetComponentInChildren<Item_Exp>().m_operation.onClick.Invoke();
-        UnityEngine.Object.FindObjectOfType<ItsInfo>().btn_black.onClick.Invoke();
-        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("屏蔽成功！")));
-        Assert.Equal(new[] { "Bob" }, ChatRoomManager.Instance.BlackList.Select(b => b.actorName));
-
-        rank.ClosePanel();
-        PlayerLoop.RunFrame();
-        menu.showChatRoom();
-        BlackListPanel panel = UnityEngine.Object.FindObjectOfType<BlackListPanel>();
-        ItemBlack row = panel.m_content.GetComponentInChildren<ItemBlack>();
-        Assert.Equal("Bob", row.txt_name.text);
-        row.btn_cancel.onClick.Invoke();
-        Assert.True(GameClient.RunUntil(() => panel.m_content.GetComponentInChildren<ItemBlack>() == null));
-        Assert.Empty(ChatRoomManager.Instance.BlackList);
-    }
 }

@@ -32,7 +32,7 @@ public class RankTests : IDisposable
     }
 
     [Fact]
-    public void TabsListTheRowsAndThePlayersPlaceAndTurnPages()
+    public void TabsListTheRowsAndThePlayersPlaceTurnPagesAndARowsPopupBlacklists()
     {
         GameServerStandIn.Actor alice = server.AddActor("alice", "secret1", "Alice");
         List<GameServerStandIn.Actor> others = Enumerable.Range(1, 21).Select(i => server.AddActor("p" + i, "secret1", "P" + i.ToString("00"))).ToList();
@@ -52,6 +52,7 @@ public class RankTests : IDisposable
         });
         MainMenu menu = CityViews.MainMenu();
         SocialViews.Rank();
+        SocialViews.ChatRoom();
         GameClient.EnterCity(server, alice, "secret1");
         menu = GameObject.Find(GameClient.MainMenuPath).GetComponent<MainMenu>();
 
@@ -61,6 +62,13 @@ public class RankTests : IDisposable
         Item_Exp myExp = view.transform.Find("myExp").GetComponent<Item_Exp>();
         Assert.True(GameClient.RunUntil(() => Rows<Item_Exp>(view, r => r.m_name).Count == 20 && myExp.m_rank.text == "22"));
         Assert.Equal("P01", Rows<Item_Exp>(view, r => r.m_name)[0]);
+
+        // Blacklisting P01 from his row's popup.
+        Container(view).GetComponentInChildren<Item_Exp>().m_operation.onClick.Invoke();
+        UnityEngine.Object.FindObjectOfType<ItsInfo>().btn_black.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("屏蔽成功！")));
+        Assert.Equal(new[] { "P01" }, ChatRoomManager.Instance.BlackList.Select(b => b.actorName));
+
         view.TurnPage(true);
         Assert.True(GameClient.RunUntil(() => Rows<Item_Exp>(view, r => r.m_name).SequenceEqual(new[] { "P21", "Alice" })));
 
@@ -79,5 +87,16 @@ public class RankTests : IDisposable
         // Nobody has paid: the ranking is not open.
         view.ChoosePay(true);
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("暂未开放，敬请期待！") && Container(view).childCount == 0));
+
+        // The chat room's blacklist panel shows P01 and lets him go.
+        view.ClosePanel();
+        PlayerLoop.RunFrame();
+        menu.showChatRoom();
+        BlackListPanel panel = UnityEngine.Object.FindObjectOfType<BlackListPanel>();
+        ItemBlack row = panel.m_content.GetComponentInChildren<ItemBlack>();
+        Assert.Equal("P01", row.txt_name.text);
+        row.btn_cancel.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => panel.m_content.GetComponentInChildren<ItemBlack>() == null));
+        Assert.Empty(ChatRoomManager.Instance.BlackList);
     }
 }
