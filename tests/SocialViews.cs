@@ -221,4 +221,49 @@ static class SocialViews
         Widgets<ItsInfo>(GameClient.Prefab(rows + "panel_itsInfo").transform);
         return view;
     }
+
+    /// <summary>
+    /// The student union: the default side (ranking list, search, create with its emblem toggles)
+    /// and the member's side with its tabs (info, members, manage, tasks, week rank; all but the
+    /// info hidden until their tab is chosen), and the row prefabs they fill their lists with.
+    /// </summary>
+    public static StudentUnionUI StudentUnion()
+    {
+        Transform ui = GameClient.Prefab("Prefabs/ModulePrefabs/StudentUnionModule/StudentUnionUI").transform;
+        StudentUnionUI view = ui.gameObject.AddComponent<StudentUnionUI>();
+        view.m_group = ui.Child("emblems").gameObject.AddComponent<ToggleGroup>();
+        foreach (string emblem in new[] { "1", "2" })
+        {
+            Toggle toggle = view.m_group.transform.Child(emblem).gameObject.AddComponent<Toggle>();
+            toggle.group = view.m_group;
+            toggle.isOn = emblem == "2";
+        }
+        Widgets<StudentUnionUI>(ui);
+        view.createPanel.SetActive(false);
+
+        Transform mine = view.myUnionPanel.transform;
+        Widgets<SU_MainInfo>(mine.Child("mainInfo"));
+        Widgets<SU_MemberList>(mine.Child("members")).gameObject.SetActive(false);
+        Widgets<SU_Manage>(mine.Child("manage")).applyPanel.SetActive(false);
+        mine.Find("manage").gameObject.SetActive(false);
+        SU_TaskList tasks = mine.Child("tasks").gameObject.AddComponent<SU_TaskList>();
+        tasks.taskContainer = tasks.transform.Child("taskContainer").gameObject.AddComponent<ToggleGroup>();
+        Widgets<SU_TaskList>(tasks.transform).gameObject.SetActive(false);
+        Widgets<SU_RankOfWeek>(mine.Child("rankOfWeek")).gameObject.SetActive(false);
+
+        const string rows = "Prefabs/ModulePrefabs/StudentUnionModule/";
+        GameClient.Prefab(rows + "previous_item").transform.Child("button").gameObject.AddComponent<Button>();
+        GameClient.Prefab(rows + "next_item").transform.Child("button").gameObject.AddComponent<Button>();
+        Widgets<Item_SU_default>(GameClient.Prefab(rows + "item_default").transform);
+        Widgets<Item_SU_apply>(GameClient.Prefab(rows + "item_apply").transform);
+        Transform member = GameClient.Prefab(rows + "item_member").transform;
+        member.gameObject.AddComponent<Item_SU_member>().toggle = member.Child("Toggle").gameObject.AddComponent<Toggle>();
+        Widgets<Item_SU_member>(member);
+        Transform task = GameClient.Prefab(rows + "item_task").transform;
+        task.gameObject.AddComponent<Toggle>();
+        Widgets<Item_SU_task>(task);
+        GameClient.Prefab(rows + "item_award").transform.Child("Text").gameObject.AddComponent<Text>();
+        Widgets<Item_SU_rankOfWeek>(GameClient.Prefab(rows + "item_rankOfWeek").transform);
+        return view;
+    }
 }
