@@ -34,16 +34,6 @@ namespace GameServer
             }
         }
 
-        private static List<T> ListOf<T>(Dictionary<Actor, List<T>> lists, Actor actor)
-        {
-            List<T> list;
-            if (!lists.TryGetValue(actor, out list))
-            {
-                list = lists[actor] = new List<T>();
-            }
-            return list;
-        }
-
         [Handles(ClientCmd.CMD_REQ_GET_ACTIVITYLIST)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> ActivityList(Session session, byte[] body)
         {

@@ -8,28 +8,6 @@ namespace GameServer
     {
         private readonly List<string> _notices = new List<string>();
         /// <summary>
-        /// Each actor's friends, as a friend's accepted request leaves them.
-        /// </summary>
-        private readonly Dictionary<Actor, List<Actor>> _friendsOf = new Dictionary<Actor, List<Actor>>();
-
-        /// <summary>
-        /// Two actors as friends of each other, as an accepted friend request leaves them.
-        /// </summary>
-        public void MakeFriends(Actor a, Actor b)
-        {
-            lock (_lock)
-            {
-                FriendsOf(a).Add(b);
-                FriendsOf(b).Add(a);
-            }
-        }
-
-        private List<Actor> FriendsOf(Actor actor)
-        {
-            return ListOf(_friendsOf, actor);
-        }
-
-        /// <summary>
         /// 9001: one of the actor's values, as it now stands.
         /// </summary>
         private static KeyValuePair<ClientCmd, object> ActorProp(Actor actor, ActorPropID id, long value)

@@ -1,5 +1,5 @@
 // The stand-in's mall, NPC shop and gifts: the goods on sale (the mall's and NPC 1's), each actor's
-// refreshes today, and the friend list the gift picker reads (10752). A purchase charges the buyer
+// refreshes today. A purchase charges the buyer
 // (9001) and puts the goods in the buyer's bag, or the friend's for a gift (9003).
 using System.Collections.Generic;
 using torvatra;
@@ -119,24 +119,6 @@ namespace GameServer
                 Push(donee, goods.Key, goods.Value);
             }
             yield return ChangeMoney(buyer, sale.MoneyType, -cost);
-        }
-
-        [Handles(ClientCmd.CMD_REQ_GET_FRIENDLIST)]
-        private IEnumerable<KeyValuePair<ClientCmd, object>> GetFriendList(Session session, byte[] body)
-        {
-            ReqGetFriendList req = Read<ReqGetFriendList>(body);
-            List<Actor> friends = FriendsOf(session.entered);
-            ResGetFriendList res = new ResGetFriendList();
-            res.AllCount = friends.Count;
-            for (int i = req.offset; i < friends.Count && i < req.offset + req.count; i++)
-            {
-                FriendInfo info = new FriendInfo();
-                info.uidFriend = friends[i].info.Uid;
-                info.ActorName = friends[i].info.strNmae;
-                info.Level = friends[i].data.actorBasiceData.level;
-                res.FriendList.Add(info);
-            }
-            yield return Reply(ClientCmd.CMD_RES_GET_FRIENDLIST, res);
         }
     }
 }
