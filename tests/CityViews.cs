@@ -137,13 +137,7 @@ static class CityViews
         row.m_lv = row.transform.Child("lv").gameObject.AddComponent<Text>();
         row.m_operation = row.transform.Child("operation").gameObject.AddComponent<Button>();
 
-        Transform popup = GameClient.Prefab("Prefabs/ModulePrefabs/FriendModule/panel_itsInfo").transform;
-        ItemListInfo info = popup.gameObject.AddComponent<ItemListInfo>();
-        info.btn_look = popup.Child("look").gameObject.AddComponent<Button>();
-        info.btn_private = popup.Child("private").gameObject.AddComponent<Button>();
-        info.btn_give = popup.Child("give").gameObject.AddComponent<Button>();
-        info.txt_showDelete = popup.Child("showDelete").gameObject.AddComponent<Text>();
-        info.btn_delete = popup.Child("delete").gameObject.AddComponent<Button>();
+        FriendPopup();
 
         Transform details = GameClient.Prefab("Prefabs/ModulePrefabs/PlayerInfoModule/playerInfoLookOver").transform;
         OtherPlayerInfor other = details.gameObject.AddComponent<OtherPlayerInfor>();
@@ -158,6 +152,20 @@ static class CityViews
         other.skillIcon3 = details.Child("skill3").gameObject.AddComponent<Image>();
         other.skillIcon4 = details.Child("skill4").gameObject.AddComponent<Image>();
         return row;
+    }
+
+    /// <summary>
+    /// The popup a friend row opens: look, private chat, give, delete.
+    /// </summary>
+    public static void FriendPopup()
+    {
+        Transform popup = GameClient.Prefab("Prefabs/ModulePrefabs/FriendModule/panel_itsInfo").transform;
+        ItemListInfo info = popup.gameObject.AddComponent<ItemListInfo>();
+        info.btn_look = popup.Child("look").gameObject.AddComponent<Button>();
+        info.btn_private = popup.Child("private").gameObject.AddComponent<Button>();
+        info.btn_give = popup.Child("give").gameObject.AddComponent<Button>();
+        info.txt_showDelete = popup.Child("showDelete").gameObject.AddComponent<Text>();
+        info.btn_delete = popup.Child("delete").gameObject.AddComponent<Button>();
     }
 
     /// <summary>

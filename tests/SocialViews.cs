@@ -95,13 +95,7 @@ static class SocialViews
         asking.m_agree = row.Child("agree").gameObject.AddComponent<Button>();
         asking.m_oppose = row.Child("oppose").gameObject.AddComponent<Button>();
 
-        Transform popup = GameClient.Prefab("Prefabs/ModulePrefabs/FriendModule/panel_itsInfo").transform;
-        ItemListInfo info = popup.gameObject.AddComponent<ItemListInfo>();
-        info.btn_look = popup.Child("look").gameObject.AddComponent<Button>();
-        info.btn_private = popup.Child("private").gameObject.AddComponent<Button>();
-        info.btn_give = popup.Child("give").gameObject.AddComponent<Button>();
-        info.txt_showDelete = popup.Child("showDelete").gameObject.AddComponent<Text>();
-        info.btn_delete = popup.Child("delete").gameObject.AddComponent<Button>();
+        CityViews.FriendPopup();
         return view;
     }
 
