@@ -50,13 +50,7 @@ public class LobbyTests : IDisposable
     public void CreatedRoomShowsTheCreatorOnTheCatSideAndAJoiner()
     {
         GameServerStandIn.Actor other = Player("Other");
-        ChoseRoom list = EnterRoomList(Player("Me"));
-        CreateRoomView();
-
-        list.CreateRoom();
-        PlayerLoop.RunFrame();
-        UnityEngine.Object.FindObjectOfType<CreateRoom>().ConfirmCreate();
-        Assert.True(GameClient.RunUntil(() => GameLobbyState.Instance.MyTeamUI != null && Seated(Team.cat, 0) == "Me"));
+        CreateRoom(Player("Me"));
         MyTeam team = GameLobbyState.Instance.CurTeam;
         Assert.True(team.IsMeOwner());
         Assert.Equal(FuBenTeamType.FuBenTeamType_Cat, team.myTeamType);
@@ -65,16 +59,10 @@ public class LobbyTests : IDisposable
         // The other player finds the room by its number and enters it; this client gets 9483.
         using (OtherClient joiner = new OtherClient(server, other, Password))
         {
-            ReqFindRoom find = new ReqFindRoom();
-            find.RoomID = team.room.RoomID;
-            joiner.Send(ClientCmd.CMD_REQ_FIND_ROOM, find);
+            joiner.Send(ClientCmd.CMD_REQ_FIND_ROOM, new ReqFindRoom { RoomID = team.room.RoomID });
             Assert.Equal("躲躲风暴", joiner.Receive<ResFindRoom>(ClientCmd.CMD_RES_FIND_ROOM).RoomInfo.RoomName);
-            ReqEnterRoom enter = new ReqEnterRoom();
-            enter.RoomID = team.room.RoomID;
-            joiner.Send(ClientCmd.CMD_REQ_ENTER_ROOM, enter);
-            ResEnterRoom entered = joiner.Receive<ResEnterRoom>(ClientCmd.CMD_RES_ENTER_ROOM);
-            Assert.Equal(ResEnterRoom.enRetCode.enRetCode_OK, entered.iRet);
-            Assert.Equal("Me", entered.CatTeamPlayer.Single().Name);
+            joiner.Send(ClientCmd.CMD_REQ_ENTER_ROOM, new ReqEnterRoom { RoomID = team.room.RoomID });
+            Assert.Equal("Me", joiner.Receive<ResEnterRoom>(ClientCmd.CMD_RES_ENTER_ROOM).CatTeamPlayer.Single().Name);
 
             Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Other"));
             Assert.True(team.mouseTeamPlayer.ContainsKey(other.info.Uid));
@@ -84,22 +72,16 @@ public class LobbyTests : IDisposable
     [Fact]
     public void FindRoomEntersAnotherPlayersRoom()
     {
-        GameServerStandIn.Actor other = Player("Other");
         GameServerStandIn.Actor me = Player("Me");
-        using (OtherClient owner = new OtherClient(server, other, Password))
+        using (OtherClient owner = OwnRoom(Player("Other"), "Theirs"))
         {
-            ReqCreateRoom create = new ReqCreateRoom();
-            create.MapID = 1;
-            create.RoomName = "Theirs";
-            owner.Send(ClientCmd.CMD_REQ_CREATE_ROOM, create);
-            int roomID = owner.Receive<ResCreateRoom>(ClientCmd.CMD_RES_CREATE_ROOM).RoomID;
             ChoseRoom list = EnterRoomList(me);
-
+            Assert.True(GameClient.RunUntil(() => list.roomListNode.childCount == 1));
             View<FindRoom>("FindRoom");
             list.FindRoom();
             PlayerLoop.RunFrame();
             FindRoom find = UnityEngine.Object.FindObjectOfType<FindRoom>();
-            find.inputRoomID.text = roomID.ToString();
+            find.inputRoomID.text = list.roomListNode.GetChild(0).GetComponent<RoomUI>().id.text;
             find.confirm.onClick.Invoke();
 
             Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Me"));
@@ -124,6 +106,130 @@ public class LobbyTests : IDisposable
         Assert.Equal("Open", GameLobbyState.Instance.CurRoom.RoomName);
         Assert.Equal("Open", RoomText("roomName"));
         Assert.Equal(GameLobbyPhase.Phase_EnterRoom, GameLobbyState.Instance.lobbyPhase);
+    }
+
+    [Fact]
+    public void TeamChangeShowsForBothPlayers()
+    {
+        GameServerStandIn.Actor other = Player("Other");
+        MyTeamUI room = CreateRoom(Player("Me"));
+        using (OtherClient joiner = Join(other))
+        {
+            room.changeTeam.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 1) == "Me"));
+            Assert.Equal(FuBenTeamType.FuBenTeamType_Mouse, GameLobbyState.Instance.CurTeam.myTeamType);
+            Assert.Equal(FuBenTeamType.FuBenTeamType_Mouse, joiner.Receive<PushChangeTeamType>(ClientCmd.CMD_PSH_CHANGE_TEAMTYPE).TeamType);
+
+            joiner.Send(ClientCmd.CMD_REQ_CHANGE_TEAMTYPE, new ReqChangeTeamType { TeamType = FuBenTeamType.FuBenTeamType_Cat });
+            Assert.True(GameClient.RunUntil(() => Seated(Team.cat, 0) == "Other"));
+            Assert.True(GameLobbyState.Instance.CurTeam.catTeamPlayer.ContainsKey(other.info.Uid));
+        }
+    }
+
+    [Fact]
+    public void OwnerSeesTheOtherPlayerReadyCancelAndLeave()
+    {
+        MyTeamUI room = CreateRoom(Player("Me"));
+        using (OtherClient joiner = Join(Player("Other")))
+        {
+            GameObject ready = Seats(Team.mouse)[0].GetComponentInChildren<PlayerUI>().ready;
+            joiner.Send(ClientCmd.CMD_REQ_PLAYER_READY, new ReqPlayerReady());
+            Assert.True(GameClient.RunUntil(() => ready.activeSelf));
+            joiner.Send(ClientCmd.CMD_REQ_PLAYER_CANCELREADY, new ReqPlayerReady());
+            Assert.True(GameClient.RunUntil(() => !ready.activeSelf));
+
+            joiner.Send(ClientCmd.CMD_REQ_EXIT_ROOM, new ReqExitRoom());
+            Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == null));
+            Assert.Empty(GameLobbyState.Instance.CurTeam.mouseTeamPlayer);
+        }
+    }
+
+    [Fact]
+    public void MemberReadiesAndCancels()
+    {
+        GameServerStandIn.Actor me = Player("Me");
+        using (OtherClient owner = OwnRoom(Player("Other"), "Theirs"))
+        {
+            EnterRoomList(me).QuickEnterRoom();
+            Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Me"));
+            MyTeamUI room = GameLobbyState.Instance.MyTeamUI;
+            PlayerUI mine = Seats(Team.mouse)[0].GetComponentInChildren<PlayerUI>();
+
+            room.ready.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => room.cancelReady.gameObject.activeSelf && !room.ready.gameObject.activeSelf));
+            Assert.True(mine.ready.activeSelf);
+            Assert.Equal(me.info.Uid, owner.Receive<PushPlayerReady>(ClientCmd.CMD_PSH_PLAYER_READY).uidPlayer);
+
+            room.cancelReady.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => room.ready.gameObject.activeSelf && !room.cancelReady.gameObject.activeSelf));
+            Assert.False(mine.ready.activeSelf);
+            Assert.Equal(0, GameLobbyState.Instance.CurTeam.player.IsReady);
+            Assert.Equal(me.info.Uid, owner.Receive<PushPlayerCancelReady>(ClientCmd.CMD_PSH_PLAYER_CANCELREADY).uidPlayer);
+        }
+    }
+
+    [Fact]
+    public void OwnerLocksAndUnlocksASeat()
+    {
+        CreateRoom(Player("Me"));
+        using (OtherClient joiner = Join(Player("Other")))
+        {
+            Seat seat = Seats(Team.cat)[3].GetComponent<Seat>();
+            seat.LockSeat();
+            Assert.True(GameClient.RunUntil(() => seat.seatLock.activeSelf));
+            Assert.Equal(3, GameLobbyState.Instance.CurTeam.room.MaxCatNum);
+            Assert.Equal(FuBenTeamType.FuBenTeamType_Cat, joiner.Receive<ResLockSeat>(ClientCmd.CMD_RES_LOCK_SEAT).TeamType);
+
+            seat.LockSeat();
+            Assert.True(GameClient.RunUntil(() => !seat.seatLock.activeSelf));
+            Assert.Equal(4, GameLobbyState.Instance.CurTeam.room.MaxCatNum);
+            joiner.Receive<ResUnLockSeat>(ClientCmd.CMD_RES_UNLOCK_SEAT);
+        }
+    }
+
+    [Fact]
+    public void OwnerKicksAPlayerOut()
+    {
+        CreateRoom(Player("Me"));
+        GameServerStandIn.Actor other = Player("Other");
+        using (OtherClient joiner = Join(other))
+        {
+            PlayerUI kicked = Seats(Team.mouse)[0].GetComponentInChildren<PlayerUI>();
+            Assert.True(kicked.kick.activeSelf);
+            kicked.kick.GetComponent<Button>().onClick.Invoke();
+
+            Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == null));
+            Assert.False(GameLobbyState.Instance.CurTeam.mouseTeamPlayer.ContainsKey(other.info.Uid));
+            Assert.Equal(ResExitRoom.enRetCode.enRetCode_OK, joiner.Receive<ResExitRoom>(ClientCmd.CMD_PSH_KICK_ROOM).iRet);
+        }
+    }
+
+    [Fact]
+    public void OwnerChangesTheMap()
+    {
+        MyTeamUI room = CreateRoom(Player("Me"));
+        using (OtherClient joiner = Join(Player("Other")))
+        {
+            Assert.False(room.btn_changeLast.gameObject.activeSelf);
+            room.btn_changeNext.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => room.btn_changeLast.gameObject.activeSelf));
+            Assert.Equal(2, OtherManager.Instance.mapID);
+            Assert.Equal(2, joiner.Receive<PshChangeMap>(ClientCmd.CMD_PSH_CHANGE_MAP).mapid);
+        }
+    }
+
+    [Fact]
+    public void ExitGoesBackToTheRoomList()
+    {
+        MyTeamUI room = CreateRoom(Player("Me"));
+        using (OtherClient joiner = Join(Player("Other")))
+        {
+            room.close.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => GameLobbyState.Instance.MyTeamUI == null && GameLobbyState.Instance.CurTeam == null));
+            Assert.Equal(GameLobbyPhase.Phase_ChoseRoom, GameLobbyState.Instance.lobbyPhase);
+            PushPlayerExitRoom exit = joiner.Receive<PushPlayerExitRoom>(ClientCmd.CMD_PSH_EXIT_ROOM);
+            Assert.Equal(DmRuntimeData.Instance.GetActorUID(), exit.uidPlayer);
+        }
     }
 
     // ---- players, views ----
@@ -173,6 +279,43 @@ public class LobbyTests : IDisposable
         MainMenuNewManager.Instance.showChooseMode();
         Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<ChoseMode>() != null));
         Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
+    }
+
+    /// <summary>
+    /// This client's own room, made from the room list's create view.
+    /// </summary>
+    MyTeamUI CreateRoom(GameServerStandIn.Actor me)
+    {
+        ChoseRoom list = EnterRoomList(me);
+        CreateRoomView();
+        list.CreateRoom();
+        PlayerLoop.RunFrame();
+        UnityEngine.Object.FindObjectOfType<CreateRoom>().ConfirmCreate();
+        Assert.True(GameClient.RunUntil(() => Seated(Team.cat, 0) == me.info.strNmae));
+        return GameLobbyState.Instance.MyTeamUI;
+    }
+
+    /// <summary>
+    /// The second player entering this client's room; returns once this client shows them.
+    /// </summary>
+    OtherClient Join(GameServerStandIn.Actor actor)
+    {
+        OtherClient other = new OtherClient(server, actor, Password);
+        other.Send(ClientCmd.CMD_REQ_ENTER_ROOM, new ReqEnterRoom { RoomID = GameLobbyState.Instance.CurTeam.room.RoomID });
+        other.Receive<ResEnterRoom>(ClientCmd.CMD_RES_ENTER_ROOM);
+        Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == actor.info.strNmae));
+        return other;
+    }
+
+    /// <summary>
+    /// The second player with a room of its own.
+    /// </summary>
+    OtherClient OwnRoom(GameServerStandIn.Actor actor, string name)
+    {
+        OtherClient other = new OtherClient(server, actor, Password);
+        other.Send(ClientCmd.CMD_REQ_CREATE_ROOM, new ReqCreateRoom { MapID = 1, RoomName = name });
+        other.Receive<ResCreateRoom>(ClientCmd.CMD_RES_CREATE_ROOM);
+        return other;
     }
 
     /// <summary>
