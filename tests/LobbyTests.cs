@@ -232,6 +232,52 @@ public class LobbyTests : IDisposable
         }
     }
 
+    [Fact]
+    public void InvitationFromTheRoomIsRefused()
+    {
+        GameServerStandIn.Actor other = Player("Other");
+        CreateRoom(Player("Me"));
+        using (OtherClient friend = new OtherClient(server, other, Password))
+        {
+            Item_myFriendOnline item = UnityEngine.Object.Instantiate(View<Item_myFriendOnline>("Item_friend"));
+            item.Init(new FriendInfo { uidFriend = other.info.Uid, ActorName = "Other" });
+            item.btn_invite.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => Shows("邀请已发出，请耐心等待")));
+            PushGameFriendRequest invitation = friend.Receive<PushGameFriendRequest>(ClientCmd.CMD_PSH_GAME_FRIEND_REQUEST);
+            Assert.Equal("Me", invitation.ActorName);
+            Assert.Equal(GameLobbyState.Instance.CurTeam.room.RoomID, invitation.RoomID);
+
+            friend.Send(ClientCmd.CMD_REQ_GAME_INVITE_REFUSE, new ReqGameInviteRefuse { uidActor = invitation.uidActor });
+            Assert.True(GameClient.RunUntil(() => Shows("<color=purple>Other</color> 拒绝了你的邀请")));
+        }
+    }
+
+    [Fact]
+    public void InvitedPlayerRefusesThenAcceptsAndEntersTheRoom()
+    {
+        GameServerStandIn.Actor me = Player("Me");
+        GameClient.EnterCity(server, me, Password);
+        LobbyViews();
+        View<InvitePanel>("InvitePanel");
+        using (OtherClient owner = OwnRoom(Player("Other"), "Theirs"))
+        {
+            owner.Send(ClientCmd.CMD_REQ_GAME_INVITE_FRIEND, new ReqGameInviteFriend { uidActor = me.info.Uid });
+            Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<InvitePanel>() != null));
+            InvitePanel panel = UnityEngine.Object.FindObjectOfType<InvitePanel>();
+            Assert.Contains("Other", panel.txt_content.text);
+            panel.RefuseOnClick();
+            Assert.True(GameClient.RunUntil(() => !panel));
+            Assert.Equal("Me", owner.Receive<PushGameInviteFriendFail>(ClientCmd.CMD_PSH_GAME_INVITE_FRIENDFAIL).ActorName);
+
+            owner.Send(ClientCmd.CMD_REQ_GAME_INVITE_FRIEND, new ReqGameInviteFriend { uidActor = me.info.Uid });
+            Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<InvitePanel>() != null));
+            UnityEngine.Object.FindObjectOfType<InvitePanel>().AgreeOnClick();
+            Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Me"));
+            Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
+            Assert.Equal("Theirs", RoomText("roomName"));
+        }
+    }
+
     // ---- players, views ----
 
     enum Team { cat, mouse }
@@ -264,8 +310,6 @@ public class LobbyTests : IDisposable
     ChoseRoom EnterRoomList(GameServerStandIn.Actor actor)
     {
         EnterLobby(actor);
-        ChoseRoom list = View<ChoseRoom>("ChoseRoom");
-        View<RoomUI>("room");
         UnityEngine.Object.FindObjectOfType<ChoseMode>().MultiplayerMode();
         GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<ChoseRoom>() != null);
         return UnityEngine.Object.FindObjectOfType<ChoseRoom>();
@@ -274,8 +318,7 @@ public class LobbyTests : IDisposable
     void EnterLobby(GameServerStandIn.Actor actor)
     {
         GameClient.EnterCity(server, actor, Password);
-        View<ChoseMode>("ChoseMode");
-        MyRoomView();
+        LobbyViews();
         MainMenuNewManager.Instance.showChooseMode();
         Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<ChoseMode>() != null));
         Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
@@ -316,6 +359,17 @@ public class LobbyTests : IDisposable
         other.Send(ClientCmd.CMD_REQ_CREATE_ROOM, new ReqCreateRoom { MapID = 1, RoomName = name });
         other.Receive<ResCreateRoom>(ClientCmd.CMD_RES_CREATE_ROOM);
         return other;
+    }
+
+    /// <summary>
+    /// The prefabs of the lobby's mode view, room list and room.
+    /// </summary>
+    static void LobbyViews()
+    {
+        View<ChoseMode>("ChoseMode");
+        View<ChoseRoom>("ChoseRoom");
+        View<RoomUI>("room");
+        MyRoomView();
     }
 
     /// <summary>
