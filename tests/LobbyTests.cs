@@ -278,6 +278,26 @@ public class LobbyTests : IDisposable
         }
     }
 
+    [Fact]
+    public void OwnersStartBringsTheSceneAndTheRound()
+    {
+        MyTeamUI room = CreateRoom(Player("Me"));
+        using (OtherClient joiner = Join(Player("Other")))
+        {
+            joiner.Send(ClientCmd.CMD_REQ_PLAYER_READY, new ReqPlayerReady());
+            joiner.Receive<ResPlayerReady>(ClientCmd.CMD_RES_PLAYER_READY);
+            room.multiStart.onClick.Invoke();
+
+            Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
+            Assert.Equal(1, GameCarbonState.Instance.carbonData.mapID);
+            Assert.Equal(FuBenTeamType.FuBenTeamType_Cat, GameCarbonState.Instance.carbonData.myTeamType);
+            Assert.Equal(1, joiner.Receive<PushCreateScene>(ClientCmd.CMD_PUSH_BUILD_SCENE).MapID);
+            PushStartGame start = joiner.Receive<PushStartGame>(ClientCmd.CMD_PSH_START_GAME);
+            Assert.Equal("Me", start.CatPlayerList.Single().ActorBasicData.szNickName);
+            Assert.Equal("Other", start.MousePlayerList.Single().ActorBasicData.szNickName);
+        }
+    }
+
     // ---- players, views ----
 
     enum Team { cat, mouse }
