@@ -298,6 +298,35 @@ public class LobbyTests : IDisposable
         }
     }
 
+    [Fact]
+    public void SinglePlayerStageStartsTheRound()
+    {
+        EnterLobby(Player("Me"));
+        ChoseScene stages = View<ChoseScene>("ChoseScene");
+        stages.selectSceneBtnList = MapButtons(stages.transform, out stages.lockList);
+        stages.selectSceneName = new List<string> { "Stage1", "Stage2", "Stage3" };
+        Widgets(stages.transform.Child("diff").gameObject.AddComponent<ChoseDiff>());
+
+        UnityEngine.Object.FindObjectOfType<ChoseMode>().SingleMode();
+        Assert.True(GameClient.RunUntil(() => GameLobbyState.Instance.singleFuBenInfo != null));
+        stages = UnityEngine.Object.FindObjectOfType<ChoseScene>();
+        Assert.False(stages.lockList[0].activeSelf);
+        Assert.True(stages.lockList[1].activeSelf);
+        stages.GetComponentInChildren<ChoseDiff>().general.onClick.Invoke();
+        Assert.Equal("普通", stages.GetComponentInChildren<ChoseDiff>().diffText.text);
+        stages.SelectBtnClickHandler(1);
+        stages.confirmBtn.onClick.Invoke();
+
+        Assert.True(GameClient.RunUntil(() => Seated(Team.cat, 0) == "Me"));
+        MyTeamUI room = GameLobbyState.Instance.MyTeamUI;
+        Assert.True(room.singleUI.activeSelf);
+        Assert.False(room.multiUI.activeSelf);
+        Assert.Equal("Stage1", room.mapName.text);
+        room.singleStart.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
+        Assert.Equal(1, GameCarbonState.Instance.carbonData.mapID);
+    }
+
     // ---- players, views ----
 
     enum Team { cat, mouse }
