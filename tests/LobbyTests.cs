@@ -327,6 +327,32 @@ public class LobbyTests : IDisposable
         Assert.Equal(1, GameCarbonState.Instance.carbonData.mapID);
     }
 
+    [Fact]
+    public void WrongRoomPasswordIsRefusedAndThePlayerStaysInTheList()
+    {
+        GameServerStandIn.Actor owner = Player("Other");
+        server.Change(() => server.OpenRoom(owner, "Locked", "1234"));
+        ChoseRoom list = EnterRoomList(Player("Me"));
+        CheckEnterRoom check = View<CheckEnterRoom>("CheckEnterRoom");
+        check.transform.Child("password").gameObject.AddComponent<InputField>().gameObject.AddComponent<roomPassword>();
+        Assert.True(GameClient.RunUntil(() => list.roomListNode.childCount == 1));
+        RoomUI room = list.roomListNode.GetChild(0).GetComponent<RoomUI>();
+        Assert.True(room.roomLock.activeSelf);
+
+        room.OnPointerClick(null);
+        PlayerLoop.RunFrame();
+        check = UnityEngine.Object.FindObjectOfType<CheckEnterRoom>();
+        Assert.Equal("Locked", check.roomName.text);
+        roomPassword.roompassword.text = "4321";
+        check.confirm.onClick.Invoke();
+
+        Assert.True(GameClient.RunUntil(() => Shows("密码错误")));
+        Assert.Equal(GameLobbyPhase.Phase_ChoseRoom, GameLobbyState.Instance.lobbyPhase);
+        Assert.Null(GameLobbyState.Instance.CurTeam);
+        Assert.Null(GameLobbyState.Instance.MyTeamUI);
+        Assert.Equal(1, list.roomListNode.childCount);
+    }
+
     // ---- players, views ----
 
     enum Team { cat, mouse }
