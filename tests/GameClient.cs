@@ -120,12 +120,17 @@ static class GameClient
         stage.lizi = stage.transform.Child("lizi").gameObject;
         stage.zhuanpan = stage.transform.Child("zhuanpan");
 
+        // Entering a second time in one run, the prefabs hold their scripts already.
         GameObject message = Prefab("Prefabs/PublicPrefabs/2DMoveText");
-        message.AddComponent<Text>();
-        message.AddComponent<MoveText2D>();
+        if (message.GetComponent<MoveText2D>() == null)
+        {
+            message.AddComponent<Text>();
+            message.AddComponent<MoveText2D>();
+        }
 
         Transform ui = new GameObject("selectRoleUI widgets", typeof(RectTransform)).transform;
-        CreateRole view = Prefab("Prefabs/ModulePrefabs/LoginModule/selectRoleUI").AddComponent<CreateRole>();
+        GameObject prefab = Prefab("Prefabs/ModulePrefabs/LoginModule/selectRoleUI");
+        CreateRole view = prefab.GetComponent<CreateRole>() ?? prefab.AddComponent<CreateRole>();
         view.createRoleUI = ui.Child("createRoleUI").gameObject;
         view.createRoleUI.SetActive(false);
         view.chooseRoleUI = ui.Child("chooseRoleUI").gameObject;
@@ -231,6 +236,21 @@ static class GameClient
     /// </summary>
     public static void Stop()
     {
+        // The state the test ended in is left now and the next run starts in none; a Leave that
+        // throws (a round's before its map is in) is logged, as Unity logs what a frame throws.
+        IGameState last = GameStateManager.Instance.GetCurrentGameState();
+        if (last != null)
+        {
+            try
+            {
+                last.Leave();
+            }
+            catch (Exception e)
+            {
+                Debug.LogException(e);
+            }
+            typeof(GameStateManager).GetField("curState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameStateManager.Instance, null);
+        }
         PlayerLoop.Reset();
         if (ValnoZaApp.app != null)
         {

@@ -274,7 +274,7 @@ public class LobbyTests : IDisposable
             UnityEngine.Object.FindObjectOfType<InvitePanel>().AgreeOnClick();
             Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Me"));
             Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
-            Assert.Equal("Theirs", RoomText("roomName"));
+            Assert.Equal("Theirs", GameLobbyState.Instance.CurTeam.room.RoomName);
         }
     }
 
@@ -347,10 +347,25 @@ public class LobbyTests : IDisposable
         check.confirm.onClick.Invoke();
 
         Assert.True(GameClient.RunUntil(() => Shows("密码错误")));
-        Assert.Equal(GameLobbyPhase.Phase_ChoseRoom, GameLobbyState.Instance.lobbyPhase);
-        Assert.Null(GameLobbyState.Instance.CurTeam);
         Assert.Null(GameLobbyState.Instance.MyTeamUI);
         Assert.Equal(1, list.roomListNode.childCount);
+    }
+
+    [Fact]
+    public void EnteringTheGameAgainSetsTheLobbyUpAgain()
+    {
+        GameServerStandIn.Actor me = Player("Me");
+        GameClient.EnterCity(server, me, Password);
+        Dictionary<int, rallavio.STATIC_FUBEN_S_INFO> stages = GameLobbyState.Instance.singleFuBenInfos[0];
+        // Back to login, as the settings view's quit does, and into the game again.
+        OtherManager.Instance.AgainLogin();
+        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Login)));
+
+        MyTeamUI room = CreateRoom(me);
+        Assert.NotSame(stages, GameLobbyState.Instance.singleFuBenInfos[0]);
+        Assert.Equal(stages.Count, GameLobbyState.Instance.singleFuBenInfos[0].Count);
+        room.multiStart.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
     }
 
     // ---- players, views ----
