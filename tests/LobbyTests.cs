@@ -66,6 +66,13 @@ public class LobbyTests : IDisposable
 
             Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Other"));
             Assert.True(team.mouseTeamPlayer.ContainsKey(other.info.Uid));
+
+            // A team line reaches the room's members.
+            ChatRoomManager.Instance.currentChatSendType = enChatChannel.enChatChannel_Team;
+            MyTeamUI room = GameLobbyState.Instance.MyTeamUI;
+            room.inp_Msg.text = "准备好了";
+            room.SendMsgInRoom();
+            Assert.Equal("准备好了", joiner.Receive<ReqChat>(ClientCmd.CMD_PSH_CHAT).chatMsg);
         }
     }
 

@@ -459,11 +459,6 @@ namespace GameServer
         // ---- chat ----
 
         /// <summary>
-        /// The actors in the room a team line goes to; the rooms' own file fills it.
-        /// </summary>
-        partial void RoomMembers(ulong roomId, List<Actor> members);
-
-        /// <summary>
         /// A line goes out as push 10242 (the request itself): world to everyone in the game, the
         /// sender too; union to the union's members in the game; team to the room's members; private
         /// to the receiver alone, refused when the receiver is not in the game.
@@ -482,7 +477,11 @@ namespace GameServer
                     hearers.AddRange(_inCity.FindAll(a => a.data.actorUnionData != null && a.data.actorUnionData.unionID == req.receverID));
                     break;
                 case enChatChannel.enChatChannel_Team:
-                    RoomMembers(req.receverID, hearers);
+                    Room room = _rooms.Find(r => (ulong)r.info.RoomID == req.receverID);
+                    if (room != null)
+                    {
+                        hearers.AddRange(room.members.ConvertAll(m => m.actor));
+                    }
                     break;
                 case enChatChannel.enChatChannel_Private:
                     hearers.AddRange(_inCity.FindAll(a => a.info.Uid == req.receverID));
