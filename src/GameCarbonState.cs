@@ -302,6 +302,7 @@ public class GameCarbonState : SubCmdDispatcher<ClientCmd, BroadcastFuBenMsg>, I
 		net.addPacketReceiver(ClientCmd.CMD_RES_PAUSE_GAME, Instance);
 		net.addPacketReceiver(ClientCmd.CMD_RES_RESTART_GAME, Instance);
         net.addPacketReceiver(ClientCmd.CMD_RES_FUBEN_NET, Instance);
+        net.addPacketReceiver(ClientCmd.CMD_RES_GAME_INITFINISH, Instance);
         SetupNetListen(ClientCmd.CMD_BRD_FUBEN_MSG);
 
         GameCarbonManager.Instance.SetupNetListen ();

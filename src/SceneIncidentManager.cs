@@ -79,7 +79,7 @@ public class SceneIncidentManager : ValnoZa.EventDispatcher
         //事件对话初始化
         if (_dialogDic == null)
         {
-            List<SCENE_INCIDENT_DIALOG> tempList = DataManager.Instance.ReadOneDataConfig<SCENE_INCIDENT_DIALOG_ARRAY>("rallavio_sceneincident_dialog").items;
+            List<SCENE_INCIDENT_DIALOG> tempList = DataManager.Instance.ReadOneDataConfig<SCENE_INCIDENT_DIALOG_ARRAY>("rallavio_sceneIncident_dialog").items;
             _dialogDic = new Dictionary<int, SCENE_INCIDENT_DIALOG>();
             foreach (SCENE_INCIDENT_DIALOG one in tempList)
             {
