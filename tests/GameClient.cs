@@ -20,12 +20,16 @@ static class GameClient
     {
         PlayerLoop.Reset();
         AnalysisCustomConfig.changeIpAndPort("127.0.0.1", loginPort.ToString());
-        // What the first scene holds for the code on the way: the canvas's layers for the views, the
-        // debug panel that map loads clear, and the map loader.
+        // What the first scene holds for the code on the way: the canvas's layers for the views and the
+        // players' names, its camera and event system, the debug panel that map loads clear, and the
+        // map loader.
         Transform canvas = new GameObject("Canvas_GO", typeof(RectTransform)).transform;
         Transform mainUI = canvas.Child("mainUI");
         mainUI.Child("center");
         mainUI.Child("top_layer");
+        mainUI.Child("nameLayer");
+        canvas.Child("UICamera").gameObject.AddComponent<Camera>();
+        canvas.Child("EventSystem").gameObject.AddComponent<UnityEngine.EventSystems.EventSystem>();
         canvas.Child("NetDelay").gameObject.AddComponent<Text>().gameObject.AddComponent<NetDelayUI>();
         Transform debug = canvas.Child("TestDebug");
         debug.gameObject.AddComponent<TestDebugUI>().txt = debug.Child("txt").gameObject.AddComponent<Text>();

@@ -12,7 +12,7 @@ public class LobbyTests : IDisposable
 {
     const string Password = "secret1";
     const string Lobby = "Prefabs/ModulePrefabs/GameLobbyModule/";
-    readonly GameServerStandIn server = new GameServerStandIn();
+    internal readonly GameServerStandIn server = new GameServerStandIn();
 
     public LobbyTests()
     {
@@ -239,7 +239,7 @@ public class LobbyTests : IDisposable
     /// <summary>
     /// An actor the lobby lets in: 8994 carries power 10 and the four skills at level 1.
     /// </summary>
-    GameServerStandIn.Actor Player(string name)
+    internal GameServerStandIn.Actor Player(string name)
     {
         GameServerStandIn.Actor actor = server.AddActor(name.ToLowerInvariant(), Password, name);
         server.Change(() =>
@@ -284,7 +284,7 @@ public class LobbyTests : IDisposable
     /// <summary>
     /// This client's own room, made from the room list's create view.
     /// </summary>
-    MyTeamUI CreateRoom(GameServerStandIn.Actor me)
+    internal MyTeamUI CreateRoom(GameServerStandIn.Actor me)
     {
         ChoseRoom list = EnterRoomList(me);
         CreateRoomView();
@@ -298,7 +298,7 @@ public class LobbyTests : IDisposable
     /// <summary>
     /// The second player entering this client's room; returns once this client shows them.
     /// </summary>
-    OtherClient Join(GameServerStandIn.Actor actor)
+    internal OtherClient Join(GameServerStandIn.Actor actor)
     {
         OtherClient other = new OtherClient(server, actor, Password);
         other.Send(ClientCmd.CMD_REQ_ENTER_ROOM, new ReqEnterRoom { RoomID = GameLobbyState.Instance.CurTeam.room.RoomID });
@@ -333,7 +333,7 @@ public class LobbyTests : IDisposable
         return view;
     }
 
-    static void Widgets(Component view)
+    internal static void Widgets(Component view)
     {
         foreach (FieldInfo field in view.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
         {
