@@ -58,6 +58,84 @@ public class RoundTests : IDisposable
         }
     }
 
+    [Fact]
+    public void MovesAndACatchGoThroughTheRoomAndScore()
+    {
+        server.RoundSeconds = 60;
+        using (OtherClient other = StartRound())
+        {
+            CarbonData data = GameCarbonState.Instance.carbonData;
+            ulong me = DmRuntimeData.Instance.GetActorUID();
+            Assert.True(GameClient.RunUntil(() => EnergyText() == "500/500"));
+            other.Receive<PshGameRounds>(ClientCmd.CMD_PSH_GAME_ROUNDS);
+
+            // The player's stick, once the cat may move: 20481 MOVE reaches the other player as 9730.
+            EasyJoystick stick = MoveJoystickController.Instance.MoveJoystick;
+            Assert.True(GameClient.RunUntil(() => stick.gameObject.activeSelf));
+            stick.JoystickTouch = new Vector2(0, 1);
+            PlayerLoop.RunFrame();
+            stick.JoystickTouch = Vector2.zero;
+            Carbon_PlayerMove moved = SubReceive<Carbon_PlayerMove>(other, ClientSubCmd_Carbon.CMD_CARBON_PLAYER_MOVE);
+            Assert.Equal(me, moved.uid);
+            Assert.NotEqual(0f, moved.velocity.x * moved.velocity.x + moved.velocity.z * moved.velocity.z);
+
+            // The other player's move puts the mouse beside the cat on this client.
+            Vector3 beside = data.FindPlayer(me).transform.position + new Vector3(0, 0, -2);
+            Carbon_PlayerMove move = new Carbon_PlayerMove();
+            move.uid = Other.info.Uid;
+            move.position = new pbVector3 { x = beside.x, y = beside.y, z = beside.z };
+            move.velocity = new pbVector3();
+            other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(data.roomID, data.sceneID, Other, ClientSubCmd_Carbon.CMD_CARBON_PLAYER_MOVE, move));
+            PlayerUnit mouse = data.FindPlayer(Other.info.Uid);
+            GameClient.RunUntil(() => mouse.transform.position == beside);
+            Assert.Equal(beside, mouse.transform.position);
+
+            // The catch: the mouse's client answers BEEN_CATCH; the cat's client sends arrest and score.
+            data.FindPlayer(me).GetUnitComponent<CatchComponent>().CatchMouse();
+            Carbon_CatchMouse caught = SubReceive<Carbon_CatchMouse>(other, ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE);
+            Assert.Equal(Other.info.Uid, caught.uidMouse);
+            Carbon_BeenCatch been = new Carbon_BeenCatch { isCatched = true, uidCat = me, uidMouse = Other.info.Uid };
+            other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(data.roomID, data.sceneID, Other, ClientSubCmd_Carbon.CMD_CARBON_BEEN_CATCH, been));
+            Assert.True(GameClient.RunUntil(() => mouse.GetUnitComponent<HideComponent>().isCatched && GameCarbonState.Instance.scoreUI.oneScore.text == "积分：40"));
+            BroadcastUpdateArrest arrest = other.Receive<BroadcastUpdateArrest>(ClientCmd.CMD_BRD_UPDATE_ARREST);
+            Assert.Equal(me, arrest.uidActor);
+            Assert.Equal(Other.info.Uid, arrest.uidArrested);
+            BroadcastUpdateScore score = other.Receive<BroadcastUpdateScore>(ClientCmd.CMD_BRD_UPDATE_SCORE);
+            Assert.Equal(me, score.uidActor);
+            Assert.Equal(40, score.Score);
+
+            // The mouse's own score comes back to this client on the other side's total.
+            string before = GameCarbonState.Instance.scoreUI.otherSore.text;
+            SendScore(other, 15);
+            Assert.True(GameClient.RunUntil(() => GameCarbonState.Instance.scoreUI.otherSore.text != before));
+        }
+    }
+
+    /// <summary>
+    /// The next relayed sub-command of that kind the other player's client gets.
+    /// </summary>
+    static T SubReceive<T>(OtherClient other, ClientSubCmd_Carbon cmd)
+    {
+        while (true)
+        {
+            BroadcastFuBenMsg msg = ReceiveWhileRunning<BroadcastFuBenMsg>(other, ClientCmd.CMD_BRD_FUBEN_MSG);
+            if (msg.SubCmd == (int)cmd)
+            {
+                return ZyGames.Framework.Common.Serialization.ProtoBufUtils.Deserialize<T>(msg.data);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The other player's next frame of cmd, while this client runs its frames.
+    /// </summary>
+    static T ReceiveWhileRunning<T>(OtherClient other, ClientCmd cmd)
+    {
+        System.Threading.Tasks.Task<T> frame = System.Threading.Tasks.Task.Run(() => other.Receive<T>(cmd));
+        GameClient.RunUntil(() => frame.IsCompleted, 11);
+        return frame.Result;
+    }
+
     static string EnergyText()
     {
         EnergyUIControl energy = UnityEngine.Object.FindObjectOfType<EnergyUIControl>();
@@ -92,17 +170,17 @@ public class RoundTests : IDisposable
         create.player.facade = otherActor.info.facadeID;
         create.player.teamType = FuBenTeamType.FuBenTeamType_Mouse;
         create.player.pos = new pbVector3();
-        other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(start, otherActor, ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER, create));
+        other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(start.RoomID, start.SceneID, otherActor, ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER, create));
         other.Send(ClientCmd.CMD_REQ_GAME_INITFINISH, new ReqGameInitFinished { RoomID = start.RoomID, SceneID = start.SceneID });
         other.Receive<ResGameInitFinished>(ClientCmd.CMD_RES_GAME_INITFINISH);
         return other;
     }
 
-    static BroadcastFuBenMsg SubMsg(PushStartGame start, GameServerStandIn.Actor from, ClientSubCmd_Carbon cmd, ProtoBuf.IExtensible body)
+    static BroadcastFuBenMsg SubMsg(int roomID, ulong sceneID, GameServerStandIn.Actor from, ClientSubCmd_Carbon cmd, ProtoBuf.IExtensible body)
     {
         BroadcastFuBenMsg msg = new BroadcastFuBenMsg();
-        msg.RoomID = start.RoomID;
-        msg.SceneID = start.SceneID;
+        msg.RoomID = roomID;
+        msg.SceneID = sceneID;
         msg.Source = from.info.Uid;
         msg.SubCmd = (int)cmd;
         msg.data = ZyGames.Framework.Common.Serialization.ProtoBufUtils.Serialize(body, true);
@@ -120,6 +198,21 @@ public class RoundTests : IDisposable
         GameObject car = GameClient.Prefab("Objects/Scene1Car");
         car.AddComponent<CharacterController>();
         car.AddComponent<Animation>();
+        GameObject camera = new GameObject("Main Camera");
+        camera.AddComponent<CameraSmooth>();
+        camera.AddComponent<LolCameraController>().CameraTransform = camera.transform;
+        Suit role = GameClient.RolePrefab(ModelName.GetResourceUrl(DmRuntimeData.Instance.GetActorModel()));
+        if (role.GetComponent<CharacterController>() == null)
+        {
+            role.gameObject.AddComponent<CharacterController>();
+        }
+        Transform gestures = new GameObject("FingerGestureControll").transform;
+        for (int i = 0; i < 4; i++)
+        {
+            gestures.Child("control" + i);
+        }
+        gestures.GetChild(3).gameObject.AddComponent<EasyJoystick>();
+        MoveJoystickController.Instance.MoveJoystick.JoystickName = "MoveJoystick";
         LobbyTests.Widgets(GameClient.Prefab("Prefabs/Common/PlayerName").AddComponent<PlayerName>());
         new GameObject("SkillItemManager").AddComponent<SkillItemManager>().canCastList = new List<GameObject>();
         MiNiMap map = GameObject.Find("Canvas_map/Smallmap/map").GetComponent<MiNiMap>();

@@ -60,10 +60,8 @@ namespace UnityEngine
         /// <summary>The unsigned angle in degrees between two directions (0..180).</summary>
         public static float Angle(Vector3 from, Vector3 to)
         {
-            float d = (float)Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
-            if (d < 1E-15f)
-                return 0f;
-            float c = Mathf.Clamp(Dot(from, to) / d, -1f, 1f);
+            // As Unity 5.x computes it: a zero vector normalizes to zero, so its angle to any vector is 90.
+            float c = Mathf.Clamp(Dot(from.normalized, to.normalized), -1f, 1f);
             return (float)Math.Acos(c) * Mathf.Rad2Deg;
         }
 
