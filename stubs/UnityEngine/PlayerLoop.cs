@@ -75,9 +75,11 @@ namespace UnityEngine
         /// Resources' and PlayerPrefs' state, so that a test can start afresh. The paths stay as set.</summary>
         public static void Reset()
         {
-            foreach (Transform root in s_Roots.ToArray())
-                if (!root.m_Destroyed)
-                    DestroyNow(root.m_GameObject);
+            // Objects an OnDestroy makes on the way (a singleton's object asked for again) go too.
+            for (int pass = 0; pass < 3 && s_Roots.Exists(r => !r.m_Destroyed); pass++)
+                foreach (Transform root in s_Roots.ToArray())
+                    if (!root.m_Destroyed)
+                        DestroyNow(root.m_GameObject);
             s_Objects.Clear();
             s_Roots.Clear();
             s_Behaviours.Clear();
