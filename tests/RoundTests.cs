@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using GameServer;
 using torvatra;
 using UnityEngine;
@@ -108,6 +109,62 @@ public class RoundTests : IDisposable
             string before = GameCarbonState.Instance.scoreUI.otherSore.text;
             SendScore(other, 15);
             Assert.True(GameClient.RunUntil(() => GameCarbonState.Instance.scoreUI.otherSore.text != before));
+        }
+    }
+
+    [Fact]
+    public void PauseStopsTheClockAndGoOnRestartsIt()
+    {
+        server.RoundSeconds = 60;
+        using (OtherClient other = StartRound())
+        {
+            TorvatraScoreUI score = null;
+            Assert.True(GameClient.RunUntil(() => (score = GameCarbonState.Instance.scoreUI) != null && EnergyText() == "500/500"));
+
+            // The pause button's handler: 9520 → 9521 stops time and swaps the buttons.
+            GameCarbonState.Instance.OnPause();
+            Assert.True(GameClient.RunUntil(() => Time.timeScale == 0));
+            Assert.False(score.pauseBtn.activeSelf);
+            Assert.True(score.releasePauseBtn.activeSelf);
+
+            // Go on: 9522 → 9523 brings the pause button back.
+            GameCarbonState.Instance.OnRelesePause();
+            Assert.True(GameClient.RunUntil(() => score.pauseBtn.activeSelf));
+            Assert.False(score.releasePauseBtn.activeSelf);
+            Assert.Equal(1, Time.timeScale);
+        }
+    }
+
+    [Fact]
+    public void WinnersCardFlipShowsTheItemsAndQuitGoesBackToTheLobby()
+    {
+        server.RoundSeconds = 2;
+        using (OtherClient other = StartRound())
+        {
+            // An energy drink used at once: its use scores the player 10, so the cats win.
+            Assert.True(GameClient.RunUntil(() => EnergyText() == "500/500"));
+            GameObject.Find("SkillItemManager").GetComponent<SkillItemManager>().PrepareUseSkill(7001, 301011);
+            other.Receive<PshGameRoundsOver>(ClientCmd.CMD_PSH_GAME_ROUNDSOVER);
+            other.Send(ClientCmd.CMD_REQ_GAME_INITFINISH, new ReqGameInitFinished { RoomID = GameCarbonState.Instance.carbonData.roomID, SceneID = GameCarbonState.Instance.carbonData.sceneID });
+            Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Result), 10));
+
+            // The win asks for the cards (9782); 9783's items stand behind them.
+            CarbonResult result = UnityEngine.Object.FindObjectOfType<CarbonResult>();
+            Assert.True(result.winAni.activeSelf);
+            Assert.True(GameClient.RunUntil(() => result._awardImage.activeSelf));
+            List<int> items = (List<int>)typeof(CarbonResult).GetField("_awardIdList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(result);
+            Assert.Equal(GameServerStandIn.CardItems, items);
+
+            // The first card: it turns, then the other two show their faces.
+            result.cardBtn(0);
+            Assert.True(GameClient.RunUntil(() => result._cardImage2.gameObject.activeSelf && result._cardImage3.gameObject.activeSelf));
+            Assert.False(result._cardBtn2.gameObject.activeSelf);
+
+            // Quit: the room is left (9484) and the lobby's room list comes back.
+            result.quit();
+            Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
+            Assert.Equal(DmRuntimeData.Instance.GetActorUID(), ReceiveWhileRunning<PushPlayerExitRoom>(other, ClientCmd.CMD_PSH_EXIT_ROOM).uidPlayer);
+            Assert.Equal(GameLobbyPhase.Phase_ChoseRoom, GameLobbyState.Instance.lobbyPhase);
         }
     }
 
