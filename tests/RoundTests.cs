@@ -113,6 +113,54 @@ public class RoundTests : IDisposable
     }
 
     [Fact]
+    public void SkillsAndPropsCostEnergyAndReachTheRoom()
+    {
+        server.RoundSeconds = 60;
+        using (OtherClient other = StartRound())
+        {
+            Assert.True(GameClient.RunUntil(() => EnergyText() == "500/500"));
+            SkillUI skills = GameCarbonManager.Instance._skillUI;
+            ulong me = DmRuntimeData.Instance.GetActorUID();
+
+            // Run (skill 1000): 10018 → 10019 takes its energy, the other player gets 10020.
+            int energy = EnergyManager.Instance.curEnergyNum;
+            skills.runBtn.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => EnergyManager.Instance.curEnergyNum == energy - 10));
+            Assert.Equal((energy - 10) + "/500", EnergyText());
+            PshUseSkill run = ReceiveWhileRunning<PshUseSkill>(other, ClientCmd.CMD_PSH_USE_SKILL);
+            Assert.Equal(me, run.uidActor);
+            Assert.Equal(1000, run.SkillID);
+
+            // A jump, and detect and catch, which take their energy here, go to the room as sub-commands.
+            skills.jumpBtn.onClick.Invoke();
+            Assert.Equal(me, SubReceive<Carbon_PlayerJump>(other, ClientSubCmd_Carbon.CMD_CARBON_PLAYER_JUMP).uid);
+            energy = EnergyManager.Instance.curEnergyNum;
+            skills.detectBtn.onClick.Invoke();
+            skills.catchBtn.onClick.Invoke();
+            Assert.Equal(energy - 15, EnergyManager.Instance.curEnergyNum);
+            Assert.Equal(me, SubReceive<Carbon_CatDetect>(other, ClientSubCmd_Carbon.CMD_CARBON_CAT_DETECT).uidCat);
+            Assert.Equal(me, SubReceive<Carbon_CatchMouse>(other, ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE).uidCat);
+
+            // A prop on a player in reach (the cat itself): 9746 → 9747, the room gets 9745.
+            SkillItemManager props = GameObject.Find("SkillItemManager").GetComponent<SkillItemManager>();
+            props.PrepareUseSkill(7002, 301001);
+            Assert.True(SkillItemUIControl.Instance.isForbid);
+            Assert.True(GameClient.RunUntil(() => !SkillItemUIControl.Instance.isForbid));
+            FuBenSkillPropInfo prop = ReceiveWhileRunning<PshUserFuBenSkillProp>(other, ClientCmd.CMD_PSH_USE_FUBEN_SKILLPROP).itemInfo;
+            Assert.Equal(301001, prop.itemId);
+            Assert.Equal(me, prop.uidActor);
+
+            // The code's own check: with too little energy left, run is refused and nothing is sent.
+            Assert.True(GameClient.RunUntil(() => skills.runBtn.interactable));
+            // What a long round of skills leaves: 5, less than run needs.
+            EnergyManager.Instance.curEnergyNum = 5;
+            skills.runBtn.onClick.Invoke();
+            Assert.True(skills.runBtn.interactable);
+            Assert.Equal(5, EnergyManager.Instance.curEnergyNum);
+        }
+    }
+
+    [Fact]
     public void PauseStopsTheClockAndGoOnRestartsIt()
     {
         server.RoundSeconds = 60;
@@ -286,9 +334,12 @@ public class RoundTests : IDisposable
         WaitHide wait = GameClient.Prefab(Scene + "WaitHide").AddComponent<WaitHide>();
         wait.numText = new Sprite[10];
         LobbyTests.Widgets(wait);
-        CountDown roundOver = GameClient.Prefab(Scene + "RoundOver").AddComponent<CountDown>();
-        roundOver.numText = new Sprite[10];
-        LobbyTests.Widgets(roundOver);
+        foreach (string counter in new[] { "RoundOver", "SkillCountDown" })
+        {
+            CountDown countDown = GameClient.Prefab(Scene + counter).AddComponent<CountDown>();
+            countDown.numText = new Sprite[10];
+            LobbyTests.Widgets(countDown);
+        }
         LobbyTests.Widgets(GameClient.Prefab("Prefabs/ModulePrefabs/SkillItem/SkillItemCell").AddComponent<SkillItemCell>());
         LobbyTests.Widgets(GameClient.Prefab(Scene + "EnergyUI").AddComponent<EnergyUIControl>());
         CarbonResult result = GameClient.Prefab(Scene + "battleResult").AddComponent<CarbonResult>();
