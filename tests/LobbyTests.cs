@@ -232,6 +232,142 @@ public class LobbyTests : IDisposable
         }
     }
 
+    [Fact]
+    public void InvitationFromTheRoomIsRefused()
+    {
+        GameServerStandIn.Actor other = Player("Other");
+        CreateRoom(Player("Me"));
+        using (OtherClient friend = new OtherClient(server, other, Password))
+        {
+            Item_myFriendOnline item = UnityEngine.Object.Instantiate(View<Item_myFriendOnline>("Item_friend"));
+            item.Init(new FriendInfo { uidFriend = other.info.Uid, ActorName = "Other" });
+            item.btn_invite.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => Shows("邀请已发出，请耐心等待")));
+            PushGameFriendRequest invitation = friend.Receive<PushGameFriendRequest>(ClientCmd.CMD_PSH_GAME_FRIEND_REQUEST);
+            Assert.Equal("Me", invitation.ActorName);
+            Assert.Equal(GameLobbyState.Instance.CurTeam.room.RoomID, invitation.RoomID);
+
+            friend.Send(ClientCmd.CMD_REQ_GAME_INVITE_REFUSE, new ReqGameInviteRefuse { uidActor = invitation.uidActor });
+            Assert.True(GameClient.RunUntil(() => Shows("<color=purple>Other</color> 拒绝了你的邀请")));
+        }
+    }
+
+    [Fact]
+    public void InvitedPlayerRefusesThenAcceptsAndEntersTheRoom()
+    {
+        GameServerStandIn.Actor me = Player("Me");
+        GameClient.EnterCity(server, me, Password);
+        LobbyViews();
+        View<InvitePanel>("InvitePanel");
+        using (OtherClient owner = OwnRoom(Player("Other"), "Theirs"))
+        {
+            owner.Send(ClientCmd.CMD_REQ_GAME_INVITE_FRIEND, new ReqGameInviteFriend { uidActor = me.info.Uid });
+            Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<InvitePanel>() != null));
+            InvitePanel panel = UnityEngine.Object.FindObjectOfType<InvitePanel>();
+            Assert.Contains("Other", panel.txt_content.text);
+            panel.RefuseOnClick();
+            Assert.True(GameClient.RunUntil(() => !panel));
+            Assert.Equal("Me", owner.Receive<PushGameInviteFriendFail>(ClientCmd.CMD_PSH_GAME_INVITE_FRIENDFAIL).ActorName);
+
+            owner.Send(ClientCmd.CMD_REQ_GAME_INVITE_FRIEND, new ReqGameInviteFriend { uidActor = me.info.Uid });
+            Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<InvitePanel>() != null));
+            UnityEngine.Object.FindObjectOfType<InvitePanel>().AgreeOnClick();
+            Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Me"));
+            Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
+            Assert.Equal("Theirs", GameLobbyState.Instance.CurTeam.room.RoomName);
+        }
+    }
+
+    [Fact]
+    public void OwnersStartBringsTheSceneAndTheRound()
+    {
+        MyTeamUI room = CreateRoom(Player("Me"));
+        using (OtherClient joiner = Join(Player("Other")))
+        {
+            joiner.Send(ClientCmd.CMD_REQ_PLAYER_READY, new ReqPlayerReady());
+            joiner.Receive<ResPlayerReady>(ClientCmd.CMD_RES_PLAYER_READY);
+            room.multiStart.onClick.Invoke();
+
+            Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
+            Assert.Equal(1, GameCarbonState.Instance.carbonData.mapID);
+            Assert.Equal(FuBenTeamType.FuBenTeamType_Cat, GameCarbonState.Instance.carbonData.myTeamType);
+            Assert.Equal(1, joiner.Receive<PushCreateScene>(ClientCmd.CMD_PUSH_BUILD_SCENE).MapID);
+            PushStartGame start = joiner.Receive<PushStartGame>(ClientCmd.CMD_PSH_START_GAME);
+            Assert.Equal("Me", start.CatPlayerList.Single().ActorBasicData.szNickName);
+            Assert.Equal("Other", start.MousePlayerList.Single().ActorBasicData.szNickName);
+        }
+    }
+
+    [Fact]
+    public void SinglePlayerStageStartsTheRound()
+    {
+        EnterLobby(Player("Me"));
+        ChoseScene stages = View<ChoseScene>("ChoseScene");
+        stages.selectSceneBtnList = MapButtons(stages.transform, out stages.lockList);
+        stages.selectSceneName = new List<string> { "Stage1", "Stage2", "Stage3" };
+        Widgets(stages.transform.Child("diff").gameObject.AddComponent<ChoseDiff>());
+
+        UnityEngine.Object.FindObjectOfType<ChoseMode>().SingleMode();
+        Assert.True(GameClient.RunUntil(() => GameLobbyState.Instance.singleFuBenInfo != null));
+        stages = UnityEngine.Object.FindObjectOfType<ChoseScene>();
+        Assert.False(stages.lockList[0].activeSelf);
+        Assert.True(stages.lockList[1].activeSelf);
+        stages.GetComponentInChildren<ChoseDiff>().general.onClick.Invoke();
+        Assert.Equal("普通", stages.GetComponentInChildren<ChoseDiff>().diffText.text);
+        stages.SelectBtnClickHandler(1);
+        stages.confirmBtn.onClick.Invoke();
+
+        Assert.True(GameClient.RunUntil(() => Seated(Team.cat, 0) == "Me"));
+        MyTeamUI room = GameLobbyState.Instance.MyTeamUI;
+        Assert.True(room.singleUI.activeSelf);
+        Assert.False(room.multiUI.activeSelf);
+        Assert.Equal("Stage1", room.mapName.text);
+        room.singleStart.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
+        Assert.Equal(1, GameCarbonState.Instance.carbonData.mapID);
+    }
+
+    [Fact]
+    public void WrongRoomPasswordIsRefusedAndThePlayerStaysInTheList()
+    {
+        GameServerStandIn.Actor owner = Player("Other");
+        server.Change(() => server.OpenRoom(owner, "Locked", "1234"));
+        ChoseRoom list = EnterRoomList(Player("Me"));
+        CheckEnterRoom check = View<CheckEnterRoom>("CheckEnterRoom");
+        check.transform.Child("password").gameObject.AddComponent<InputField>().gameObject.AddComponent<roomPassword>();
+        Assert.True(GameClient.RunUntil(() => list.roomListNode.childCount == 1));
+        RoomUI room = list.roomListNode.GetChild(0).GetComponent<RoomUI>();
+        Assert.True(room.roomLock.activeSelf);
+
+        room.OnPointerClick(null);
+        PlayerLoop.RunFrame();
+        check = UnityEngine.Object.FindObjectOfType<CheckEnterRoom>();
+        Assert.Equal("Locked", check.roomName.text);
+        roomPassword.roompassword.text = "4321";
+        check.confirm.onClick.Invoke();
+
+        Assert.True(GameClient.RunUntil(() => Shows("密码错误")));
+        Assert.Null(GameLobbyState.Instance.MyTeamUI);
+        Assert.Equal(1, list.roomListNode.childCount);
+    }
+
+    [Fact]
+    public void EnteringTheGameAgainSetsTheLobbyUpAgain()
+    {
+        GameServerStandIn.Actor me = Player("Me");
+        GameClient.EnterCity(server, me, Password);
+        Dictionary<int, rallavio.STATIC_FUBEN_S_INFO> stages = GameLobbyState.Instance.singleFuBenInfos[0];
+        // Back to login, as the settings view's quit does, and into the game again.
+        OtherManager.Instance.AgainLogin();
+        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Login)));
+
+        MyTeamUI room = CreateRoom(me);
+        Assert.NotSame(stages, GameLobbyState.Instance.singleFuBenInfos[0]);
+        Assert.Equal(stages.Count, GameLobbyState.Instance.singleFuBenInfos[0].Count);
+        room.multiStart.onClick.Invoke();
+        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
+    }
+
     // ---- players, views ----
 
     enum Team { cat, mouse }
@@ -264,8 +400,6 @@ public class LobbyTests : IDisposable
     ChoseRoom EnterRoomList(GameServerStandIn.Actor actor)
     {
         EnterLobby(actor);
-        ChoseRoom list = View<ChoseRoom>("ChoseRoom");
-        View<RoomUI>("room");
         UnityEngine.Object.FindObjectOfType<ChoseMode>().MultiplayerMode();
         GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<ChoseRoom>() != null);
         return UnityEngine.Object.FindObjectOfType<ChoseRoom>();
@@ -274,8 +408,7 @@ public class LobbyTests : IDisposable
     void EnterLobby(GameServerStandIn.Actor actor)
     {
         GameClient.EnterCity(server, actor, Password);
-        View<ChoseMode>("ChoseMode");
-        MyRoomView();
+        LobbyViews();
         MainMenuNewManager.Instance.showChooseMode();
         Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<ChoseMode>() != null));
         Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
@@ -316,6 +449,17 @@ public class LobbyTests : IDisposable
         other.Send(ClientCmd.CMD_REQ_CREATE_ROOM, new ReqCreateRoom { MapID = 1, RoomName = name });
         other.Receive<ResCreateRoom>(ClientCmd.CMD_RES_CREATE_ROOM);
         return other;
+    }
+
+    /// <summary>
+    /// The prefabs of the lobby's mode view, room list and room.
+    /// </summary>
+    static void LobbyViews()
+    {
+        View<ChoseMode>("ChoseMode");
+        View<ChoseRoom>("ChoseRoom");
+        View<RoomUI>("room");
+        MyRoomView();
     }
 
     /// <summary>
