@@ -293,9 +293,10 @@ public class RoundTests : IDisposable
     }
 
     /// <summary>
-    /// What the round's scene and prefabs hold: the map's scene object with its incident manager, the
-    /// SkillItemManager object, the score panel, the skill buttons, the energy view, the wait and
-    /// round-over counters.
+    /// What the round's scene and prefabs hold: the map's scene object with its incident manager and its
+    /// car, the main camera, the gesture control with its stick, the role's controller, the name tag,
+    /// the SkillItemManager object, the minimap's arrow and dots, the score panel, the skill buttons,
+    /// the wait, round-over and skill counters, the item slot, the energy view and the result screen.
     /// </summary>
     static void RoundScene()
     {

@@ -17,9 +17,9 @@ namespace GameServer
         public int RoundSeconds = 180;
 
         /// <summary>
-        /// The items a won card flip shows (rallavio_item ids).
+        /// The items a won card flip shows (rallavio_item ids; a fragment's icon is its row's prop5).
         /// </summary>
-        public static readonly int[] CardItems = { 301001, 301002, 301011 };
+        public static readonly int[] CardItems = { 301001, 301011, 501001 };
 
         private sealed class Round
         {
