@@ -26,7 +26,7 @@ public class RoundTests : IDisposable
     public void RoundRunsFromTheStartToTheResult()
     {
         server.RoundSeconds = 2;
-        using (OtherClient other = StartRound())
+        using (OtherClient other = StartRound(lobby.Player("Me")))
         {
             CarbonData data = GameCarbonState.Instance.carbonData;
             // 9499: map 1, the player (cat) and the other (mouse) in it, the score panel.
@@ -63,7 +63,7 @@ public class RoundTests : IDisposable
     public void MovesAndACatchGoThroughTheRoomAndScore()
     {
         server.RoundSeconds = 60;
-        using (OtherClient other = StartRound())
+        using (OtherClient other = StartRound(lobby.Player("Me")))
         {
             CarbonData data = GameCarbonState.Instance.carbonData;
             ulong me = DmRuntimeData.Instance.GetActorUID();
@@ -115,8 +115,11 @@ public class RoundTests : IDisposable
     [Fact]
     public void SkillsAndPropsCostEnergyAndReachTheRoom()
     {
-        server.RoundSeconds = 60;
-        using (OtherClient other = StartRound())
+        // The player owns a revive card (rallavio_item 301010); round 1 is short, round 2 long.
+        GameServerStandIn.Actor player = lobby.Player("Me");
+        server.Change(() => player.data.actorPacketData.GoodsList.Add(new ClientGoodsData { uidGoods = 7003, GoodsID = 301010, Number = 1 }));
+        server.RoundSeconds = 8;
+        using (OtherClient other = StartRound(player))
         {
             Assert.True(GameClient.RunUntil(() => EnergyText() == "500/500"));
             SkillUI skills = GameCarbonManager.Instance._skillUI;
@@ -150,6 +153,23 @@ public class RoundTests : IDisposable
             Assert.Equal(301001, prop.itemId);
             Assert.Equal(me, prop.uidActor);
 
+            // Round 2: the player is the mouse; the other player, now the cat, comes back and catches it.
+            server.RoundSeconds = 60;
+            CarbonData data = GameCarbonState.Instance.carbonData;
+            Assert.True(GameClient.RunUntil(() => data.myTeamType == FuBenTeamType.FuBenTeamType_Mouse));
+            other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(data.roomID, data.sceneID, Other, ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER, CreatePlayer(Other, FuBenTeamType.FuBenTeamType_Cat)));
+            other.Send(ClientCmd.CMD_REQ_GAME_INITFINISH, new ReqGameInitFinished { RoomID = data.roomID, SceneID = data.sceneID });
+            Assert.True(GameClient.RunUntil(() => data.FindPlayer(Other.info.Uid) != null && EnergyText() == "500/500"));
+            Carbon_CatchMouse catchMe = new Carbon_CatchMouse { uidCat = Other.info.Uid, uidMouse = me };
+            other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(data.roomID, data.sceneID, Other, ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE, catchMe));
+            HideComponent mouse = data.FindPlayer(me).GetUnitComponent<HideComponent>();
+            Assert.True(GameClient.RunUntil(() => mouse.isCatched));
+
+            // The revive view's button: 9746 → 9747, 9745 brings the player back at once.
+            GameObject.Find("ReviveImmediateView(Clone)").transform.Find("btn").GetComponent<Button>().onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => !mouse.isCatched));
+            Assert.Equal(301010, ReceiveWhileRunning<PshUserFuBenSkillProp>(other, ClientCmd.CMD_PSH_USE_FUBEN_SKILLPROP).itemInfo.itemId);
+
             // The code's own check: with too little energy left, run is refused and nothing is sent.
             Assert.True(GameClient.RunUntil(() => skills.runBtn.interactable));
             // What a long round of skills leaves: 5, less than run needs.
@@ -164,7 +184,7 @@ public class RoundTests : IDisposable
     public void PauseStopsTheClockAndGoOnRestartsIt()
     {
         server.RoundSeconds = 60;
-        using (OtherClient other = StartRound())
+        using (OtherClient other = StartRound(lobby.Player("Me")))
         {
             TorvatraScoreUI score = null;
             Assert.True(GameClient.RunUntil(() => (score = GameCarbonState.Instance.scoreUI) != null && EnergyText() == "500/500"));
@@ -187,7 +207,7 @@ public class RoundTests : IDisposable
     public void WinnersCardFlipShowsTheItemsAndQuitGoesBackToTheLobby()
     {
         server.RoundSeconds = 2;
-        using (OtherClient other = StartRound())
+        using (OtherClient other = StartRound(lobby.Player("Me")))
         {
             // An energy drink used at once: its use scores the player 10, so the cats win.
             Assert.True(GameClient.RunUntil(() => EnergyText() == "500/500"));
@@ -258,27 +278,35 @@ public class RoundTests : IDisposable
     /// the owner's start: 8976 and 9499 come, the map loads and this client reports ready (9739). The
     /// other player enters the round as its client does: its own 20481 (create player) and 9739.
     /// </summary>
-    OtherClient StartRound()
+    OtherClient StartRound(GameServerStandIn.Actor me)
     {
-        MyTeamUI room = lobby.CreateRoom(lobby.Player("Me"));
+        MyTeamUI room = lobby.CreateRoom(me);
         RoundScene();
         GameServerStandIn.Actor otherActor = Other = lobby.Player("Other");
         OtherClient other = lobby.Join(otherActor);
         room.multiStart.onClick.Invoke();
         Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
         PushStartGame start = other.Receive<PushStartGame>(ClientCmd.CMD_PSH_START_GAME);
-        Carbon_CreatePlayer create = new Carbon_CreatePlayer();
-        create.player = new CarbonPlayerData();
-        create.player.uid = otherActor.info.Uid;
-        create.player.name = otherActor.info.strNmae;
-        create.player.model = otherActor.info.modelID;
-        create.player.facade = otherActor.info.facadeID;
-        create.player.teamType = FuBenTeamType.FuBenTeamType_Mouse;
-        create.player.pos = new pbVector3();
-        other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(start.RoomID, start.SceneID, otherActor, ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER, create));
+        other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(start.RoomID, start.SceneID, otherActor, ClientSubCmd_Carbon.CMD_CARBON_CREATE_PLAYER, CreatePlayer(otherActor, FuBenTeamType.FuBenTeamType_Mouse)));
         other.Send(ClientCmd.CMD_REQ_GAME_INITFINISH, new ReqGameInitFinished { RoomID = start.RoomID, SceneID = start.SceneID });
         other.Receive<ResGameInitFinished>(ClientCmd.CMD_RES_GAME_INITFINISH);
         return other;
+    }
+
+    /// <summary>
+    /// The other player's unit as its client announces it (at the origin).
+    /// </summary>
+    static Carbon_CreatePlayer CreatePlayer(GameServerStandIn.Actor actor, FuBenTeamType side)
+    {
+        Carbon_CreatePlayer create = new Carbon_CreatePlayer();
+        create.player = new CarbonPlayerData();
+        create.player.uid = actor.info.Uid;
+        create.player.name = actor.info.strNmae;
+        create.player.model = actor.info.modelID;
+        create.player.facade = actor.info.facadeID;
+        create.player.teamType = side;
+        create.player.pos = new pbVector3();
+        return create;
     }
 
     static BroadcastFuBenMsg SubMsg(int roomID, ulong sceneID, GameServerStandIn.Actor from, ClientSubCmd_Carbon cmd, ProtoBuf.IExtensible body)
@@ -342,6 +370,9 @@ public class RoundTests : IDisposable
             LobbyTests.Widgets(countDown);
         }
         LobbyTests.Widgets(GameClient.Prefab("Prefabs/ModulePrefabs/SkillItem/SkillItemCell").AddComponent<SkillItemCell>());
+        Transform revive = GameClient.Prefab("Prefabs/ModulePrefabs/TempSkillItem/ReviveImmediateView").transform.Child("btn");
+        revive.gameObject.AddComponent<Image>();
+        revive.gameObject.AddComponent<Button>();
         LobbyTests.Widgets(GameClient.Prefab(Scene + "EnergyUI").AddComponent<EnergyUIControl>());
         CarbonResult result = GameClient.Prefab(Scene + "battleResult").AddComponent<CarbonResult>();
         LobbyTests.Widgets(result);
