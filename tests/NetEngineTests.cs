@@ -55,7 +55,8 @@ public class NetEngineTests
     [Fact]
     public void PacketsReachTheReceiversOfTheirCommandOnMainThreadUntilDisconnect()
     {
-        // A fresh timer, as a new run has: no removal that an earlier run left pending.
+        // A fresh timer, as a new run has: no removal that an earlier run left pending. The commands are
+        // two that no state of the program listens for, so receivers an earlier run left don't interfere.
         PlayerLoop.Reset();
         Facade.g_timer = new Foundation.Utils.XTimer();
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -73,31 +74,31 @@ public class NetEngineTests
             NetworkStream toClient = server.GetStream();
 
             Recorder first = new Recorder(), second = new Recorder(), other = new Recorder();
-            net.addPacketReceiver(ClientCmd.CMD_RES_USER_ENTER, first);
-            net.addPacketReceiver(ClientCmd.CMD_RES_USER_ENTER, second);
-            net.addPacketReceiver(ClientCmd.CMD_RES_GET_ACTOR, other);
+            net.addPacketReceiver(ClientCmd.CMD_RES_HELLO, first);
+            net.addPacketReceiver(ClientCmd.CMD_RES_HELLO, second);
+            net.addPacketReceiver(ClientCmd.CMD_RES_GET_USER, other);
 
-            byte[] enter = Frame(ClientCmd.CMD_RES_USER_ENTER, new ResUserEnter { iRet = ResUserEnter.enEnterRet.Fail });
+            byte[] enter = Frame(ClientCmd.CMD_RES_HELLO, new ResUserEnter { iRet = ResUserEnter.enEnterRet.Fail });
             toClient.Write(enter, 0, enter.Length);
             RunFramesUntil(() => first.cmds.Count > 0 && second.cmds.Count > 0);
 
-            Assert.Equal(ClientCmd.CMD_RES_USER_ENTER, Assert.Single(first.cmds));
+            Assert.Equal(ClientCmd.CMD_RES_HELLO, Assert.Single(first.cmds));
             Assert.Equal(ResUserEnter.enEnterRet.Fail, Ret(first.bodies[0]));
-            Assert.Equal(ClientCmd.CMD_RES_USER_ENTER, Assert.Single(second.cmds));
+            Assert.Equal(ClientCmd.CMD_RES_HELLO, Assert.Single(second.cmds));
             Assert.Empty(other.cmds);
             Assert.Equal(Thread.CurrentThread.ManagedThreadId, first.threadId);
 
             // A removed receiver gets no more packets; the others still get theirs.
-            net.removePacketReceiver(ClientCmd.CMD_RES_USER_ENTER, first);
-            byte[] two = Join(Frame(ClientCmd.CMD_RES_USER_ENTER, new ResUserEnter { iRet = ResUserEnter.enEnterRet.OK }),
-                Frame(ClientCmd.CMD_RES_GET_ACTOR, new ResGetActor { HomeSrvID = 3 }));
+            net.removePacketReceiver(ClientCmd.CMD_RES_HELLO, first);
+            byte[] two = Join(Frame(ClientCmd.CMD_RES_HELLO, new ResUserEnter { iRet = ResUserEnter.enEnterRet.OK }),
+                Frame(ClientCmd.CMD_RES_GET_USER, new ResGetActor { HomeSrvID = 3 }));
             toClient.Write(two, 0, two.Length);
             RunFramesUntil(() => second.cmds.Count > 1 && other.cmds.Count > 0);
 
             Assert.Single(first.cmds);
             Assert.Equal(2, second.cmds.Count);
             Assert.Equal(ResUserEnter.enEnterRet.OK, Ret(second.bodies[1]));
-            Assert.Equal(ClientCmd.CMD_RES_GET_ACTOR, Assert.Single(other.cmds));
+            Assert.Equal(ClientCmd.CMD_RES_GET_USER, Assert.Single(other.cmds));
 
             // Disconnect ends the read the receiver thread waits in (step 1); its last pass
             // ends at step 13, before Reset destroys the NetEngine it writes to.

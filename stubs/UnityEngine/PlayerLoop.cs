@@ -76,9 +76,9 @@ namespace UnityEngine
         public static void Reset()
         {
             // Objects that an OnDestroy creates while the scene goes (a singleton asked for again) go too.
-            for (int pass = 0; pass < 10 && s_Roots.Exists(r => !r.m_Destroyed); pass++)
+            for (int pass = 0; pass < 10 && s_Roots.Exists(r => r != null && !r.m_Destroyed); pass++)
                 foreach (Transform root in s_Roots.ToArray())
-                    if (!root.m_Destroyed)
+                    if (root != null && !root.m_Destroyed)
                         DestroyNow(root.m_GameObject);
             s_Objects.Clear();
             s_Roots.Clear();
