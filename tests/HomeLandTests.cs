@@ -52,7 +52,8 @@ public class HomeLandTests : IDisposable
     [Fact]
     public void BuildsABuildingFromTheBagAndRemovesIt()
     {
-        HomeLandEdit edit = EnterHome(Seed("home", "Homer", 7, 701));
+        GameServerStandIn.Actor me = Seed("home", "Homer", 7, 701);
+        HomeLandEdit edit = EnterHome(me);
         GameObject.Find("HomeLandCanvas/Edit").GetComponent<Scene000>().Edit();
         PlayerLoop.RunFrame();
 
@@ -67,7 +68,23 @@ public class HomeLandTests : IDisposable
         Assert.True(GameClient.RunUntil(() => BagItem(edit, "101002") == null));
         Assert.Equal(0, BagManager.Instance.GetItemCountById(101002));
 
-        // The pick (a ray on the placed buildings' layer) makes it the one in edit; delete removes it.
+        // The pick (a ray on the placed buildings' layer) makes it the one in edit, chosen in the home;
+        // dragged on and put down with OK, it moves (8968), and the stand-in keeps where it stands.
+        edit.currentEdit = building;
+        typeof(HomeLandEdit).GetField("isChoose", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(edit, true);
+        building.transform.position = new Vector3(-11, 1, 12);
+        GlobalVar.center.transform.Find("control").gameObject.SetActive(true);
+        GameObject.Find("Canvas_GO/mainUI/center/control/ok").GetComponent<Scene000>().NewHomeLandAdd();
+        Vector3 placed = building.transform.position;
+        Assert.True(GameClient.RunUntil(() =>
+        {
+            pbVector3 kept = null;
+            server.Change(() => kept = me.data.actorHomeData.homeBuildData.Find(b => b.uidObject == 700001).position);
+            return kept.x == placed.x && kept.z == placed.z;
+        }));
+        Assert.NotEqual(new Vector3(20, 0, 30), placed);
+
+        // Picked again, delete removes it.
         edit.currentEdit = building;
         GameObject.Find("HomeLandCanvas/DeleteBtn").GetComponent<Scene000>().OnDeleteclick();
         Assert.True(GameClient.RunUntil(() => BagItem(edit, "101002") != null));
