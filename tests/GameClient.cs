@@ -244,5 +244,7 @@ static class GameClient
         LoginState.Instance.Initialize();
         ClientHeader.UserID = 0;
         SceneLoad.isLoding = false;
+        // The round's receivers are registered once a program, on the NetEngine the next run makes anew.
+        typeof(GameCarbonState).GetField("listened", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameCarbonState.Instance, false);
     }
 }

@@ -14,7 +14,7 @@ public class RoundTests : IDisposable
     // The lobby's players, room and second player (its own test class's helpers).
     readonly LobbyTests lobby = new LobbyTests();
     GameServerStandIn server { get { return lobby.server; } }
-    GameServerStandIn.Actor Other;
+    internal GameServerStandIn.Actor Other;
 
     public void Dispose()
     {
@@ -75,7 +75,7 @@ public class RoundTests : IDisposable
     /// the owner's start: 8976 and 9499 come, the map loads and this client reports ready (9739). The
     /// other player enters the round as its client does: its own 20481 (create player) and 9739.
     /// </summary>
-    OtherClient StartRound()
+    internal OtherClient StartRound()
     {
         MyTeamUI room = lobby.CreateRoom(lobby.Player("Me"));
         RoundScene();
@@ -110,16 +110,17 @@ public class RoundTests : IDisposable
     }
 
     /// <summary>
-    /// What the round's scene and prefabs hold: the map's scene object with its incident manager, the
-    /// SkillItemManager object, the score panel, the skill buttons, the energy view, the wait and
+    /// What the round's scene and prefabs hold: the map's scene object with its incident manager, its
+    /// incident objects, the SkillItemManager object, the score panel, the skill buttons, the energy view, the wait and
     /// round-over counters.
     /// </summary>
-    static void RoundScene()
+    internal static void RoundScene()
     {
         GameClient.Prefab("Scenes/TORVATRA_BeakTown").transform.Child("SceneIncidentManager").gameObject.AddComponent<Scene1IncidentManager>();
         GameObject car = GameClient.Prefab("Objects/Scene1Car");
         car.AddComponent<CharacterController>();
         car.AddComponent<Animation>();
+        IncidentTests.IncidentScene();
         LobbyTests.Widgets(GameClient.Prefab("Prefabs/Common/PlayerName").AddComponent<PlayerName>());
         new GameObject("SkillItemManager").AddComponent<SkillItemManager>().canCastList = new List<GameObject>();
         MiNiMap map = GameObject.Find("Canvas_map/Smallmap/map").GetComponent<MiNiMap>();

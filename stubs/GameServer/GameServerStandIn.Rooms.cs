@@ -452,6 +452,7 @@ namespace GameServer
             PushCreateScene scene = new PushCreateScene();
             scene.MapID = 1;
             scene.SceneID = _nextSceneID++;
+            scene.NpcList.AddRange(Incidents(scene.MapID));
             PushStartGame start = new PushStartGame();
             start.RoomID = room.info.RoomID;
             start.SceneID = scene.SceneID;

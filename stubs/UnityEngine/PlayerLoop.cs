@@ -75,9 +75,17 @@ namespace UnityEngine
         /// Resources' and PlayerPrefs' state, so that a test can start afresh. The paths stay as set.</summary>
         public static void Reset()
         {
-            foreach (Transform root in s_Roots.ToArray())
-                if (!root.m_Destroyed)
-                    DestroyNow(root.m_GameObject);
+            // An OnDestroy may make a new object (a singleton's getter, as NetEngine.Instance): it goes too.
+            for (bool any = true; any; )
+            {
+                any = false;
+                foreach (Transform root in s_Roots.ToArray())
+                    if (!ReferenceEquals(root, null) && !root.m_Destroyed)
+                    {
+                        any = true;
+                        DestroyNow(root.m_GameObject);
+                    }
+            }
             s_Objects.Clear();
             s_Roots.Clear();
             s_Behaviours.Clear();

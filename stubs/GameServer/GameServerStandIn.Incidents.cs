@@ -1,0 +1,79 @@
+// Stand-in for the game's server: the round's scene incidents. A map's incident objects go out with the
+// scene (8976's NpcList). A trigger (9735) is answered to the sender (9736) and told to the room's other
+// members (9738), and the sender gets its award (9742, gold). Each room keeps the incidents triggered
+// in it; a second trigger of one is refused.
+using System.Collections.Generic;
+using torvatra;
+
+namespace GameServer
+{
+    public sealed partial class GameServerStandIn
+    {
+        /// <summary>
+        /// The gold a triggered incident awards.
+        /// </summary>
+        public const int IncidentGold = 10;
+
+        private readonly Dictionary<int, List<ulong>> _triggeredByRoom = new Dictionary<int, List<ulong>>();
+
+        /// <summary>
+        /// Map 1's incident objects (uid, object id, position row): the balloon answer (101), two random
+        /// item boxes (109), the carrot (1001). Other maps have none here.
+        /// </summary>
+        public static List<ClientObjectData> Incidents(int mapID)
+        {
+            List<ClientObjectData> list = new List<ClientObjectData>();
+            if (mapID == 1)
+            {
+                list.Add(Incident(11, 101, 0));
+                list.Add(Incident(12, 109, 0));
+                list.Add(Incident(13, 109, 1));
+                list.Add(Incident(14, 1001, 0));
+            }
+            return list;
+        }
+
+        private static ClientObjectData Incident(ulong uid, int objectID, int row)
+        {
+            ClientObjectData data = new ClientObjectData();
+            data.uidObject = uid;
+            data.ObjectID = objectID;
+            data.data = 1;
+            data.data2 = row;
+            data.position = new pbVector3();
+            return data;
+        }
+
+        [Handles(ClientCmd.CMD_REQ_TRIGGER_EVENT)]
+        private IEnumerable<KeyValuePair<ClientCmd, object>> TriggerEvent(Session session, byte[] body)
+        {
+            ReqTriggerEvent req = Read<ReqTriggerEvent>(body);
+            List<ulong> triggered;
+            if (!_triggeredByRoom.TryGetValue(req.RoomID, out triggered))
+            {
+                triggered = _triggeredByRoom[req.RoomID] = new List<ulong>();
+            }
+            ResTriggerEvent res = new ResTriggerEvent();
+            res.RoomID = req.RoomID;
+            res.SceneID = req.SceneID;
+            res.uidNpc = req.uidNpc;
+            res.uidActor = req.uidActor;
+            if (triggered.Contains(req.uidNpc))
+            {
+                res.iRet = ResTriggerEvent.enRetCode.enRetCode_Fail;
+                yield return Reply(ClientCmd.CMD_RES_TRIGGER_EVENT, res);
+                yield break;
+            }
+            triggered.Add(req.uidNpc);
+            res.iRet = ResTriggerEvent.enRetCode.enRetCode_OK;
+            res.hasAward = true;
+            yield return Reply(ClientCmd.CMD_RES_TRIGGER_EVENT, res);
+            PushOthers(RoomOf(session.entered), session.entered, ClientCmd.CMD_PSH_TRIGGER_EVENT, res);
+            PshEventAward award = new PshEventAward();
+            award.awardType = PshEventAward.enAwardType.enAwardType_Gold;
+            award.param1 = IncidentGold;
+            award.uidNpc = req.uidNpc;
+            yield return Reply(ClientCmd.CMD_PHS_EVENT_AWARD, award);
+        }
+    }
+}
