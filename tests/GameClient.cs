@@ -246,5 +246,12 @@ static class GameClient
         SceneLoad.isLoding = false;
         // The round's receivers are registered once a program, on the NetEngine the next run makes anew.
         typeof(GameCarbonState).GetField("listened", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameCarbonState.Instance, false);
+        // A test that ends in a round ends the program there: the next run starts in no state, with no
+        // round's players kept.
+        if (IsIn(torvatra.GAME_STATE_TYPE.GameState_Carbon))
+        {
+            typeof(GameStateManager).GetField("curState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameStateManager.Instance, null);
+            GameCarbonState.Instance.carbonData.Reset();
+        }
     }
 }
