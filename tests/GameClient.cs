@@ -246,6 +246,8 @@ static class GameClient
         SceneLoad.isLoding = false;
         // The round's receivers are registered once a program, on the NetEngine the next run makes anew.
         typeof(GameCarbonState).GetField("listened", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameCarbonState.Instance, false);
+        // The lobby a single-player test leaves (its mode, its stages) is not the next test's.
+        typeof(GameLobbyState).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
         // A test that ends in a round ends the program there: the next run starts in no state, with no
         // round's players kept.
         if (IsIn(torvatra.GAME_STATE_TYPE.GameState_Carbon))

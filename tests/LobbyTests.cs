@@ -390,7 +390,7 @@ public class LobbyTests : IDisposable
         return UnityEngine.Object.FindObjectOfType<ChoseRoom>();
     }
 
-    void EnterLobby(GameServerStandIn.Actor actor)
+    internal void EnterLobby(GameServerStandIn.Actor actor)
     {
         GameClient.EnterCity(server, actor, Password);
         LobbyViews();
@@ -450,7 +450,7 @@ public class LobbyTests : IDisposable
     /// <summary>
     /// The view's script in its prefab with a child widget for each UI field it names.
     /// </summary>
-    static T View<T>(string prefab) where T : Component
+    internal static T View<T>(string prefab) where T : Component
     {
         GameObject go = GameClient.Prefab(Lobby + prefab);
         T view = go.GetComponent<T>();
@@ -498,7 +498,7 @@ public class LobbyTests : IDisposable
     /// <summary>
     /// The map buttons of the create and stage views: a selection mark and a lock on each.
     /// </summary>
-    static List<Button> MapButtons(Transform view, out GameObject[] locks)
+    internal static List<Button> MapButtons(Transform view, out GameObject[] locks)
     {
         List<Button> buttons = new List<Button>();
         locks = new GameObject[3];

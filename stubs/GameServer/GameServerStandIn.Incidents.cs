@@ -1,7 +1,8 @@
-// Stand-in for the game's server: the round's scene incidents. A map's incident objects go out with the
-// scene (8976's NpcList). A trigger (9735) is answered to the sender (9736) and told to the room's other
-// members (9738), and the sender gets its award (9742, gold). Each room keeps the incidents triggered
-// in it; a second trigger of one is refused.
+// Stand-in for the game's server: the round's scene incidents and computer players. A map's incident
+// objects go out with the scene (8976's NpcList). A trigger (9735) is answered to the sender (9736) and
+// told to the room's other members (9738), and the sender gets its award (9742, gold). Each room keeps
+// the incidents triggered in it; a second trigger of one is refused. A single-player room's round
+// (9499) has a computer player (isDummy) on the other side.
 using System.Collections.Generic;
 using torvatra;
 
@@ -15,6 +16,39 @@ namespace GameServer
         public const int IncidentGold = 10;
 
         private readonly Dictionary<int, List<ulong>> _triggeredByRoom = new Dictionary<int, List<ulong>>();
+
+        /// <summary>
+        /// The difficulty the players have reached in single-player mode (9777); a test seeds a higher one.
+        /// </summary>
+        public TorvatraFuBenLevel SingleProgress = TorvatraFuBenLevel.TorvatraFuBenLevel_Common;
+
+        /// <summary>
+        /// The computer player's uid.
+        /// </summary>
+        public const ulong DummyUid = 990001;
+
+        private readonly List<int> _singleRooms = new List<int>();
+
+        /// <summary>
+        /// A single-player room's other side: one computer player with the player's look, on the mouse
+        /// side (the player is the cat).
+        /// </summary>
+        private void AddDummy(Room room, PushStartGame start)
+        {
+            if (!_singleRooms.Contains(room.info.RoomID))
+            {
+                return;
+            }
+            ClientActorBasicData look = room.owner.data.actorBasiceData;
+            FuBenScenePlayerInfo dummy = new FuBenScenePlayerInfo();
+            dummy.ActorBasicData = new ClientActorBasicData();
+            dummy.ActorBasicData.uid = DummyUid;
+            dummy.ActorBasicData.szNickName = "AI";
+            dummy.ActorBasicData.Model = look.Model;
+            dummy.ActorBasicData.Facade = look.Facade;
+            dummy.isDummy = true;
+            start.MousePlayerList.Add(dummy);
+        }
 
         /// <summary>
         /// Map 1's incident objects (uid, object id, position row): the balloon answer (101), two random

@@ -462,6 +462,7 @@ namespace GameServer
                 player.ActorBasicData = member.actor.data.actorBasiceData;
                 (member.team == FuBenTeamType.FuBenTeamType_Cat ? start.CatPlayerList : start.MousePlayerList).Add(player);
             }
+            AddDummy(room, start);
             foreach (Member member in room.members)
             {
                 if (member.actor != session.entered)
@@ -524,7 +525,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The single-player progress: the first stage of the common difficulty is open.
+        /// The single-player progress: the first stage of the difficulty reached (SingleProgress) is open.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_GET_SINGLE_FUBEN_INFO)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> SingleInfo(Session session, byte[] body)
@@ -532,7 +533,7 @@ namespace GameServer
             ReqGetSingleFuBenInfo req = Read<ReqGetSingleFuBenInfo>(body);
             ResGetSingleFuBenInfo res = new ResGetSingleFuBenInfo();
             res.uidActor = req.uidActor;
-            res.FuBenLevel = TorvatraFuBenLevel.TorvatraFuBenLevel_Common;
+            res.FuBenLevel = SingleProgress;
             return new[] { Reply(ClientCmd.CMD_RES_GET_SINGLE_FUBEN_INFO, res) };
         }
 
@@ -552,6 +553,7 @@ namespace GameServer
             res.FuBenLevel = req.FuBenLevel;
             res.GateLevel = req.GateLevel;
             res.RoomInfo = NewRoom(session.entered, create).info;
+            _singleRooms.Add(res.RoomInfo.RoomID);
             return new[] { Reply(ClientCmd.CMD_RES_OPEN_SINGLE_FUBEN, res) };
         }
     }
