@@ -55,8 +55,7 @@ public class AITests : IDisposable
 
     /// <summary>
     /// The player alone in the single-player mode's first stage on the chosen difficulty, the round's
-    /// scene with its move and hide points, the role's controller in its prefab, then the start:
-    /// returns the round's data.
+    /// scene with its move and hide points, then the start: returns the round's data.
     /// </summary>
     CarbonData SingleRound(Func<ChoseDiff, Button> difficulty)
     {
@@ -65,7 +64,6 @@ public class AITests : IDisposable
         lobby.EnterLobby(me);
         RoundTests.RoundScene();
         AIScene();
-        GameClient.RolePrefab(ModelName.GetResourceUrl(me.info.modelID)).gameObject.AddComponent<CharacterController>();
         ChoseScene stages = LobbyTests.View<ChoseScene>("ChoseScene");
         stages.selectSceneBtnList = LobbyTests.MapButtons(stages.transform, out stages.lockList);
         stages.selectSceneName = new List<string> { "Stage1", "Stage2", "Stage3" };

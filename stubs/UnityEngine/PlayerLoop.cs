@@ -75,17 +75,11 @@ namespace UnityEngine
         /// Resources' and PlayerPrefs' state, so that a test can start afresh. The paths stay as set.</summary>
         public static void Reset()
         {
-            // An OnDestroy may make a new object (a singleton's getter, as NetEngine.Instance): it goes too.
-            for (bool any = true; any; )
-            {
-                any = false;
+            // Objects an OnDestroy makes on the way (a singleton's object asked for again) go too.
+            for (int pass = 0; pass < 3 && s_Roots.Exists(r => !ReferenceEquals(r, null) && !r.m_Destroyed); pass++)
                 foreach (Transform root in s_Roots.ToArray())
                     if (!ReferenceEquals(root, null) && !root.m_Destroyed)
-                    {
-                        any = true;
                         DestroyNow(root.m_GameObject);
-                    }
-            }
             s_Objects.Clear();
             s_Roots.Clear();
             s_Behaviours.Clear();
