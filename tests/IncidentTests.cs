@@ -19,7 +19,7 @@ public class IncidentTests : IDisposable
     [Fact]
     public void IncidentsPlayForThePlayerAndTheRoom()
     {
-        using (OtherClient other = round.StartRound())
+        using (OtherClient other = round.StartRound(round.lobby.Player("Me")))
         {
             CarbonData data = GameCarbonState.Instance.carbonData;
             ulong me = DmRuntimeData.Instance.GetActorUID();
@@ -57,7 +57,7 @@ public class IncidentTests : IDisposable
     [Fact]
     public void IncidentTheRoomHasTriggeredIsRefused()
     {
-        using (OtherClient other = round.StartRound())
+        using (OtherClient other = round.StartRound(round.lobby.Player("Me")))
         {
             CarbonData data = GameCarbonState.Instance.carbonData;
             // The other player breaks the second box first; this client walks into it before it hears so.
