@@ -309,5 +309,7 @@ static class GameClient
         SceneLoad.isLoding = false;
         // The round's receivers are registered once a program, on the NetEngine the next run makes anew.
         typeof(GameCarbonState).GetField("listened", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameCarbonState.Instance, false);
+        // The lobby a single-player test leaves (its mode, its stages) is not the next test's.
+        typeof(GameLobbyState).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
     }
 }

@@ -13,9 +13,9 @@ public class RoundTests : IDisposable
     const string Password = "secret1";
     const string Scene = "Prefabs/ModulePrefabs/TORVATRAGameScene/";
     // The lobby's players, room and second player (its own test class's helpers).
-    readonly LobbyTests lobby = new LobbyTests();
+    internal readonly LobbyTests lobby = new LobbyTests();
     GameServerStandIn server { get { return lobby.server; } }
-    GameServerStandIn.Actor Other;
+    internal GameServerStandIn.Actor Other;
 
     public void Dispose()
     {
@@ -278,7 +278,7 @@ public class RoundTests : IDisposable
     /// the owner's start: 8976 and 9499 come, the map loads and this client reports ready (9739). The
     /// other player enters the round as its client does: its own 20481 (create player) and 9739.
     /// </summary>
-    OtherClient StartRound(GameServerStandIn.Actor me)
+    internal OtherClient StartRound(GameServerStandIn.Actor me)
     {
         MyTeamUI room = lobby.CreateRoom(me);
         RoundScene();
@@ -321,17 +321,19 @@ public class RoundTests : IDisposable
     }
 
     /// <summary>
-    /// What the round's scene and prefabs hold: the map's scene object with its incident manager and its
-    /// car, the main camera, the gesture control with its stick, the role's controller, the name tag,
-    /// the SkillItemManager object, the minimap's arrow and dots, the score panel, the skill buttons,
-    /// the wait, round-over and skill counters, the item slot, the energy view and the result screen.
+    /// What the round's scene and prefabs hold: the map's scene object with its incident manager, its
+    /// car and its incident objects, the main camera, the gesture control with its stick, the role's
+    /// controller, the name tag, the SkillItemManager object, the minimap's arrow and dots, the score
+    /// panel, the skill buttons, the wait, round-over and skill counters, the item slot, the energy view
+    /// and the result screen.
     /// </summary>
-    static void RoundScene()
+    internal static void RoundScene()
     {
         GameClient.Prefab("Scenes/TORVATRA_BeakTown").transform.Child("SceneIncidentManager").gameObject.AddComponent<Scene1IncidentManager>();
         GameObject car = GameClient.Prefab("Objects/Scene1Car");
         car.AddComponent<CharacterController>();
         car.AddComponent<Animation>();
+        IncidentTests.IncidentScene();
         GameObject camera = new GameObject("Main Camera");
         camera.AddComponent<CameraSmooth>();
         camera.AddComponent<LolCameraController>().CameraTransform = camera.transform;
