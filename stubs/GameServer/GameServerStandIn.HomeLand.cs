@@ -26,22 +26,7 @@ namespace GameServer
                 yield return Reply(ClientCmd.CMD_RES_HOME_ADDBUILDING, res);
                 yield break;
             }
-            used.Number--;
-            if (used.Number == 0)
-            {
-                goods.Remove(used);
-                PushPacketRemoveGoods removed = new PushPacketRemoveGoods();
-                removed.UidGoods = used.uidGoods;
-                yield return Reply(ClientCmd.CMD_PUSH_PACKET_REMOVEGOODS, removed);
-            }
-            else
-            {
-                UpdateGoodsData update = new UpdateGoodsData();
-                update.Uid = used.uidGoods;
-                update.PropID = GoodsPropID.GoodsPropID_Number;
-                update.PropValue = used.Number;
-                yield return Reply(ClientCmd.CMD_PUSH_UPDATE_GOODS, update);
-            }
+            yield return TakeGoods(session.entered, used, 1);
             ClientObjectData building = new ClientObjectData();
             building.uidObject = _nextHomeUid++;
             building.ObjectID = used.GoodsID;
@@ -67,14 +52,7 @@ namespace GameServer
                 yield break;
             }
             buildings.Remove(building);
-            ClientGoodsData back = new ClientGoodsData();
-            back.uidGoods = _nextHomeUid++;
-            back.GoodsID = building.ObjectID;
-            back.Number = 1;
-            session.entered.data.actorPacketData.GoodsList.Add(back);
-            PushPacketAddGoods added = new PushPacketAddGoods();
-            added.goodsData = back;
-            yield return Reply(ClientCmd.CMD_PUSH_PACKET_ADDGOODS, added);
+            yield return GiveGoods(session.entered, building.ObjectID, 1);
             res.iRet = ResHomeRemoveBuilding.enRetCode.enRetCode_Succ;
             yield return Reply(ClientCmd.CMD_RES_HOME_REMOVEBUILDING, res);
         }
