@@ -330,8 +330,7 @@ public class LobbyTests : IDisposable
         Assert.False(room.multiUI.activeSelf);
         Assert.Equal("Stage1", room.mapName.text);
         room.singleStart.onClick.Invoke();
-        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
-        Assert.Equal(1, GameCarbonState.Instance.carbonData.mapID);
+        Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon) && GameCarbonState.Instance.carbonData.mapID == 1));
     }
 
     [Fact]
