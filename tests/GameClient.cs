@@ -309,7 +309,9 @@ static class GameClient
         SceneLoad.isLoding = false;
         // The round's receivers are registered once a program, on the NetEngine the next run makes anew.
         typeof(GameCarbonState).GetField("listened", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameCarbonState.Instance, false);
-        // The lobby a single-player test leaves (its mode, its stages) is not the next test's.
-        typeof(GameLobbyState).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+        // The lobby a single-player test leaves (its mode, its stages) is not the next test's; the lobby
+        // itself stays the one the states and the receivers hold.
+        GameLobbyState.Instance.isSingleMode = false;
+        GameLobbyState.Instance.singleFuBenInfo = null;
     }
 }
