@@ -156,7 +156,7 @@ public class CityTests : IDisposable
     }
 
     [Fact]
-    public void GoingToATasksNpcWalksTheHeroThereAndOpensItsDialogue()
+    public void GoingToATasksNpcWalksTheHeroThereAndItsDialoguePagesByClicksToTheTaskList()
     {
         GameServerStandIn.Actor hero = server.AddActor("hero", "secret1", "Hero");
         server.Change(() => hero.data.actorTaskData.TaskList.Add(Task(1001, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 1)));
@@ -174,8 +174,25 @@ public class CityTests : IDisposable
         Assert.True(GameClient.RunUntil(() => NpcManager.Instance._NpcDialogueUI != null, 30f));
         Transform heroPlayer = GameObject.Find("MainCity(Clone)/ActorRoot/HeroPlayer").transform;
         Assert.True(Vector3.Distance(heroPlayer.position, new Vector3(-3.402f, heroPlayer.position.y, -8.031f)) <= 0.5f);
-        Assert.Equal("欢迎来到小镇，先去看看你的背包吧。", NpcManager.Instance._NpcDialogueUI._promptText.text);
-        Assert.True(NpcManager.Instance._NpcDialogueUI._head[4].gameObject.activeSelf);
+        NpcDialogue dialogue = NpcManager.Instance._NpcDialogueUI;
+        Assert.Equal("欢迎来到小镇，先去看看你的背包吧。", dialogue._promptText.text);
+        Assert.True(dialogue._head[4].gameObject.activeSelf);
+
+        // Each click shows the next "$" page; the click after the last closes the dialogue and opens the task list.
+        void Click()
+        {
+            Input.Press(0, new Vector3(400, 300));
+            Input.Release(0, new Vector3(400, 300));
+            PlayerLoop.RunFrame();
+        }
+        Click();
+        Assert.Equal("背包里放着你的道具和装备。", dialogue._promptText.text);
+        Click();
+        Assert.Equal("准备好了就来领取任务。", dialogue._promptText.text);
+        Click();
+        Assert.False(dialogue);
+        Assert.Null(NpcManager.Instance._NpcDialogueUI);
+        Assert.NotNull(GameObject.Find("Canvas_GO/mainUI/center/Module_TaskUI(Clone)/TaskUI(Clone)"));
     }
 
     static TitleInfo Title(uint id, string name)

@@ -57,35 +57,45 @@ public class HomeLandTests : IDisposable
         GameObject.Find("HomeLandCanvas/Edit").GetComponent<Scene000>().Edit();
         PlayerLoop.RunFrame();
 
-        // The bag's flower bed, the last of its kind: it follows the pointer to where the drag leaves it.
+        // The bag's flower bed, the last of its kind: it follows the pointer over the ground and goes down
+        // at the ground's height.
+        Collider ground = new GameObject("ground").AddComponent<BoxCollider>();
+        ground.gameObject.layer = 17;
+        Physics.PutUnderPointer(ground, new Vector3(21, 2, 33));
         BagItem(edit, "101002").GetComponent<Building>().OnClick();
         GameObject building = edit.currentEdit;
-        building.transform.position = new Vector3(21, 1, 33);
+        PlayerLoop.RunFrame();
         GameObject.Find("Canvas_GO/mainUI/center/control/ok").GetComponent<Scene000>().NewHomeLandAdd();
         Assert.True(GameClient.RunUntil(() => building.name == "700001"));
         Assert.Same(homeRoot.transform, building.transform.parent);
-        Assert.Equal(new Vector3(20, 0, 30), building.transform.position);
+        Assert.Equal(new Vector3(20, 2, 30), building.transform.position);
         Assert.True(GameClient.RunUntil(() => BagItem(edit, "101002") == null));
         Assert.Equal(0, BagManager.Instance.GetItemCountById(101002));
 
-        // The pick (a ray on the placed buildings' layer) makes it the one in edit, chosen in the home;
-        // dragged on and put down with OK, it moves (8968), and the stand-in keeps where it stands.
-        edit.currentEdit = building;
-        typeof(HomeLandEdit).GetField("isChoose", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(edit, true);
-        building.transform.position = new Vector3(-11, 1, 12);
-        GlobalVar.center.transform.Find("control").gameObject.SetActive(true);
+        // A press on it (the placed buildings' layer) picks it; released over another point of the ground,
+        // it is dropped there and put down with OK: it moves (8968), and the stand-in keeps where it stands.
+        Collider onBuilding = building.AddComponent<BoxCollider>();
+        building.layer = 16;
+        Input.Press(0, new Vector3(300, 200));
+        Physics.PutUnderPointer(onBuilding, building.transform.position);
+        PlayerLoop.RunFrame();
+        Input.Release(0, new Vector3(100, 400));
+        Physics.PutUnderPointer(ground, new Vector3(-41, 3, -42));
+        PlayerLoop.RunFrame();
+        Assert.True(GlobalVar.center.transform.Find("control").gameObject.activeSelf);
         GameObject.Find("Canvas_GO/mainUI/center/control/ok").GetComponent<Scene000>().NewHomeLandAdd();
-        Vector3 placed = building.transform.position;
+        Assert.Equal(new Vector3(-40, 3, -40), building.transform.position);
         Assert.True(GameClient.RunUntil(() =>
         {
             pbVector3 kept = null;
             server.Change(() => kept = me.data.actorHomeData.homeBuildData.Find(b => b.uidObject == 700001).position);
-            return kept.x == placed.x && kept.z == placed.z;
+            return new Vector3(kept.x, kept.y, kept.z) == new Vector3(-40, 3, -40);
         }));
-        Assert.NotEqual(new Vector3(20, 0, 30), placed);
 
         // Picked again, delete removes it.
-        edit.currentEdit = building;
+        Input.Press(0, new Vector3(300, 200));
+        Physics.PutUnderPointer(onBuilding, building.transform.position);
+        PlayerLoop.RunFrame();
         GameObject.Find("HomeLandCanvas/DeleteBtn").GetComponent<Scene000>().OnDeleteclick();
         Assert.True(GameClient.RunUntil(() => BagItem(edit, "101002") != null));
         Assert.Equal(1, BagManager.Instance.GetItemCountById(101002));

@@ -72,7 +72,7 @@ namespace UnityEngine
         }
 
         /// <summary>Destroys every scene object (OnDisable/OnDestroy run) and clears the loop's, Time's, Application's quit flag,
-        /// Resources' and PlayerPrefs' state, so that a test can start afresh. The paths stay as set.</summary>
+        /// Resources', PlayerPrefs' and the mouse's state, so that a test can start afresh. The paths stay as set.</summary>
         public static void Reset()
         {
             // Objects that an OnDestroy creates while the scene goes (a singleton asked for again) go too.
@@ -95,6 +95,7 @@ namespace UnityEngine
             Application.ResetState();
             Resources.ClearCache();
             PlayerPrefs.ClearCache();
+            Input.Reset();
         }
 
         internal static bool IsMainThread
