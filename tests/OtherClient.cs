@@ -52,11 +52,11 @@ sealed class OtherClient : IDisposable
     }
 
     /// <summary>
-    /// The first frame of cmd that has come and not been taken yet, waiting for it up to 10 s.
+    /// The first frame of cmd that has come and not been taken yet, waiting for it up to seconds.
     /// </summary>
-    public T Receive<T>(ClientCmd cmd)
+    public T Receive<T>(ClientCmd cmd, int seconds = 10)
     {
-        DateTime end = DateTime.Now.AddSeconds(10);
+        DateTime end = DateTime.Now.AddSeconds(seconds);
         lock (received)
         {
             while (true)

@@ -115,9 +115,15 @@ public class RoundTests : IDisposable
     [Fact]
     public void SkillsAndPropsCostEnergyAndReachTheRoom()
     {
-        // The player owns a revive card (rallavio_item 301010); round 1 is short, round 2 long.
+        // The player owns a revive card (rallavio_item 301010) and two props, which the room chooses
+        // to bring (its own default choice, the bag's props); round 1 is short, round 2 long.
         GameServerStandIn.Actor player = lobby.Player("Me");
-        server.Change(() => player.data.actorPacketData.GoodsList.Add(new ClientGoodsData { uidGoods = 7003, GoodsID = 301010, Number = 1 }));
+        server.Change(() =>
+        {
+            player.data.actorPacketData.GoodsList.Add(new ClientGoodsData { uidGoods = 7003, GoodsID = 301010, Number = 1 });
+            server.AddGoods(player, 301001, 2);
+            server.AddGoods(player, 301002, 1);
+        });
         server.RoundSeconds = 8;
         using (OtherClient other = StartRound(player))
         {
@@ -144,11 +150,15 @@ public class RoundTests : IDisposable
             Assert.Equal(me, SubReceive<Carbon_CatDetect>(other, ClientSubCmd_Carbon.CMD_CARBON_CAT_DETECT).uidCat);
             Assert.Equal(me, SubReceive<Carbon_CatchMouse>(other, ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE).uidCat);
 
-            // A prop on a player in reach (the cat itself): 9746 → 9747, the room gets 9745.
-            SkillItemManager props = GameObject.Find("SkillItemManager").GetComponent<SkillItemManager>();
-            props.PrepareUseSkill(7002, 301001);
+            // The round's slots show the props brought (9513, then 9499's goods); the first slot's
+            // click uses its prop on a player in reach (the cat itself): 9746 → 9747, the room gets
+            // 9745, and one of the two leaves the bag.
+            SkillItemCell[] slots = GlobalVar.center.GetComponentsInChildren<SkillItemCell>();
+            Assert.Equal(new[] { 301001, 301002, 0, 0 }, slots.Select(s => s.itemId).Take(4));
+            slots[0].BtnClickHandler();
             Assert.True(SkillItemUIControl.Instance.isForbid);
-            Assert.True(GameClient.RunUntil(() => !SkillItemUIControl.Instance.isForbid));
+            Assert.True(GameClient.RunUntil(() => !SkillItemUIControl.Instance.isForbid && BagManager.Instance.GetItemCountById(301001) == 1));
+            Assert.Equal(0, slots[0].itemId);
             FuBenSkillPropInfo prop = ReceiveWhileRunning<PshUserFuBenSkillProp>(other, ClientCmd.CMD_PSH_USE_FUBEN_SKILLPROP).itemInfo;
             Assert.Equal(301001, prop.itemId);
             Assert.Equal(me, prop.uidActor);
@@ -183,7 +193,7 @@ public class RoundTests : IDisposable
     [Fact]
     public void PauseStopsTheClockAndGoOnRestartsIt()
     {
-        server.RoundSeconds = 60;
+        server.RoundSeconds = 3;
         using (OtherClient other = StartRound(lobby.Player("Me")))
         {
             TorvatraScoreUI score = null;
@@ -195,11 +205,15 @@ public class RoundTests : IDisposable
             Assert.False(score.pauseBtn.activeSelf);
             Assert.True(score.releasePauseBtn.activeSelf);
 
-            // Go on: 9522 → 9523 brings the pause button back.
+            // The round's time stands still: past its end, the room gets no round-over (9744).
+            Assert.Throws<TimeoutException>(() => other.Receive<PshGameRoundsOver>(ClientCmd.CMD_PSH_GAME_ROUNDSOVER, 4));
+
+            // Go on: 9522 → 9523 brings the pause button back, and the rest of the round runs out.
             GameCarbonState.Instance.OnRelesePause();
             Assert.True(GameClient.RunUntil(() => score.pauseBtn.activeSelf));
             Assert.False(score.releasePauseBtn.activeSelf);
             Assert.Equal(1, Time.timeScale);
+            Assert.Equal(1, ReceiveWhileRunning<PshGameRoundsOver>(other, ClientCmd.CMD_PSH_GAME_ROUNDSOVER).Rounds);
         }
     }
 

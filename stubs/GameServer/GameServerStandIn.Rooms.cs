@@ -23,6 +23,7 @@ namespace GameServer
             public Actor actor;
             public FuBenTeamType team;
             public int ready;
+            public List<ClientGoodsData> goods = new List<ClientGoodsData>();
         }
 
         private const int RoomsPerPage = 6;
@@ -423,11 +424,18 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The goods a player brings: the client reads no answer.
+        /// The goods a player brings (its start's or ready's choice, found in its bag by uid), which
+        /// the round's start carries: the client reads no answer.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_ADD_FUBEN_GOODS)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> AddGoods(Session session, byte[] body)
         {
+            Room room = RoomOf(session.entered);
+            if (room != null)
+            {
+                List<ClientGoodsData> bag = session.entered.data.actorPacketData.GoodsList;
+                MemberOf(room, session.entered).goods = Read<ReqAddFuBenGoods>(body).uidGoods.ConvertAll(uid => FindGoods(bag, uid)).FindAll(g => g != null);
+            }
             return new KeyValuePair<ClientCmd, object>[0];
         }
 
@@ -460,6 +468,7 @@ namespace GameServer
             {
                 FuBenScenePlayerInfo player = new FuBenScenePlayerInfo();
                 player.ActorBasicData = member.actor.data.actorBasiceData;
+                player.GoodsData.AddRange(member.goods);
                 (member.team == FuBenTeamType.FuBenTeamType_Cat ? start.CatPlayerList : start.MousePlayerList).Add(player);
             }
             AddDummy(room, start);

@@ -2,7 +2,9 @@
 // member and sends the round (9729 with its game time); after the game time it ends round 1 (9744) and
 // waits again for round 2; after round 2 it sends the result (9733) with the winning side and each
 // member's score. It relays the round's sub-commands (20481 as 9730), echoes score (9732) and arrest
-// (9750) to the room, and answers pause and go on, skills, props and the card flip.
+// (9750) to the room, and answers pause and go on (the round's time stands still between them), skills,
+// props (a prop from the bag leaves it) and the card flip.
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using torvatra;
@@ -29,6 +31,9 @@ namespace GameServer
             public readonly List<Actor> ready = new List<Actor>();
             public readonly Dictionary<ulong, int> scores = new Dictionary<ulong, int>();
             public Timer timer;
+            // When the running round's time is up, and what was left of it at a pause.
+            public DateTime ends;
+            public TimeSpan left;
         }
 
         private readonly Dictionary<int, Round> _roundsByRoom = new Dictionary<int, Round>();
@@ -74,6 +79,7 @@ namespace GameServer
             rounds.Rounds = round.number;
             rounds.GameTime = RoundSeconds;
             PushRoom(room, ClientCmd.CMD_PSH_GAME_ROUNDS, rounds);
+            round.ends = DateTime.Now.AddSeconds(RoundSeconds);
             round.timer = new Timer(_ => EndRound(room, round), null, RoundSeconds * 1000, Timeout.Infinite);
         }
 
@@ -161,6 +167,12 @@ namespace GameServer
         [Handles(ClientCmd.CMD_REQ_PAUSE_GAME)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> Pause(Session session, byte[] body)
         {
+            Round round;
+            if (_roundsByRoom.TryGetValue(Read<ReqPauseFuBen>(body).RoomID, out round) && round.left == TimeSpan.Zero && round.ends > DateTime.Now)
+            {
+                round.left = round.ends - DateTime.Now;
+                round.timer.Change(Timeout.Infinite, Timeout.Infinite);
+            }
             ResPauseFuBen res = new ResPauseFuBen();
             res.iRet = ResPauseFuBen.enRetCode.enRetCode_OK;
             yield return Reply(ClientCmd.CMD_RES_PAUSE_GAME, res);
@@ -169,6 +181,13 @@ namespace GameServer
         [Handles(ClientCmd.CMD_REQ_RESTART_GAME)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> GoOn(Session session, byte[] body)
         {
+            Round round;
+            if (_roundsByRoom.TryGetValue(Read<ReqRestartFuBen>(body).RoomID, out round) && round.left > TimeSpan.Zero)
+            {
+                round.ends = DateTime.Now + round.left;
+                round.timer.Change((long)round.left.TotalMilliseconds, Timeout.Infinite);
+                round.left = TimeSpan.Zero;
+            }
             ResRestartFuBen res = new ResRestartFuBen();
             res.iRet = ResRestartFuBen.enRetCode.enRetCode_OK;
             yield return Reply(ClientCmd.CMD_RES_RESTART_GAME, res);
@@ -195,7 +214,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A prop: the answer to the user (9747), then 9745 to the room.
+        /// A prop: the answer to the user (9747), then 9745 to the room; one of the user's stack goes
+        /// if it came from the bag.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_USE_FUBEN_SKILLPROP)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> UseProp(Session session, byte[] body)
@@ -210,6 +230,11 @@ namespace GameServer
             PshUserFuBenSkillProp push = new PshUserFuBenSkillProp();
             push.itemInfo = req.itemInfo;
             PushRoom(RoomOf(session.entered), ClientCmd.CMD_PSH_USE_FUBEN_SKILLPROP, push);
+            ClientGoodsData goods = FindGoods(session.entered.data.actorPacketData.GoodsList, req.itemInfo.uidItem);
+            if (goods != null)
+            {
+                yield return TakeGoods(session.entered, goods, 1);
+            }
         }
 
         [Handles(ClientCmd.CMD_REQ_TURN_CARD)]
