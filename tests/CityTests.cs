@@ -130,6 +130,8 @@ public class CityTests : IDisposable
         {
             hero.data.actorTaskData.TaskList.Add(Task(1003, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 2));
             hero.data.actorTaskData.TaskList.Add(Task(2001, enTaskClass.enTaskClass_Everyday, enTaskState.enTaskState_Open, 5));
+            // Award group 2: 200 gold and two 301001.
+            hero.data.actorTaskData.TaskList[0].AwardID = 2;
         });
         CityViews.MainMenu();
         GameClient.EnterCity(server, hero, "secret1");
@@ -148,8 +150,8 @@ public class CityTests : IDisposable
         row.onClickItem();
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("领取成功")));
         Assert.Equal(enTaskState.enTaskState_AwarDed, task.TaskState);
-        Assert.Equal(100, DmRuntimeData.Instance.getActorBasicData().gold);
-        Assert.Equal(50, DmRuntimeData.Instance.getActorBasicData().exp);
+        Assert.Equal(200, DmRuntimeData.Instance.getActorBasicData().gold);
+        Assert.Equal(2, BagManager.Instance.GetItemCountById(301001));
 
         server.AddTask(hero, Task(1004, enTaskClass.enTaskClass_Main, enTaskState.enTaskState_Unopened, 1));
         Assert.True(GameClient.RunUntil(() => TaskManager.Instance.getTaskById(1004) != null));
@@ -269,7 +271,7 @@ public class CityTests : IDisposable
         Assert.Equal("40", today.txt_num.text);
 
         today.GetComponent<Button>().onClick.Invoke();
-        Assert.True(GameClient.RunUntil(() => ui.txt_bottom.text == "4"));
+        Assert.True(GameClient.RunUntil(() => ui.txt_bottom.text == "4" && DmRuntimeData.Instance.getActorBasicData().gold == 40));
         Assert.True(today.panel_mask.activeSelf);
         Assert.False(today.GetComponent<Button>().interactable);
 
@@ -333,6 +335,7 @@ public class CityTests : IDisposable
         today.btn_take.onClick.Invoke();
         Assert.True(GameClient.RunUntil(() => !today.btn_take.interactable));
         Assert.Contains("领取成功！", CityViews.Messages());
+        Assert.Equal(30, DmRuntimeData.Instance.getActorBasicData().gold);
 
         ui.content_SuggestBug.inp_content.text = "The map froze";
         ui.content_SuggestBug.SendBUGMsg();
@@ -362,6 +365,7 @@ public class CityTests : IDisposable
         ui.onClickExchange();
         Assert.True(GameClient.RunUntil(() => Object.FindObjectOfType<ShowAwardUI>() != null));
         Assert.Equal(new[] { "金币 300" }, CityViews.AwardsShown());
+        Assert.Equal(300, DmRuntimeData.Instance.getActorBasicData().gold);
 
         ui.onClickExchange();
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("该兑奖券已兑过奖了！")));

@@ -40,6 +40,8 @@ public class MailTests : IDisposable
             gold.Type = AttachmentInfo.enAttachment.enAttachment_Gold;
             gold.Number = 100;
             award.attachmentList.Add(gold);
+            award.attachmentList.Add(new AttachmentInfo { Type = AttachmentInfo.enAttachment.enAttachment_Ticket, Number = 20 });
+            award.attachmentList.Add(new AttachmentInfo { Type = AttachmentInfo.enAttachment.enAttachment_Goods, GoodsID = 301001, Number = 2 });
             server.MailboxOf(alice).Add(award);
             server.MailboxOf(alice).Add(server.NewMail(bob, EmailInfo.enEmailType.enEmailType_Actor, "Hello", "From Bob"));
             EmailInfo old = server.NewMail(bob, EmailInfo.enEmailType.enEmailType_Actor, "Old", "Read before");
@@ -79,12 +81,14 @@ public class MailTests : IDisposable
             Assert.Equal(1, news.UnreadNum);
         }
 
-        // Taking the award's gold: the gold comes by push and the mail leaves the box.
+        // Taking the award's gold, tickets and goods: they come by push and the mail leaves the box.
         Rows(view)[0].M_ValueChanged(true);
         Assert.True(view.btn_takeAttach.interactable);
         view.TakeAttachment();
         Assert.True(GameClient.RunUntil(() => Rows(view).Count == 2 && DmRuntimeData.Instance.getActorBasicData().gold == 100));
         Assert.Contains("(共 2)", view.txt_number.text);
+        Assert.Equal(20, DmRuntimeData.Instance.getActorBasicData().ticket);
+        Assert.Equal(2, BagManager.Instance.GetItemCountById(301001));
 
         // Deleting the checked mail.
         Rows(view)[1].toggle.isOn = true;

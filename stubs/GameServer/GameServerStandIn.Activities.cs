@@ -1,5 +1,6 @@
 // Activities, bug reports and gift codes: the running activities, which of them each actor has taken
-// today, the gift codes with their awards and the codes each actor has used.
+// today, the gift codes with their awards and the codes each actor has used. What an award gives is
+// credited and pushed before the answer.
 using System.Collections.Generic;
 using torvatra;
 
@@ -34,6 +35,34 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// Awards credited: gold and experience pushed as 9001, goods (param1 the item, param2 the count)
+        /// into the bag as 9003; the other kinds are only shown.
+        /// </summary>
+        private IEnumerable<KeyValuePair<ClientCmd, object>> Give(Actor actor, IEnumerable<ClientAwardInfo> awards)
+        {
+            foreach (ClientAwardInfo award in awards)
+            {
+                switch (award.type)
+                {
+                    case ClientAwardInfo.enAwardType.enAwardType_Gold:
+                        yield return ChangeMoney(actor, enMoneyType.enMoneyType_Gold, (int)award.param1);
+                        break;
+                    case ClientAwardInfo.enAwardType.enAwardType_Exp:
+                        yield return ActorProp(actor, ActorPropID.ActorPropID_Exp, actor.data.actorBasiceData.exp += (int)award.param1);
+                        break;
+                    case ClientAwardInfo.enAwardType.enAwardType_SkillProp:
+                    case ClientAwardInfo.enAwardType.enAwardType_FuncProp:
+                    case ClientAwardInfo.enAwardType.enAwardType_Debris:
+                    case ClientAwardInfo.enAwardType.enAwardType_Build:
+                    case ClientAwardInfo.enAwardType.enAwardType_Equip:
+                    case ClientAwardInfo.enAwardType.enAwardType_Object:
+                        yield return GiveGoods(actor, (int)award.param1, (int)award.param2);
+                        break;
+                }
+            }
+        }
+
         [Handles(ClientCmd.CMD_REQ_GET_ACTIVITYLIST)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> ActivityList(Session session, byte[] body)
         {
@@ -49,7 +78,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// An activity's award, once; the daily login's only for today's day.
+        /// An activity's award, once; the daily login's only for today's day, and its awards that day's.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_TAKE_ACTIVITYAWARD)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> TakeActivityAward(Session session, byte[] body)
@@ -65,6 +94,11 @@ namespace GameServer
             {
                 taken.Add(req.id);
                 res.iRet = ResTakeActivityAward.enRetCode.enRetCode_OK;
+                int day = activity.type == enActivityType.enActivityType_ContinueLogin ? (int)req.param1 : 0;
+                foreach (KeyValuePair<ClientCmd, object> frame in Give(session.entered, activity.dayAwards.Count > day ? activity.dayAwards[day].awards : new List<ClientAwardInfo>()))
+                {
+                    yield return frame;
+                }
             }
             yield return Reply(ClientCmd.CMD_RES_TAKE_ACTIVITYAWARD, res);
         }
@@ -101,6 +135,10 @@ namespace GameServer
                 used.Add(req.lottery);
                 res.iRet = ResChangeLottery.enRetCode.enRetCode_OK;
                 res.awards.AddRange(awards);
+                foreach (KeyValuePair<ClientCmd, object> frame in Give(session.entered, awards))
+                {
+                    yield return frame;
+                }
             }
             yield return Reply(ClientCmd.CMD_RES_CHANGE_LOTTERY, res);
         }

@@ -1,4 +1,5 @@
-// Daily sign-in: per actor the days signed this month and whether today is signed; one award a day.
+// Daily sign-in: per actor the days signed this month and whether today is signed; one award a day,
+// credited when taken.
 using System;
 using System.Collections.Generic;
 using torvatra;
@@ -41,16 +42,21 @@ namespace GameServer
             res.curMonthDayCount = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
             for (int day = 1; day <= res.curMonthDayCount; day++)
             {
-                ClientAwardInfo award = new ClientAwardInfo();
-                award.type = ClientAwardInfo.enAwardType.enAwardType_Gold;
-                award.param1 = (uint)(10 * day);
-                res.awards.Add(award);
+                res.awards.Add(SignInAward(day));
             }
             yield return Reply(ClientCmd.CMD_RES_GET_SIGNINLIST, res);
         }
 
+        private static ClientAwardInfo SignInAward(int day)
+        {
+            ClientAwardInfo award = new ClientAwardInfo();
+            award.type = ClientAwardInfo.enAwardType.enAwardType_Gold;
+            award.param1 = (uint)(10 * day);
+            return award;
+        }
+
         /// <summary>
-        /// Today's sign-in, once a day.
+        /// Today's sign-in, once a day: the day's award, then the answer.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_TAKE_SIGNIN)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> TakeSignIn(Session session, byte[] body)
@@ -63,6 +69,10 @@ namespace GameServer
                 state.today = true;
                 state.count++;
                 res.iRet = ResTakeSigninAward.enRetCode.enRetCode_OK;
+                foreach (KeyValuePair<ClientCmd, object> frame in Give(session.entered, new[] { SignInAward(state.count) }))
+                {
+                    yield return frame;
+                }
             }
             yield return Reply(ClientCmd.CMD_RES_TAKE_SIGNIN, res);
         }

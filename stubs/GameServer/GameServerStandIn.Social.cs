@@ -120,8 +120,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The gold of the mails goes to the actor (pushed as 9001) and the mails go, as the client
-        /// counts them out of the mailbox.
+        /// The attachments of the mails go to the actor (gold and tickets pushed as 9001, goods as 9003)
+        /// and the mails go, as the client counts them out of the mailbox.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_TAKE_ATTACHMEN)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> TakeAttachment(Session session, byte[] body)
@@ -139,15 +139,8 @@ namespace GameServer
                 }
                 foreach (AttachmentInfo attachment in mail.attachmentList)
                 {
-                    if (attachment.Type == AttachmentInfo.enAttachment.enAttachment_Gold)
-                    {
-                        actor.data.actorBasiceData.Gold += attachment.Number;
-                        UpdateActorBasicData update = new UpdateActorBasicData();
-                        update.Uid = actor.info.Uid;
-                        update.PropID = ActorPropID.ActorPropID_Gold;
-                        update.PropValue = actor.data.actorBasiceData.Gold;
-                        frames.Add(Reply(ClientCmd.CMD_PUSH_UPDATE_ACTOR, update));
-                    }
+                    frames.Add(attachment.Type == AttachmentInfo.enAttachment.enAttachment_Goods ? GiveGoods(actor, attachment.GoodsID, attachment.Number)
+                        : ChangeMoney(actor, attachment.Type == AttachmentInfo.enAttachment.enAttachment_Ticket ? enMoneyType.enMoneyType_Ticket : enMoneyType.enMoneyType_Gold, attachment.Number));
                 }
                 MailboxOf(actor).Remove(mail);
                 res.MailID.Add(id);

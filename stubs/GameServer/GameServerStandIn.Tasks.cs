@@ -1,5 +1,5 @@
-// Tasks: accepting one, its progress, taking its award (the award group's gold and experience from the
-// game's own table), and a new task. The tasks and their states are the actor's 8994 task list.
+// Tasks: accepting one, its progress, taking its award (the award group's gold, experience and items
+// from the game's own table), and a new task. The tasks and their states are the actor's 8994 task list.
 using System.Collections.Generic;
 using System.IO;
 using rallavio;
@@ -72,7 +72,8 @@ namespace GameServer
 
         /// <summary>
         /// A finished task's award: the task marked awarded, the gold and experience of its award group
-        /// pushed, then the answer.
+        /// pushed and its items (types 5-9 and 15: param1 the item, param2 the count) put in the bag,
+        /// then the answer.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_TAKE_TASK_AWARD)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> TakeTaskAward(Session session, byte[] body)
@@ -108,6 +109,10 @@ namespace GameServer
                     else if (award.id == task.AwardID && award.award_type == 2)
                     {
                         yield return ActorProp(actor, ActorPropID.ActorPropID_Exp, basic.exp += award.param1);
+                    }
+                    else if (award.id == task.AwardID && ((award.award_type >= 5 && award.award_type <= 9) || award.award_type == 15))
+                    {
+                        yield return GiveGoods(actor, award.param1, award.param2);
                     }
                 }
                 res.iRet = ResTakeTaskAward.enRetCode.enRetCode_OK;
