@@ -222,6 +222,14 @@ public class LobbyTests : IDisposable
             Assert.True(GameClient.RunUntil(() => room.btn_changeLast.gameObject.activeSelf));
             Assert.Equal(2, OtherManager.Instance.mapID);
             Assert.Equal(2, joiner.Receive<PshChangeMap>(ClientCmd.CMD_PSH_CHANGE_MAP).mapid);
+
+            // The start: the scene (8976) and the round come on the chosen map.
+            joiner.Send(ClientCmd.CMD_REQ_PLAYER_READY, new ReqPlayerReady());
+            joiner.Receive<ResPlayerReady>(ClientCmd.CMD_RES_PLAYER_READY);
+            room.multiStart.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => GameClient.IsIn(GAME_STATE_TYPE.GameState_Carbon)));
+            Assert.Equal(2, GameCarbonState.Instance.carbonData.mapID);
+            Assert.Equal(2, joiner.Receive<PushCreateScene>(ClientCmd.CMD_PUSH_BUILD_SCENE).MapID);
         }
     }
 

@@ -1,7 +1,7 @@
 // Stand-in for the game's server: the lobby's rooms. It keeps each room (id, name, map, difficulty,
 // password, owner, seats left after locks, members with side and ready flag), answers the room
-// requests and sends the room's pushes to the other members; a start sends the scene (8976, map 1)
-// and the round's start (9499). Invitations and the single-player stages stand here too.
+// requests and sends the room's pushes to the other members; a start sends the scene (8976, the
+// room's map) and the round's start (9499). Invitations and the single-player stages stand here too.
 using System.Collections.Generic;
 using torvatra;
 
@@ -432,9 +432,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The owner's start: the answer, then to every member the scene (8976, map 1, the one map
-        /// with rows in the tables) and the round's start (9499) with the room, the scene and both
-        /// sides' players.
+        /// The owner's start: the answer, then to every member the scene (8976, on the room's map)
+        /// and the round's start (9499) with the room, the scene and both sides' players.
         /// </summary>
         [Handles(ClientCmd.CMD_REQ_START_GAME)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> StartGame(Session session, byte[] body)
@@ -450,7 +449,7 @@ namespace GameServer
             }
             res.iRet = ResStartGame.enRetCode.enRetCode_OK;
             PushCreateScene scene = new PushCreateScene();
-            scene.MapID = 1;
+            scene.MapID = room.info.MapID;
             scene.SceneID = _nextSceneID++;
             scene.NpcList.AddRange(Incidents(scene.MapID));
             PushStartGame start = new PushStartGame();
