@@ -4,6 +4,7 @@ using System.Linq;
 using GameServer;
 using torvatra;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class IncidentTests : IDisposable
@@ -74,6 +75,43 @@ public class IncidentTests : IDisposable
         }
     }
 
+    [Theory]
+    [InlineData(2)]
+    [InlineData(3)]
+    [InlineData(4)]
+    [InlineData(5)]
+    public void IncidentsOfMapsTwoToFivePlayOnTheirMap(int map)
+    {
+        using (OtherClient other = round.StartRound(round.lobby.Player("Me"), map))
+        {
+            // The map's incident objects (8976) in its own manager, each with the script its row names.
+            SceneXIncidentManagerBase manager = null;
+            Assert.True(GameClient.RunUntil(() => (manager = UnityEngine.Object.FindObjectOfType<SceneXIncidentManagerBase>()) != null && manager.transform.childCount > 0));
+            Assert.Equal("Scene" + map + "IncidentManager", manager.GetType().Name);
+            IncidentControlBase[] incidents = manager.GetComponentsInChildren<IncidentControlBase>(true);
+            Assert.Equal(GameServerStandIn.Incidents(map).Select(i => i.ObjectID), incidents.Select(i => i.objectId));
+
+            // The gold box clicked and the random item box walked into: each is answered (9736), the
+            // other player hears of it (9738) and its gold (9742) reaches the score panel.
+            GoldBoxControl gold = null;
+            Assert.True(GameClient.RunUntil(() => (gold = incidents.OfType<GoldBoxControl>().FirstOrDefault(g => g.gameObject.activeInHierarchy)) != null));
+            gold.EnterOnClickHandler();
+            Assert.True(GameClient.RunUntil(() => gold.IsTriggered));
+            Assert.Equal(gold.Uid, other.Receive<ResTriggerEvent>(ClientCmd.CMD_PSH_TRIGGER_EVENT).uidNpc);
+            RandomItemControl box = incidents.OfType<RandomItemControl>().First();
+            box.EnterTriggerHandler();
+            Assert.True(GameClient.RunUntil(() => !box.gameObject.activeSelf));
+            Assert.Equal(box.Uid, other.Receive<ResTriggerEvent>(ClientCmd.CMD_PSH_TRIGGER_EVENT).uidNpc);
+            // Maps 2, 3 and 5 show the score first: the gold waits for the end of the score tip's
+            // animation, which calls MoveCompleteHandler.
+            foreach (TipAnimator tip in UnityEngine.Object.FindObjectsOfType<TipAnimator>())
+            {
+                tip.MoveCompleteHandler();
+            }
+            Assert.True(GameClient.RunUntil(() => GameCarbonState.Instance.scoreUI.moneyText.text == (2 * GameServerStandIn.IncidentGold).ToString(), 20));
+        }
+    }
+
     static T Incident<T>(ulong uid) where T : IncidentControlBase
     {
         T incident = null;
@@ -82,18 +120,28 @@ public class IncidentTests : IDisposable
     }
 
     /// <summary>
-    /// Map 1's incident objects as their prefabs hold them (the incident's data on the object, its
-    /// trigger on a child, the carrot's body under its model), the balloon answer's view with its four
-    /// answers and the first scene's layer for the award effects.
+    /// The incident objects of maps 1-5 as their prefabs hold them (the incident's data on the object,
+    /// its trigger on a child, its body under its model, the question mark over a figure; the gold
+    /// box's lid, the figures' animated models, the sculpture's lightning), the balloon answer's view
+    /// with its four answers, the score tip of maps 2, 3 and 5 and the first scene's layer for the
+    /// award effects.
     /// </summary>
     internal static void IncidentScene()
     {
-        foreach (string name in new[] { "BallAns", "RandomItemBox", "Carrot" })
+        foreach (string name in new[] { "BallAns", "RandomItemBox", "Carrot", "SmallDecoration", "GoldBox", "Portal", "Scene3Dialog", "Jack", "LightingSculpture", "Tiger", "PurpleCrystal", "IceFlower", "MoodRiver", "SnowBox", "SnowCar", "Athena" })
         {
             GameObject incident = GameClient.Prefab("Objects/" + name);
             incident.transform.Child("model").Child("body");
             incident.transform.Child("trigger").gameObject.AddComponent<IncidentTriggerControl>().incidentData = incident.AddComponent<IncidentData>();
+            incident.transform.Child("wenhao");
         }
+        GameClient.Prefab("Objects/GoldBox").transform.Child("GoldBox").gameObject.AddComponent<Animation>();
+        GameClient.Prefab("Objects/Jack").transform.Child("Jack@skin").gameObject.AddComponent<Animator>();
+        GameClient.Prefab("Objects/Athena").transform.Child("Athena@skin").gameObject.AddComponent<Animator>();
+        GameClient.Prefab("Objects/LightingSculpture").transform.Child("Sculpture_03_001 (1)").Child("effect_kukulattack");
+        Transform tip = GameClient.Prefab("Prefabs/PublicPrefabs/SceneIncidentTextAward").transform.Child("Award").Child("Text");
+        tip.gameObject.AddComponent<Text>();
+        tip.gameObject.AddComponent<TipAnimator>();
         BallAnsUI quiz = GameClient.Prefab("Prefabs/ModulePrefabs/Scene1Incident/BallAnsUI").AddComponent<BallAnsUI>();
         LobbyTests.Widgets(quiz);
         quiz.cellList = new List<BallAnsUICell>();

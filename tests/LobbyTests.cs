@@ -550,12 +550,14 @@ public class LobbyTests : IDisposable
     }
 
     /// <summary>
-    /// The room view: MyTeamUI with four seats a side (each holding its lock), the item picker
-    /// (closed), and the item slot and player prefabs it fills.
+    /// The room view: MyTeamUI with a picture and a name for each of the five maps, four seats a side
+    /// (each holding its lock), the item picker (closed), and the item slot and player prefabs it fills.
     /// </summary>
     static void MyRoomView()
     {
         MyTeamUI view = View<MyTeamUI>("MyRoom");
+        view.images = new Sprite[5];
+        view.images2 = new Sprite[5];
         foreach (string side in new[] { "catTeamUI", "mouseTeamUI" })
         {
             Transform[] seats = new Transform[4];

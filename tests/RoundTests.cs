@@ -274,14 +274,19 @@ public class RoundTests : IDisposable
     }
 
     /// <summary>
-    /// Me (owner, cat) and Other (mouse) in my room, the round's scene and views in their prefabs, then
-    /// the owner's start: 8976 and 9499 come, the map loads and this client reports ready (9739). The
-    /// other player enters the round as its client does: its own 20481 (create player) and 9739.
+    /// Me (owner, cat) and Other (mouse) in my room on the map asked for (the owner's arrow, 9525), the
+    /// round's scene and views in their prefabs, then the owner's start: 8976 and 9499 come, the map
+    /// loads and this client reports ready (9739). The other player enters the round as its client
+    /// does: its own 20481 (create player) and 9739.
     /// </summary>
-    internal OtherClient StartRound(GameServerStandIn.Actor me)
+    internal OtherClient StartRound(GameServerStandIn.Actor me, int map = 1)
     {
         MyTeamUI room = lobby.CreateRoom(me);
-        RoundScene();
+        while (OtherManager.Instance.mapID < map)
+        {
+            room.btn_changeNext.onClick.Invoke();
+        }
+        RoundScene(map);
         GameServerStandIn.Actor otherActor = Other = lobby.Player("Other");
         OtherClient other = lobby.Join(otherActor);
         room.multiStart.onClick.Invoke();
@@ -321,20 +326,22 @@ public class RoundTests : IDisposable
     }
 
     /// <summary>
-    /// What the round's scene and prefabs hold: the map's scene object with its incident manager, its
-    /// car and its incident objects, the main camera, the gesture control with its stick, the role's
+    /// What the round's scene and prefabs hold: the map's scene object with its incident manager, map
+    /// 1's car, the incident objects, the main camera, the gesture control with its stick, the role's
     /// controller, the name tag, the SkillItemManager object, the minimap's arrow and dots, the score
     /// panel, the skill buttons, the wait, round-over and skill counters, the item slot, the energy view
     /// and the result screen.
     /// </summary>
-    internal static void RoundScene()
+    internal static void RoundScene(int mapID = 1)
     {
-        GameClient.Prefab("Scenes/TORVATRA_BeakTown").transform.Child("SceneIncidentManager").gameObject.AddComponent<Scene1IncidentManager>();
+        Type manager = new[] { typeof(Scene1IncidentManager), typeof(Scene2IncidentManager), typeof(Scene3IncidentManager), typeof(Scene4IncidentManager), typeof(Scene5IncidentManager) }[mapID - 1];
+        GameClient.Prefab("Scenes/" + DataManager.Instance.GetMapInfo(mapID).scene_file_name).transform.Child("SceneIncidentManager").gameObject.AddComponent(manager);
         GameObject car = GameClient.Prefab("Objects/Scene1Car");
         car.AddComponent<CharacterController>();
         car.AddComponent<Animation>();
         IncidentTests.IncidentScene();
         GameObject camera = new GameObject("Main Camera");
+        camera.AddComponent<Camera>().tag = "MainCamera";
         camera.AddComponent<CameraSmooth>();
         camera.AddComponent<LolCameraController>().CameraTransform = camera.transform;
         Suit role = GameClient.RolePrefab(ModelName.GetResourceUrl(DmRuntimeData.Instance.GetActorModel()));
@@ -349,7 +356,7 @@ public class RoundTests : IDisposable
         }
         gestures.GetChild(3).gameObject.AddComponent<EasyJoystick>();
         MoveJoystickController.Instance.MoveJoystick.JoystickName = "MoveJoystick";
-        LobbyTests.Widgets(GameClient.Prefab("Prefabs/Common/PlayerName").AddComponent<PlayerName>());
+        CityViews.PlayerNameTag();
         new GameObject("SkillItemManager").AddComponent<SkillItemManager>().canCastList = new List<GameObject>();
         MiNiMap map = GameObject.Find("Canvas_map/Smallmap/map").GetComponent<MiNiMap>();
         map.MiniMapArrow = map.transform.Child("arrow").gameObject;

@@ -1,9 +1,10 @@
 // Stand-in for the game's server: the round's scene incidents and computer players. A map's incident
-// objects go out with the scene (8976's NpcList). A trigger (9735) is answered to the sender (9736) and
-// told to the room's other members (9738), and the sender gets its award (9742, gold). Each room keeps
-// the incidents triggered in it; a second trigger of one is refused. A single-player room's round
-// (9499) has a computer player (isDummy) on the other side.
+// objects, as its position table places them, go out with the scene (8976's NpcList). A trigger
+// (9735) is answered to the sender (9736) and told to the room's other members (9738), and the sender
+// gets its award (9742, gold). Each room keeps the incidents triggered in it; a second trigger of one
+// is refused. A single-player room's round (9499) has a computer player (isDummy) on the other side.
 using System.Collections.Generic;
+using rallavio;
 using torvatra;
 
 namespace GameServer
@@ -51,18 +52,20 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Map 1's incident objects (uid, object id, position row): the balloon answer (101), two random
-        /// item boxes (109), the carrot (1001). Other maps have none here.
+        /// The map's incident objects: a uid each from 11, for each row of the map's position table
+        /// (rallavio_sceneincident_N_posinfo) whose id is an object of rallavio_object; the spawn
+        /// rows are not objects.
         /// </summary>
         public static List<ClientObjectData> Incidents(int mapID)
         {
+            List<STATIC_OBJECT_INFO> objects = Table<STATIC_OBJECT_INFO_ARRAY>("rallavio_object").items;
             List<ClientObjectData> list = new List<ClientObjectData>();
-            if (mapID == 1)
+            foreach (SCENE_INCIDENT_POSINFO row in Table<SCENE_INCIDENT_POSINFO_ARRAY>("rallavio_sceneincident_" + mapID + "_posinfo").items)
             {
-                list.Add(Incident(11, 101, 0));
-                list.Add(Incident(12, 109, 0));
-                list.Add(Incident(13, 109, 1));
-                list.Add(Incident(14, 1001, 0));
+                if (objects.Exists(o => o.id == row.incidentId))
+                {
+                    list.Add(Incident((ulong)(11 + list.Count), row.incidentId, row.infoId - 1));
+                }
             }
             return list;
         }
