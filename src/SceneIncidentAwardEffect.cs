@@ -75,9 +75,7 @@ public class IncidentAwardEffectManager
 
                 rect1.FindChild("Text").GetComponent<TipAnimator>().callBack = CompleteHandler;
                 rect1.FindChild("Text").GetComponent<TipAnimator>().uid = data.awardData.uidNpc;
-                // A score award also reports the change to the score manager as soon as the effect
-                // starts, before the animation ends.
-                TorvatraScoreManager.Instance.SendUpdateScore(data.awardData.param1);
+                // The score itself is sent by whoever shows it (9732), before the effect.
                 break;
             case PshEventAward.enAwardType.enAwardType_Gold:
                 // Slot 0 of awardGoldKnowledge adds up the gold amounts. Slot 1 counts knowledge
