@@ -307,8 +307,10 @@ static class GameClient
         LoginState.Instance.isSDKLogin = false;
         ClientHeader.UserID = 0;
         SceneLoad.isLoding = false;
-        // The round's receivers are registered once a program, on the NetEngine the next run makes anew.
+        // The round's receivers are registered once a program, on the NetEngine the next run makes anew;
+        // its sub-command receivers (the round's manager) are registered anew with them.
         typeof(GameCarbonState).GetField("listened", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameCarbonState.Instance, false);
+        ((System.Collections.IDictionary)typeof(SubCmdDispatcher<torvatra.ClientCmd, torvatra.BroadcastFuBenMsg>).GetField("_packetCmdReceivers", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(GameCarbonState.Instance)).Clear();
         // The lobby a single-player test leaves (its mode, its stages) is not the next test's; the lobby
         // itself stays the one the states and the receivers hold.
         GameLobbyState.Instance.isSingleMode = false;
