@@ -162,16 +162,6 @@ namespace GameServer
             return list.GetRange(System.Math.Min(offset, list.Count), System.Math.Max(0, System.Math.Min(count, list.Count - offset)));
         }
 
-        private KeyValuePair<ClientCmd, object> Gold(Actor actor, int change)
-        {
-            actor.data.actorBasiceData.Gold += change;
-            UpdateActorBasicData update = new UpdateActorBasicData();
-            update.Uid = actor.info.Uid;
-            update.PropID = ActorPropID.ActorPropID_Gold;
-            update.PropValue = actor.data.actorBasiceData.Gold;
-            return Reply(ClientCmd.CMD_PUSH_UPDATE_ACTOR, update);
-        }
-
         [Handles(ClientCmd.CMD_REQ_GET_UNION_RANK)]
         private IEnumerable<KeyValuePair<ClientCmd, object>> UnionRank(Session session, byte[] body)
         {
@@ -267,7 +257,7 @@ namespace GameServer
             }
             else
             {
-                frames.Add(Gold(actor, -5000));
+                frames.Add(ChangeMoney(actor, enMoneyType.enMoneyType_Gold, -5000));
                 Union union = AddUnion(req.UnionName, actor);
                 union.emblem = req.logoIndex;
                 res.unionID = union.id;
@@ -388,7 +378,7 @@ namespace GameServer
             }
             else
             {
-                frames.Add(Gold(actor, -(int)req.coin));
+                frames.Add(ChangeMoney(actor, enMoneyType.enMoneyType_Gold, -(int)req.coin));
                 union.contribution += req.coin / 100;
                 union.contributions.TryGetValue(actor, out ulong mine);
                 union.contributions[actor] = res.myContribution = mine + req.coin / 100;
