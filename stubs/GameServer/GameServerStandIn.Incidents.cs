@@ -1,8 +1,8 @@
 // Stand-in for the game's server: the round's scene incidents and computer players. A map's incident
 // objects, as its position table places them, go out with the scene (8976's NpcList). A trigger
 // (9735) is answered to the sender (9736) and told to the room's other members (9738), and the sender
-// gets its award (9742, gold). Each room keeps the incidents triggered in it; a second trigger of one
-// is refused. A single-player room's round (9499) has a computer player (isDummy) on the other side.
+// gets its award (9742, gold). Each room keeps the incidents triggered in it, with the param each
+// trigger carried (a quiz's answer); a second trigger of one is refused. A single-player room's round (9499) has a computer player (isDummy) on the other side.
 using System.Collections.Generic;
 using rallavio;
 using torvatra;
@@ -16,7 +16,24 @@ namespace GameServer
         /// </summary>
         public const int IncidentGold = 10;
 
-        private readonly Dictionary<int, List<ulong>> _triggeredByRoom = new Dictionary<int, List<ulong>>();
+        private readonly Dictionary<int, Dictionary<ulong, int>> _triggeredByRoom = new Dictionary<int, Dictionary<ulong, int>>();
+
+        /// <summary>
+        /// The param of the trigger of incident uid in the room, or null while none came.
+        /// </summary>
+        public int? TriggerParam(int roomID, ulong uid)
+        {
+            lock (_lock)
+            {
+                Dictionary<ulong, int> triggered;
+                int param;
+                if (_triggeredByRoom.TryGetValue(roomID, out triggered) && triggered.TryGetValue(uid, out param))
+                {
+                    return param;
+                }
+                return null;
+            }
+        }
 
         /// <summary>
         /// The difficulty the players have reached in single-player mode (9777); a test seeds a higher one.
@@ -85,23 +102,23 @@ namespace GameServer
         private IEnumerable<KeyValuePair<ClientCmd, object>> TriggerEvent(Session session, byte[] body)
         {
             ReqTriggerEvent req = Read<ReqTriggerEvent>(body);
-            List<ulong> triggered;
+            Dictionary<ulong, int> triggered;
             if (!_triggeredByRoom.TryGetValue(req.RoomID, out triggered))
             {
-                triggered = _triggeredByRoom[req.RoomID] = new List<ulong>();
+                triggered = _triggeredByRoom[req.RoomID] = new Dictionary<ulong, int>();
             }
             ResTriggerEvent res = new ResTriggerEvent();
             res.RoomID = req.RoomID;
             res.SceneID = req.SceneID;
             res.uidNpc = req.uidNpc;
             res.uidActor = req.uidActor;
-            if (triggered.Contains(req.uidNpc))
+            if (triggered.ContainsKey(req.uidNpc))
             {
                 res.iRet = ResTriggerEvent.enRetCode.enRetCode_Fail;
                 yield return Reply(ClientCmd.CMD_RES_TRIGGER_EVENT, res);
                 yield break;
             }
-            triggered.Add(req.uidNpc);
+            triggered.Add(req.uidNpc, req.param);
             res.iRet = ResTriggerEvent.enRetCode.enRetCode_OK;
             res.hasAward = true;
             yield return Reply(ClientCmd.CMD_RES_TRIGGER_EVENT, res);
