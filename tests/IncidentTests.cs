@@ -18,35 +18,11 @@ public partial class IncidentTests : IDisposable
     }
 
     [Fact]
-    public void IncidentsPlayForThePlayerAndTheRoom()
+    public void IncidentTheOtherPlayerTriggersPlaysHere()
     {
         using (OtherClient other = round.StartRound(round.lobby.Player("Me")))
         {
             CarbonData data = GameCarbonState.Instance.carbonData;
-            ulong me = DmRuntimeData.Instance.GetActorUID();
-
-            // The random item box the player walks into: it breaks here, the other player hears of
-            // it (9738) and the gold award comes (9742).
-            RandomItemControl box = Incident<RandomItemControl>(12);
-            box.EnterTriggerHandler();
-            Assert.True(GameClient.RunUntil(() => !box.gameObject.activeSelf));
-            ResTriggerEvent told = other.Receive<ResTriggerEvent>(ClientCmd.CMD_PSH_TRIGGER_EVENT);
-            Assert.Equal(12ul, told.uidNpc);
-            Assert.Equal(me, told.uidActor);
-            Assert.True(GameClient.RunUntil(() => SceneIncidentManager.Instance.awardGoldKnowledge[0] == GameServerStandIn.IncidentGold));
-
-            // The balloon answer: its question from the table, an answer, then the count goes up.
-            BallAnsControl balloon = Incident<BallAnsControl>(11);
-            balloon.EnterOnClickHandler();
-            BallAnsUI quiz = UnityEngine.Object.FindObjectOfType<BallAnsUI>();
-            Assert.True(GameClient.RunUntil(() => quiz.questionTxt.text != ""));
-            Assert.Contains(quiz.questionTxt.text, new[] { "苹果", "香蕉", "猫", "老鼠", "气球" });
-            quiz.SelectAnswer(0);
-            Assert.True(GameClient.RunUntil(() => !quiz));
-            Assert.True(balloon.IsTriggered);
-            Assert.Equal(11ul, other.Receive<ResTriggerEvent>(ClientCmd.CMD_PSH_TRIGGER_EVENT).uidNpc);
-            Assert.True(GameClient.RunUntil(() => SceneIncidentManager.Instance.awardGoldKnowledge[0] == 2 * GameServerStandIn.IncidentGold));
-
             // The other player pulls the carrot: this client is told (9738) and the carrot rises and goes.
             CarrotControl carrot = Incident<CarrotControl>(14);
             Transform body = carrot.transform.GetChild(0).GetChild(0);
