@@ -192,15 +192,16 @@ public partial class IncidentTests : IDisposable
 
     /// <summary>
     /// Picks the number that the guess view asks for once it hides the numbers (the smaller or the
-    /// larger); the view then ends with a right answer, which goes out as 6.
+    /// larger); the view ends half a second later with a right answer, which goes out as 6.
     /// </summary>
     static int AnswersRightly(MushroomGuessNumUI quiz)
     {
-        Assert.True(GameClient.RunUntil(() => quiz.questionTxt.gameObject.activeSelf));
+        Assert.True(GameClient.RunUntil(() => quiz.questionTxt.text != "" && quiz.questionTxt.gameObject.activeSelf));
         int first = int.Parse(quiz.cellList[0].answerTxt.text);
         int second = int.Parse(quiz.cellList[1].answerTxt.text);
         quiz.SelectAnswer((first < second) == (quiz.questionTxt.text == "点击数字小的") ? 0 : 1);
         Assert.True(quiz.isCorrect);
+        Assert.True(GameClient.RunUntil(() => !quiz));
         return 6;
     }
 
