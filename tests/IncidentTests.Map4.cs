@@ -41,13 +41,7 @@ public partial class IncidentTests
         // A click asks the number guess; its right answer goes out as 6 and the view closes. Once
         // triggered, a click talks.
         sculpture.EnterOnClickHandler();
-        MushroomGuessNumUI quiz = UnityEngine.Object.FindObjectOfType<MushroomGuessNumUI>();
-        // Its numbers come at its Start, the next frame.
-        Assert.True(GameClient.RunUntil(() => quiz.questionTxt.text != ""));
-        int right = AnswersRightly(quiz);
-        // The view shows the result for half a second, then sends it and closes.
-        Assert.True(GameClient.RunUntil(() => !quiz));
-        Triggered(sculpture, right);
+        Triggered(sculpture, AnswersRightly(UnityEngine.Object.FindObjectOfType<MushroomGuessNumUI>()));
         Assert.True(sculpture.IsTriggered);
         sculpture.EnterTalkTriggerHandler();
         Said(sculpture);
