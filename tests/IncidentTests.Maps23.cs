@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using GameServer;
 using torvatra;
@@ -10,17 +11,61 @@ public partial class IncidentTests
 {
     static void Maps23Scene()
     {
+        // The mushroom's animated model, which it sets standing or walking as the hero comes near.
+        GameClient.Prefab("Objects/Mushroom").transform.Child("Mushroom_s_01@skin").gameObject.AddComponent<Animator>();
     }
 
-    void Plays(MushroomControl incident)
+    void Plays(MushroomControl mushroom)
     {
+        // A click closes it at once and hides its question mark, then one of five at random: a line
+        // in the bubble, the number quiz (its answer as the param), params 1 or 5, or a 3-second
+        // move lock on the player (the last and the line with param 0).
+        mushroom.EnterOnClickHandler();
+        Assert.True(mushroom.IsTriggered);
+        Assert.False(mushroom.transform.FindChild("wenhao").gameObject.activeSelf);
+        MushroomGuessNumUI quiz = UnityEngine.Object.FindObjectOfType<MushroomGuessNumUI>();
+        if (GlobalVar.center.transform.FindChild("SceneIncidentDialog2(Clone)"))
+        {
+            Said(mushroom);
+            Triggered(mushroom);
+        }
+        else if (quiz)
+        {
+            // The view deals its two numbers in its first frame; it closes half a second after the
+            // answer, which goes out then.
+            Assert.True(GameClient.RunUntil(() => quiz.cellList[0].answerTxt.text != ""));
+            int answer = AnswersRightly(quiz);
+            Assert.True(GameClient.RunUntil(() => !quiz));
+            Triggered(mushroom, answer);
+        }
+        else if (GameCarbonState.Instance.carbonData.GetMySelfPlayerUnit().GetComponent<BuffControl>().IsHasBuffByType(BuffData.TypeEnum.MoveForbid))
+        {
+            Triggered(mushroom);
+        }
+        else
+        {
+            GameClient.RunUntil(() => Param(mushroom) != null);
+            Assert.Contains(Param(mushroom) ?? -1, new[] { 1, 5 });
+            Triggered(mushroom, Param(mushroom).Value);
+        }
     }
 
-    void Plays(ProtalControl incident)
+    void Plays(ProtalControl portal)
     {
+        // Its click is empty; the manager gave each exit (204) the row of the portal (203) it pairs.
+        portal.EnterOnClickHandler();
+        SentNothing(portal);
+        List<ClientObjectData> objects = SceneIncidentManager.Instance.clientObjectDataList;
+        IEnumerable<int> exits = objects.Where(o => o.ObjectID == 204).Select(o => o.data2);
+        Assert.Equal(objects.Where(o => o.ObjectID == 203).Select(o => o.data2).Take(exits.Count()), exits);
     }
 
-    void Plays(Scene3DialogControl incident)
+    void Plays(Scene3DialogControl dialog)
     {
+        // A click sends the trigger and speaks a line; the answer speaks only while no bubble is up.
+        dialog.EnterOnClickHandler();
+        Triggered(dialog);
+        Assert.True(dialog.IsTriggered);
+        Said(dialog);
     }
 }
