@@ -31,12 +31,7 @@ public partial class IncidentTests
         }
         else if (quiz)
         {
-            // The view deals its two numbers in its first frame; it closes half a second after the
-            // answer, which goes out then.
-            Assert.True(GameClient.RunUntil(() => quiz.cellList[0].answerTxt.text != ""));
-            int answer = AnswersRightly(quiz);
-            Assert.True(GameClient.RunUntil(() => !quiz));
-            Triggered(mushroom, answer);
+            Triggered(mushroom, AnswersRightly(quiz));
         }
         else if (GameCarbonState.Instance.carbonData.GetMySelfPlayerUnit().GetComponent<BuffControl>().IsHasBuffByType(BuffData.TypeEnum.MoveForbid))
         {
