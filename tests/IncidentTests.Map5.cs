@@ -8,12 +8,6 @@ using Xunit;
 // Map 5: the incident scripts' plays and their prefabs' content.
 public partial class IncidentTests
 {
-    static void Map5Scene()
-    {
-        // The generic content is all that map 5's scripts read (the snow car's model as its first
-        // child, Athena's question mark); Athena's animated model comes with IncidentScene.
-    }
-
     void Plays(Scene5IceFlower incident)
     {
         // Walking in opens the number guess; its right answer goes out as 6, puts the hero at

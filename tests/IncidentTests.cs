@@ -258,7 +258,6 @@ public partial class IncidentTests : IDisposable
         Map1bScene();
         Maps23Scene();
         Map4Scene();
-        Map5Scene();
         Transform bubble = GameClient.Prefab("Prefabs/PublicPrefabs/SceneIncidentDialog2").transform;
         bubble.Child("Bg");
         bubble.Child("Text").gameObject.AddComponent<Text>();
