@@ -37,7 +37,7 @@ public class Scene1Zhuobielin : IncidentControlBase
                 {
                     transform.FindChild("wenhao").gameObject.SetActive(true);
                 }
-                transform.FindChild("Jack@skin").GetComponent<Animator>().Play("stand");
+                transform.FindChild("zuobielin@skin").GetComponent<Animator>().Play("stand");
                 idle = false;
             }
         }

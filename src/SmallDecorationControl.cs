@@ -37,8 +37,9 @@ public class SmallDecorationControl : IncidentControlBase
 		        string dialogstr = giftIndex == 0 ? scene.dialog1 : (giftIndex == 1 ? scene.dialog2 : scene.dialog3);
 
                 LoadDialog(dialogstr);
-                // Marks the incident triggered so the dialog is not shown again.
-                IncidentTriggeredHandler(0);
+                // Marks the incident triggered so the dialog is not shown again: the base handler, as
+                // this class's own only sets _isTriggeredOne (and with getAwardStatus 0 clicks again).
+                base.IncidentTriggeredHandler(0);
             }
         }						
     }

@@ -22,6 +22,8 @@ public class TwoWheeledControl : IncidentControlBase
 
     public override void IncidentTriggeredHandler(ulong playerId)
     {
+        // The server's answer to this client's own walk-in comes after the local call: the bike is given once.
+        if (_incidentData.IsTriggered) return;
         base.IncidentTriggeredHandler(playerId);
 
         // Players not in allPlayer get no buff and no bike.
