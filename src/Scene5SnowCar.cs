@@ -34,6 +34,8 @@ public class Scene5SnowCar : IncidentControlBase
     //事件后台发起人的触发后响应事件
     public override void IncidentTriggeredHandler(ulong playerId)
     {
+        // The server's answer to this client's own walk-in comes after the local call: the car is given once.
+        if (_incidentData.IsTriggered) return;
         base.IncidentTriggeredHandler(playerId);
 
         // A player id not in allPlayer gets only the base handling.

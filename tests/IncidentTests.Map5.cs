@@ -41,7 +41,7 @@ public partial class IncidentTests
         incident.EnterTriggerHandler();
         Triggered(incident);
         Assert.True(me.GetComponent<BuffControl>().IsHasBuffByType(BuffData.TypeEnum.SpeedChange));
-        Assert.NotNull(me.GetComponentInChildren<CarDelayEnable>());
+        Assert.Single(me.GetComponentsInChildren<CarDelayEnable>());
         Assert.False(incident.gameObject.activeSelf);
     }
 

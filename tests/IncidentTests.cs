@@ -254,8 +254,7 @@ public partial class IncidentTests : IDisposable
         {
             IncidentPrefab(name);
         }
-        Map1aScene();
-        Map1bScene();
+        Map1Scene();
         Maps23Scene();
         Map4Scene();
         Transform bubble = GameClient.Prefab("Prefabs/PublicPrefabs/SceneIncidentDialog2").transform;
