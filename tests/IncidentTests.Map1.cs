@@ -1,8 +1,4 @@
-using System.Linq;
-using GameServer;
-using torvatra;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // Map 1 and the small decorations of maps 1 and 2: the incident scripts' plays and their prefabs'

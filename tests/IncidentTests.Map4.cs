@@ -1,8 +1,4 @@
-using System.Linq;
-using GameServer;
-using torvatra;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // Map 4: the incident scripts' plays and their prefabs' content.

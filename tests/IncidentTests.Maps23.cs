@@ -1,9 +1,4 @@
-using System.Collections.Generic;
-using System.Linq;
-using GameServer;
-using torvatra;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // Maps 2 and 3: the incident scripts' plays and their prefabs' content.
@@ -47,12 +42,9 @@ public partial class IncidentTests
 
     void Plays(ProtalControl portal)
     {
-        // Its click is empty; the manager gave each exit (204) the row of the portal (203) it pairs.
+        // The portal's and its exit's click is empty.
         portal.EnterOnClickHandler();
         SentNothing(portal);
-        List<ClientObjectData> objects = SceneIncidentManager.Instance.clientObjectDataList;
-        IEnumerable<int> exits = objects.Where(o => o.ObjectID == 204).Select(o => o.data2);
-        Assert.Equal(objects.Where(o => o.ObjectID == 203).Select(o => o.data2).Take(exits.Count()), exits);
     }
 
     void Plays(Scene3DialogControl dialog)

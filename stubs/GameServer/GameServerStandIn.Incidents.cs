@@ -2,7 +2,8 @@
 // objects, as its position table places them, go out with the scene (8976's NpcList). A trigger
 // (9735) is answered to the sender (9736) and told to the room's other members (9738), and the sender
 // gets its award (9742, gold). Each room keeps the incidents triggered in it, with the param each
-// trigger carried (a quiz's answer); a second trigger of one is refused. A single-player room's round (9499) has a computer player (isDummy) on the other side.
+// trigger carried (a quiz's answer); a second trigger of one is refused. A single-player room's round
+// (9499) has a computer player (isDummy) on the other side.
 using System.Collections.Generic;
 using rallavio;
 using torvatra;
