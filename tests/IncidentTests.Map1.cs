@@ -109,22 +109,6 @@ public partial class IncidentTests
         SentNothing(incident);
     }
 
-    void Plays(CrystalControl incident)
-    {
-        // The base click: the trigger goes out and the room's answer marks it triggered.
-        incident.EnterOnClickHandler();
-        Triggered(incident);
-        Assert.True(incident.IsTriggered);
-    }
-
-    void Plays(DragonControl incident)
-    {
-        // The base click: the trigger goes out and the room's answer marks it triggered.
-        incident.EnterOnClickHandler();
-        Triggered(incident);
-        Assert.True(incident.IsTriggered);
-    }
-
     void Plays(GetMapControl incident)
     {
         // Its click only logs.

@@ -97,7 +97,7 @@ public partial class IncidentTests : IDisposable
     {
         switch (incident)
         {
-            case GoldBoxControl x: Plays(x); break;
+            case GoldBoxControl x: ClickTriggers(x); break;
             case RandomItemControl x: Plays(x); break;
             case BallAnsControl x: Plays(x); break;
             case CarrotControl x: Plays(x); break;
@@ -106,8 +106,8 @@ public partial class IncidentTests : IDisposable
             case AppleTrashControl x: Plays(x); break;
             case BottleTrashControl x: Plays(x); break;
             case CompassControl x: Plays(x); break;
-            case CrystalControl x: Plays(x); break;
-            case DragonControl x: Plays(x); break;
+            case CrystalControl x: ClickTriggers(x); break;
+            case DragonControl x: ClickTriggers(x); break;
             case GetMapControl x: Plays(x); break;
             case GlobeControl x: Plays(x); break;
             case LeafControl x: Plays(x); break;
@@ -205,11 +205,15 @@ public partial class IncidentTests : IDisposable
         return 6;
     }
 
-    void Plays(GoldBoxControl gold)
+    /// <summary>
+    /// The base click (the gold box, the crystal, the dragon): the trigger goes out and the room's
+    /// answer marks it triggered.
+    /// </summary>
+    void ClickTriggers(IncidentControlBase incident)
     {
-        gold.EnterOnClickHandler();
-        Triggered(gold);
-        Assert.True(gold.IsTriggered);
+        incident.EnterOnClickHandler();
+        Triggered(incident);
+        Assert.True(incident.IsTriggered);
     }
 
     void Plays(RandomItemControl box)
