@@ -22,6 +22,11 @@ public class AchievementBox : MonoBehaviour {
         ani = GetComponent<Animator>();
     }
 
+    void OnDestroy()
+    {
+        TorvatraCustomEvent.UpdatePanelEvent -= CompleteTake;
+    }
+
     public void Init(torvatra.AchievementBoxInfo info)
     {
         myInfo = info;
@@ -29,11 +34,12 @@ public class AchievementBox : MonoBehaviour {
     }
 
     /// <summary>
-    /// CompleteTake stays subscribed until a take-award response comes in. Any other command shows
+    /// CompleteTake stays subscribed until a take-award response comes in or the box is destroyed. Any other command shows
     /// the error text and leaves it subscribed.
     /// </summary>
     public void OnPointerClick()
     {
+        TorvatraCustomEvent.UpdatePanelEvent -= CompleteTake;
         TorvatraCustomEvent.UpdatePanelEvent += CompleteTake;
 
         //发送请求
