@@ -312,13 +312,16 @@ public class AuctionManager : EventDispatcher,IPacketReceiver
         else if (cmd == ClientCmd.CMD_RES_SEARCH_AUCTIONGOODS)
         {
             ResSearchAuctionGoods res = packet.readPBBody<ResSearchAuctionGoods>();
-            // The notice shows on a null reply, but the lines below still read res.GoodsInfo.
+            // The notice shows on a null reply, which leaves the search list empty.
             if (res == null)
             {
                 MoveTextManager.Instance.Add2DTextDefault("没有搜索到该物品", 1.0f);
             }
             _searchGoodList.Clear();
-            _searchGoodList.AddRange(res.GoodsInfo);
+            if (res != null)
+            {
+                _searchGoodList.AddRange(res.GoodsInfo);
+            }
             _auctionUI.updateContentView();
             
         }
