@@ -236,8 +236,7 @@ public class AuctionUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Modes 0 and 1 share the goods cell, and 2 uses the sell cell; mode 3 keeps whatever template
-	/// was set before.
+	/// Modes 0, 1 and 3 share the goods cell, and 2 uses the sell cell.
 	/// </summary>
 	public void updateCurrentView()
 	{
@@ -252,6 +251,10 @@ public class AuctionUI : MonoBehaviour
 		else if (AuctionManager.Instance.getIndexMoudle() == 2)
 		{
 			_currentCellPrefab = _cellSellPrefab;
+		}
+		else if (AuctionManager.Instance.getIndexMoudle() == 3)
+		{
+			_currentCellPrefab = _cellPrefab;
 		}
 	}
 
