@@ -99,7 +99,7 @@ public class AudioManager
     public void setMuteLevel(int level, bool isMute)
     {
         // Level must be 1 or 2. Any other value indexes outside the two-entry list and throws.
-        musicMuteBool[level - 1] = isMute;
+        musicMuteBool[level - 1] = !isMute;
         if(isMute)
         {
             if (level == 1)
@@ -107,7 +107,7 @@ public class AudioManager
                 //清除缓存中音乐
                 foreach (string key in musicCacheList.Keys)
                 {
-                    QualityManager.RecycleAssetBundle(UrlManager.ModelPath(musicCacheList[key].data.fileName, "Roles"), false);
+                    QualityManager.RecycleAssetBundle(UrlManager.ModelPath(musicCacheList[key].data.fileName, "Audios"), false);
 
                     musicCacheList[key].dispose();
                     GameObject.Destroy(musicCacheList[key]);
@@ -118,7 +118,7 @@ public class AudioManager
             {
                 foreach (string key in soundCacheList.Keys)
                 {
-                    QualityManager.RecycleAssetBundle(UrlManager.ModelPath(soundCacheList[key].data.fileName, "Roles"), false);
+                    QualityManager.RecycleAssetBundle(UrlManager.ModelPath(soundCacheList[key].data.fileName, "Audios"), false);
 
 					soundCacheList[key].dispose();
 					GameObject.Destroy(soundCacheList[key]);
@@ -226,6 +226,8 @@ public class AudioManager
 	{
 		currentLoadMusic = string.Empty;
 		AudioVO vo = (AudioVO)param.param;
+		if (musicCacheList.ContainsKey(vo.fileName) || soundCacheList.ContainsKey(vo.fileName))
+			return;
 		AudioItem item = GetAudioItem(vo.fileName);
 		//默认循环
 		item.loop = (vo.isLoop == -1) ?false:true;
