@@ -316,6 +316,7 @@ public class AutoUpdate : MonoBehaviour
         {
             myThreadScheduler.AbortASyncThreads(false);
             showWarning("网络连接中断导致游戏更新失败，是否重试？取消退出游戏");
+            return;
         }
         checkComped();
     }
