@@ -365,8 +365,8 @@ public class BagManager : EventDispatcher, IPacketReceiver
         //预备四个方向布局
         //左上角
         int widthOne = (int)(cellPosition.x + (cellRect.rect.width - cellRect.rect.width * cellRect.pivot.x));
-        // Top edge of the cell: y minus height*(1-pivot.y), with y negative going down the screen.
-        int heightOne = (int)(cellPosition.y - (cellRect.rect.height - cellRect.rect.height * cellRect.pivot.y));
+        // Top edge of the cell: y plus height*(1-pivot.y), with y negative going down the screen.
+        int heightOne = (int)(cellPosition.y + (cellRect.rect.height - cellRect.rect.height * cellRect.pivot.y));
 
         if (widthOne + widthHeight.x <= screenWidth && widthHeight.y - heightOne <= screenHeight)
         {
