@@ -48,6 +48,7 @@ public class CarbonResult : MonoBehaviour, IPacketReceiver
 	public Text _wardText;
 	private List<int> _awardIdList = new List<int>();
 	private int indexCard;
+	private bool isPicked;
 
 	public Transform container;
 	public GameObject ItemBattlePlayerTemp;
@@ -100,6 +101,7 @@ public class CarbonResult : MonoBehaviour, IPacketReceiver
 	/// </summary>
 	private void initCard()
 	{
+		isPicked = false;
 		_cardImage1.gameObject.SetActive(false);
 		_cardImage2.gameObject.SetActive(false);
 		_cardImage3.gameObject.SetActive(false);
@@ -124,7 +126,12 @@ public class CarbonResult : MonoBehaviour, IPacketReceiver
 	public void cardBtn(int index)
 	{
 		// The return to the room is queued before the empty-list check, so a pick always leaves
-		// the screen even with no awards loaded.
+		// the screen even with no awards loaded. Only the first pick of a draw counts.
+		if (isPicked)
+		{
+			return;
+		}
+		isPicked = true;
 		indexCard = index;
 
 		Invoke("closeAward", 3.0f);
