@@ -157,6 +157,7 @@ public class CatAI : ComponentBase, IEventListener
                     {
                         if (!h.isCatched)
                         {
+                            isChangedMouse = false;
                             _target = mouse.transform;
                         }
                     }
