@@ -90,7 +90,8 @@ public class ChatRoomUI : AbsChatRoom {
                 break;
             case torvatra.enChatChannel.enChatChannel_Private:
                 m_btnChoose.transform.GetChild(0).GetComponent<Text>().text = "私聊";
-                // With no known sender, the input and m_receverID keep whatever they held before.
+                // With no known sender, the input keeps whatever it held before and there is no receiver.
+                m_receverID = 0;
                 if (ChatRoomManager.Instance.privateEventData.senderUid != 0) {
                     m_receverID = ChatRoomManager.Instance.privateEventData.senderUid;
                     privateTop = "【我】对【" + ChatRoomManager.Instance.privateEventData.senderName + "】说：";
