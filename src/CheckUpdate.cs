@@ -20,7 +20,7 @@ public class CheckUpdate : MonoBehaviour
     public PackInfo[] m_Packs = null;
     public delegate void CompleteUpdate(PackInfo[] arr);
     public event CompleteUpdate onCompleteCallBack;
-    private string m_StrPath = Application.persistentDataPath + "/settingConfig.ver";
+    private string m_StrPath = null;
     public string m_TargetVersion = string.Empty;
     public string m_Other = string.Empty;
     /// <summary>
@@ -28,6 +28,7 @@ public class CheckUpdate : MonoBehaviour
     /// </summary>
     public bool IsNeedCopyFile(List<string> needCopyFiles)
     {
+        m_StrPath = Application.persistentDataPath + "/settingConfig.ver";
         if (File.Exists(m_StrPath))
         {
             if (AutoUpdate.replaceVersion > Convert.ToInt32(GlobalVar.replaceVersion))
