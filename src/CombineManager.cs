@@ -135,9 +135,9 @@ public class CombineManager : ValnoZa.EventDispatcher, IPacketReceiver
         switch (key)
         {
             case (int)CareerEventId.GOLDCHANGED:
-                // The search is by tag, not by name, so the combine UI has to carry this exact tag
+                // The search is by name, so the combine UI instance has to carry this exact name
                 // to get gold updates.
-                GameObject combineObj = GameObject.FindGameObjectWithTag("EquipCombineUI(Clone)");
+                GameObject combineObj = GameObject.Find("EquipCombineUI(Clone)");
                 if (combineObj)
                 {
                     combineObj.GetComponent<CombineUI>().updateGold();
