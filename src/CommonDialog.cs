@@ -20,12 +20,13 @@ public class CommonDialog : MonoBehaviour {
         get
         {
             // Searches the scene on every access; if none is found, a new bare object is created
-            // whose commonDialog is still unset until its own Start runs.
+            // and its commonDialog is resolved right away.
             c_instance = FindObjectOfType(typeof(CommonDialog)) as CommonDialog;
             if (c_instance == null)
             {
                 GameObject obj = new GameObject("CommonDialog");
                 c_instance = obj.AddComponent(typeof(CommonDialog)) as CommonDialog;
+                c_instance.Start();
             }
 
             return c_instance;
