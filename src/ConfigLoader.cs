@@ -130,7 +130,16 @@ public class ConfigLoader : EventDispatcherProxy , AsyncCallBackClass
 		// key DecodeOne asks for.
 		foreach(string localPath in loadingPaths)
 		{
-			Stream s = GetMemStreamByBinary(localPath + ".bytes");
+			Stream s = null;
+			try
+			{
+				s = GetMemStreamByBinary(localPath + ".bytes");
+			}
+			catch (IOException e)
+			{
+				// A missing file counts as a failed load, so LOAD_FAILED fires and the lock is freed.
+				Debug.Log(localPath + " load failed: " + e.Message);
+			}
 			if(s == null)
 			{
 				result = false;
