@@ -169,9 +169,9 @@ public class CreateRoom : EventDispatcherProxy {
 
         if (passWord != null)
         {
-            // An empty password counts as none; one to three characters is rejected. Only length 4
-            // is sent, so longer input is silently dropped.
-            if (passWord.Length < 4 && passWord.Length > 0)
+            // An empty password counts as none; any other length than 4 is rejected. Only length 4
+            // is sent.
+            if (passWord.Length != 4 && passWord.Length > 0)
             {
                 MoveTextManager.Instance.Add2DText(new Vector2(0, 0), "密码长度不符，请输入四位数密码或为空！！！！", MoveTextManager.Instance.defaultColor, 0.5f);
                 return;
