@@ -94,6 +94,11 @@ public class DataManager : EventDispatcher
 	private void DecodeOne(string tag)
 	{
 		Stream stream = _configLoader.GetFileStreamByPath(tag);
+		// After a failed load the stream can be null, and there is nothing to decode or close.
+		if (stream == null)
+		{
+			return;
+		}
 		
 		// Tags with no case, such as rallavio_actor_info, are loaded but never parsed, though
 		// their stream is still closed.
@@ -121,7 +126,6 @@ public class DataManager : EventDispatcher
 			break;
 		}
 		
-		// After a failed load the stream can be null, and Close would then throw.
 		stream.Close();
 		stream.Dispose();
 	}
