@@ -143,6 +143,7 @@ public class DragObject : MonoBehaviour
 	{
 		current = cur;
 		isInScene = false;
+		isInArea = CheckInEditArea(current.transform);
 	}
 
 	//计算物品下边顶点，并判断这些顶点是否在碰撞体之上
