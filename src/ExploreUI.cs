@@ -77,8 +77,8 @@ public class ExploreUI : MonoBehaviour {
         // it.
         ExploreManager.Instance._currentOpenEx = null;
         ExploreManager.Instance.reqExplore();
-        // Listener for event 101; OnDestroy detaches 101 through DmRuntimeData instead of
-        // EventMgr, so the two calls are not a matched pair.
+        // Listener for event 101; OnDestroy detaches 101 through EventMgr, so the two calls are
+        // a matched pair.
         EventMgr.Instance.AddListener(101, this, this.evenHandlerData);
         _openbg.gameObject.SetActive(false);
         _previewbg.gameObject.SetActive(false);
@@ -130,7 +130,7 @@ public class ExploreUI : MonoBehaviour {
 
     void OnDestroy()
     {
-        DmRuntimeData.Instance.DetachListener(101, this, this.evenHandlerData);
+        EventMgr.Instance.DetachListener(101, this, this.evenHandlerData);
         ExploreManager.Instance._exploreUI = null;
         CustomEventHandler.customEvent -= Refrsh_customEvent;
     }
