@@ -127,7 +127,8 @@ namespace Foundation.Utils
         {
             // The new handler is only queued in listAdd. It joins the active list at the next
             // TickUpdate.
-            if (!this.m_updateList.list.Contains(handler))
+            this.m_updateList.listRemove.Remove(handler);
+            if (!this.m_updateList.list.Contains(handler) && !this.m_updateList.listAdd.Contains(handler))
             {
                 this.m_updateList.listAdd.Add(handler);
             }
@@ -136,6 +137,7 @@ namespace Foundation.Utils
         //移除回调
         public void RemoveUpdateHandler(XTimer.UpdateHandler handler)
         {
+            this.m_updateList.listAdd.Remove(handler);
             if (this.m_updateList.list.Contains(handler))
             {
                 this.m_updateList.listRemove.Add(handler);
@@ -162,7 +164,6 @@ namespace Foundation.Utils
                 // the extra 0.02 is lost.
                 if (value.m_elapsedTime >= value.m_totalTime)
                 {
-                    key(value.m_vo);
                     if (!value.m_repeat)
                     {
                         //从定时器中移除
@@ -172,6 +173,7 @@ namespace Foundation.Utils
                     {
                         value.m_elapsedTime = 0f;
                     }
+                    key(value.m_vo);
                 }
             }
 
