@@ -313,7 +313,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
     //推荐好友刷新一批
     public void RecommendNewBatch()
     {
-        if (currentFriendType != FriendType.Recommend)
+        if (currentFriendType != FriendType.Recommend || curPageCount == 0)
             return;
 
         curPageIndex++;
@@ -354,11 +354,11 @@ public class FriendManager : EventDispatcher, IPacketReceiver
     //请求列表全部同意
     public void AskAllAgree()
     {
-        // Accepts only the requests on the page being shown. That page must already be in
-        // cacheAsk, or the indexer throws KeyNotFoundException.
+        // Accepts only the requests on the page being shown. Nothing is sent when that page is
+        // not in cacheAsk.
         if (currentFriendType == FriendType.Ask)
         {
-            if (cacheAsk.cache[curPageIndex].Count > 0)
+            if (cacheAsk.cache.ContainsKey(curPageIndex) && cacheAsk.cache[curPageIndex].Count > 0)
             {
                 ReqAgreeAddFriend req = new ReqAgreeAddFriend();
                 foreach (var item in cacheAsk.cache[curPageIndex])
@@ -399,6 +399,10 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                     return;
                 }
 
+                // A reply for a tab left while it was in flight is dropped.
+                if (currentFriendType != FriendType.List)
+                    return;
+
                 // Nothing is cached, so pageCount stays 0 and the next ReqChangeType requests
                 // again.
                 if (resList.AllCount == 0)
@@ -425,6 +429,8 @@ public class FriendManager : EventDispatcher, IPacketReceiver
 
             case ClientCmd.CMD_RES_GET_RECOMMEND_FRIENDLIST:
                 ResGetRecommendFriendList resRecommend = packet.readPBBody<ResGetRecommendFriendList>();
+                if (currentFriendType != FriendType.Recommend)
+                    return;
 
                 if (resRecommend.AllCount == 0)
                 {
@@ -467,7 +473,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                 ResGetAskFriendList resAsk = packet.readPBBody<ResGetAskFriendList>();
 
                 //在好友主界面外 ，只统计数量
-                if (!isFriendUIOpen)
+                if (!isFriendUIOpen || currentFriendType != FriendType.Ask)
                 {
                     askFriendsCount = resAsk.AllCount;
                     CheckMainCityFriendIcon();
