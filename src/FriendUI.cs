@@ -194,6 +194,8 @@ public class FriendUI : MonoBehaviour
         {
             Destroy(item.gameObject);
         }
+        defaultList.Clear();
+        recommendList.Clear();
     }
 
     void LoadTemplate()
