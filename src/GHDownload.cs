@@ -51,7 +51,7 @@ public class GHDownload
                     AutoUpdate.g_CountBytes += urlInfo.mFileSize;
                     return false;
                 }
-                tFileObj = File.OpenWrite(t_filePath);
+                tFileObj = new FileStream(t_filePath, FileMode.Create);
                 tFileObj.Seek(0, SeekOrigin.Begin);
             }
             else
