@@ -450,9 +450,8 @@ public class GameCarbonManager : ISubPacketReceiver
 
         GameObject otherplayer = GameObject.Instantiate(linkObj) as GameObject;
         otherplayer.transform.position = param1.pos;
-        // LookRotation receives (0, rotationY, 0) as a direction, not as Euler angles. Any nonzero
-        // rotationY gives a straight-up facing, and 0 gives a zero vector.
-        otherplayer.transform.rotation = Quaternion.LookRotation(rotateEuler);
+        // (0, rotationY, 0) is applied as Euler angles, so the player turns to the given yaw.
+        otherplayer.transform.rotation = Quaternion.Euler(rotateEuler);
         otherplayer.transform.parent = ActorRoot;
         otherplayer.GetComponent<Suit>().Equip(param1.equipList);
         // DmStart runs before UID and name are assigned, so it cannot rely on them.
@@ -528,7 +527,7 @@ public class GameCarbonManager : ISubPacketReceiver
 
         GameObject otherplayer = GameObject.Instantiate(linkObj) as GameObject;
         otherplayer.transform.position = param1.pos;
-        otherplayer.transform.rotation = Quaternion.LookRotation(rotateEuler);
+        otherplayer.transform.rotation = Quaternion.Euler(rotateEuler);
         otherplayer.transform.parent = ActorRoot;
         otherplayer.GetComponent<Suit>().Equip(param1.equipList);
         PlayerUnit playerunit = otherplayer.AddComponent<PlayerUnit>();
@@ -623,18 +622,20 @@ public class GameCarbonManager : ISubPacketReceiver
         catobj.AddComponent<NavMeshAgent>();
     }
 
+    private class CoroutineHost : MonoBehaviour { }
+
     public void CatBirthTimeEffect()
     {
         //此方法创建计时器然后获取猫进行出生的一系列操作
         for (int i = 0; i < GameCarbonState.Instance.carbonData.catPlayer.Count; i++)
         {
             GameObject timeobj = new GameObject();
-            // MonoBehaviour is added directly as a component to get a coroutine host. That host is
+            // An empty MonoBehaviour subclass is added as a component to get a coroutine host. That host is
             // destroyed when the coroutine ends.
-            timeobj.AddComponent<MonoBehaviour>();
+            timeobj.AddComponent<CoroutineHost>();
             if (GameCarbonState.Instance.carbonData.catPlayer[i])
             {
-                timeobj.GetComponent<MonoBehaviour>().StartCoroutine(CatBirthTime(timeobj, GameCarbonState.Instance.carbonData.catPlayer[i].gameObject, i));
+                timeobj.GetComponent<CoroutineHost>().StartCoroutine(CatBirthTime(timeobj, GameCarbonState.Instance.carbonData.catPlayer[i].gameObject, i));
             }
         }
     }
