@@ -304,7 +304,7 @@ public class GuideSceneManager
         // A throwaway GameObject hosts the coroutine, because this class is not a MonoBehaviour.
         // The coroutine destroys its host when it finishes.
         GameObject ss = new GameObject();
-        MonoBehaviour m = ss.AddComponent<MonoBehaviour>();
+        MonoBehaviour m = ss.AddComponent<CoroutineHost>();
         m.StartCoroutine(StartNewTurn(ss));
         Debug.Log("引导捕捉结束,画面出现5S倒计时");
         NoviceGuideManager.Instance.guideByPoint(1090);
@@ -354,7 +354,7 @@ public class GuideSceneManager
         w.gameObject.GetComponent<CountDown>().Init(5f, "游戏即将结束", 2);
         w.gameObject.GetComponent<CountDown>().RoundOver(2);
         GameObject ww = new GameObject();
-        MonoBehaviour m = ww.AddComponent<MonoBehaviour>();
+        MonoBehaviour m = ww.AddComponent<CoroutineHost>();
         m.StartCoroutine(StartOverGame(ww));
         NoviceGuideManager.Instance.guideByPoint(1121);
     }
@@ -426,4 +426,8 @@ public class GuideSceneManager
         GameObject.Find("MainCity(Clone)/ActorRoot/HeroPlayer").transform.localPosition =new Vector3(0f, 3f, 6f);
     }
     #endregion
+    // Empty component that only hosts coroutines.
+    private class CoroutineHost : MonoBehaviour
+    {
+    }
 }
