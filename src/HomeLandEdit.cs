@@ -194,6 +194,21 @@ public class HomeLandEdit : MonoBehaviour, IPacketReceiver {
             GetPreBuild();
             NewHomeLandManager.Instance.isFirstGetPreBuild = false;
         }
+        else
+        {
+            foreach (Transform child in NewHomeLandManager.Instance.HomeLandObj.transform)
+            {
+                int x = (int)child.position.x / mapsingaldistance + mapdistnce / 2;
+                int z = (int)child.position.z / mapsingaldistance + mapdistnce / 2;
+                for (int a = x - enableDistance; a < x + enableDistance; a++)
+                {
+                    for (int b = z - enableDistance; b < z + enableDistance; b++)
+                    {
+                        mapindex[a][b] = 1;
+                    }
+                }
+            }
+        }
         // Receivers are registered before the visit request at the end of Start is sent, so its
         // reply is delivered to this screen.
         AddNetObject();
@@ -718,6 +733,11 @@ public class HomeLandEdit : MonoBehaviour, IPacketReceiver {
             //右击取消
             if (Input.GetMouseButtonDown(1))
             {
+                if (isChoose)
+                {
+                    NetRemoveBuilding(ulong.Parse(currentEdit.name.ToString()));
+                    isChoose = false;
+                }
                 // lastEdit is set to the object just before it is destroyed.
                 NewHomeLandManager.Instance.lastEdit = currentEdit;
                 Destroy(currentEdit);
@@ -831,11 +851,11 @@ public class HomeLandEdit : MonoBehaviour, IPacketReceiver {
             return;
         }
         NetRemoveBuilding(ulong.Parse(NewHomeLandManager.Instance.lastEdit.name.ToString()));
-        // The children are detached so they stay in the scene when the building is destroyed.
-        currentEdit.transform.DetachChildren();
+        // The children are destroyed together with the building.
         Destroy(currentEdit);
         currentEdit = null;
         isMove = false;
+        isChoose = false;
     }
     //改变选择框颜色
     private void ChangeShape(GameObject current, bool isInArea)
