@@ -76,22 +76,21 @@ public class HomeLandCamera : MonoBehaviour {
 				offset.z = offset.y;
 				offset.y = 0;
 				Vector3 newposition = transform.position + offset;
-				// Past a bound the camera is pinned just inside it. Only the z lower test has an
-				// else, so the translate runs whenever z stays above 121, even after another bound
-				// was hit.
+				// Past a bound the camera is pinned just inside it. The translate is applied only
+				// when every bound is respected.
 				if(newposition.x<=-46f){
 					transform.position = new Vector3 (-45.9f,transform.position.y,transform.position.z);
 				}
-				if(newposition.x>=48f){
+				else if(newposition.x>=48f){
 					transform.position = new Vector3 (47.9f,transform.position.y,transform.position.z);
 				}
-				if(newposition.y<=40f){
+				else if(newposition.y<=40f){
 					transform.position = new Vector3 (transform.position.x,40.1f,transform.position.z);
 				}
-				if(newposition.z>=305f){
+				else if(newposition.z>=305f){
 					transform.position = new Vector3 (transform.position.x,transform.position.y,304.99f);
 				}
-				if(newposition.z<=121f){
+				else if(newposition.z<=121f){
 					transform.position = new Vector3 (transform.position.x,transform.position.y,121.01f);
 				}else{
 					transform.Translate (offset);

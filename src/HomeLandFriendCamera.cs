@@ -36,24 +36,24 @@ public class HomeLandFriendCamera : MonoBehaviour {
 				offset = -offset * 0.5f;
 
 				Vector3 newposition = transform.position + offset;
-				// Out of range, the camera is pinned just inside the limit. Only the last z check
-				// is tied to the translate, so moving past the other limits is still applied.
+				// Out of range, the camera is pinned just inside the limit. The translate is
+				// applied only when every limit is respected.
 				if(newposition.x<=-150f){
 					transform.position = new Vector3 (-149.9f,transform.position.y,transform.position.z);
 				}
-				if(newposition.x>=150f){
+				else if(newposition.x>=150f){
 					transform.position = new Vector3 (149.9f,transform.position.y,transform.position.z);
 				}
-				if(newposition.y<=17f){
+				else if(newposition.y<=17f){
 					transform.position = new Vector3 (transform.position.x,18f,transform.position.z);
 				}
-				if(newposition.y>=111f){
+				else if(newposition.y>=111f){
 					transform.position = new Vector3 (transform.position.x,110.99f,transform.position.z);
 				}
-				if(newposition.z>=220f){
+				else if(newposition.z>=220f){
 					transform.position = new Vector3 (transform.position.x,transform.position.y,219.99f);
 				}
-				if(newposition.z<=16f){
+				else if(newposition.z<=16f){
 					transform.position = new Vector3 (transform.position.x,transform.position.y,16.01f);
 				}else{
 					transform.Translate (offset);
