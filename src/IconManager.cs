@@ -40,9 +40,11 @@ public class IconManager {
 				iconDic.Add(o.name,(o as Sprite));
 			}
 			m_textures.Add(atlaName,iconDic);
-			// Indexer throws if the first requested sprite is absent, after the atlas is already
-			// cached.
-			result = iconDic[spriteName];
+			// Missing sprites fall back to "104001", as later requests do.
+			if(!iconDic.TryGetValue(spriteName, out result))
+			{
+				result = iconDic["104001"];
+			}
 		}
 		else {
 			Debug.LogError("加载Assetbundle图集失败:" + atlaName);
