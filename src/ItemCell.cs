@@ -11,7 +11,9 @@ public class ItemCell:MonoBehaviour
 	void Start()
 	{
 		// Hidden by default; setData shows it only for counts above 1.
-		_num.gameObject.SetActive(false);
+		if(_currentInfo == null){
+			_num.gameObject.SetActive(false);
+		}
 	}
 
 	  //数据对象方式设置格子显示，用于静态模板数据显示
@@ -21,9 +23,7 @@ public class ItemCell:MonoBehaviour
 	  	// Icons are named by item id.
 	  	_icon.sprite = IconManager.Instance.LoadIcon("Icon_01",currentInfo.id.ToString());
 		_num.text = num.ToString();
-		if(num>1){
-			_num.gameObject.SetActive(true);
-		}
+		_num.gameObject.SetActive(num>1);
 	  }
 	  public void onClick()
 	  {
