@@ -35,9 +35,9 @@ public class Item_Boom : MonoBehaviour {
 
         m_head.overrideSprite = IconManager.Instance.LoadIcon("Icon_01",
             HeadIconName.GetName((int) DmRuntimeData.Instance.getActorBasicData().model));
-        m_name.text = string.Format("姓名: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorName());
-        m_lv.text = string.Format("等级: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
-        m_boom.text = string.Format("繁荣: <color=write>{0}</color>", myBoom);
+        m_name.text = string.Format("姓名: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorName());
+        m_lv.text = string.Format("等级: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
+        m_boom.text = string.Format("繁荣: <color=white>{0}</color>", myBoom);
     }
 
     public void Init(ulong uid, int rank, int headIndex, string name, int level, int boom)

@@ -69,8 +69,8 @@ public class Item_Exp : MonoBehaviour {
 
         m_head.overrideSprite = IconManager.Instance.LoadIcon("Icon_01",
             HeadIconName.GetName((int) DmRuntimeData.Instance.getActorBasicData().model));
-        m_name.text = string.Format("姓名: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorName());
-        m_lv.text = string.Format("等级: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
-        m_exp.text = string.Format("经验: <color=write>{0}</color>", myExp);
+        m_name.text = string.Format("姓名: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorName());
+        m_lv.text = string.Format("等级: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
+        m_exp.text = string.Format("经验: <color=white>{0}</color>", myExp);
     }
 }
