@@ -68,8 +68,8 @@ public class Item_Learning : MonoBehaviour {
         }
 
         m_head.overrideSprite = IconManager.Instance.LoadIcon("Icon_01", HeadIconName.GetName((int)DmRuntimeData.Instance.getActorBasicData().model));
-        m_name.text = string.Format("姓名: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorName());
-        m_lv.text = string.Format("等级: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
-        m_learning.text = string.Format("学识: <color=write>{0}</color>", myLearning);
+        m_name.text = string.Format("姓名: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorName());
+        m_lv.text = string.Format("等级: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
+        m_learning.text = string.Format("学识: <color=white>{0}</color>", myLearning);
     }
 }
