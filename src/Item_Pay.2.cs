@@ -43,9 +43,9 @@ public class Item_Pay : MonoBehaviour {
 
         m_head.overrideSprite = IconManager.Instance.LoadIcon("Icon_01",
             HeadIconName.GetName((int) DmRuntimeData.Instance.getActorBasicData().model));
-        m_name.text = string.Format("姓名: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorName());
-        m_lv.text = string.Format("等级: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
+        m_name.text = string.Format("姓名: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorName());
+        m_lv.text = string.Format("等级: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
         // Replaces the label outright, while Init appends to it.
-        m_pay.text = string.Format("金额: <color=write>{0}</color> 钻", myPay);
+        m_pay.text = string.Format("金额: <color=white>{0}</color> 钻", myPay);
     }
 }
