@@ -33,11 +33,11 @@ public class Item_Torvatra : MonoBehaviour {
 
         m_head.overrideSprite = IconManager.Instance.LoadIcon("Icon_01",
             HeadIconName.GetName((int) DmRuntimeData.Instance.getActorBasicData().model));
-        m_name.text = string.Format("姓名: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorName());
-        m_lv.text = string.Format("等级: <color=write>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
-        m_score.text = string.Format("积分: <color=write>{0}</color>", myScore);
+        m_name.text = string.Format("姓名: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorName());
+        m_lv.text = string.Format("等级: <color=white>{0}</color>", DmRuntimeData.Instance.GetActorLevel());
+        m_score.text = string.Format("积分: <color=white>{0}</color>", myScore);
         // The win rate is stored times 100; integer division makes 6789 show "67%".
-        m_winRate.text = string.Format("胜率: <color=write>{0}</color>", myWinRate/100 + "%");
+        m_winRate.text = string.Format("胜率: <color=white>{0}</color>", myWinRate/100 + "%");
     }
 
     public void Init(ulong uid, int rank, int headIndex, string name, int level, long score, int winRate)
