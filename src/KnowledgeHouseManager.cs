@@ -727,7 +727,7 @@ public class KnowledgeHouseManager : EventDispatcher, IPacketReceiver
     public void SendChangeReadFinish(int id)
     {
         ReqUpdateLearning reqUpdate = new ReqUpdateLearning();
-        reqUpdate.PropID = enLearningPropID.enLearningPropID_GoldCanGet;
+        reqUpdate.PropID = enLearningPropID.enLearningPropID_ReadFinish;
         reqUpdate.LearningID = id;
         reqUpdate.PropValue = 1;
         NetEngine.Instance.SendMsg<ReqUpdateLearning>((ushort)ClientCmd.CMD_REQ_UPDATE_LEARNING, reqUpdate);
