@@ -182,7 +182,7 @@ public class KnowledgeHouseReadView : MonoBehaviour {
 		RefreshNextBtnStatus();
 		RefreshStoreStatus();
 
-		if(_info.readPercent < 50){
+		if(_info.readPercent <= 0.5f){
 			_isRandomAwardRight = true;
 		} else {
 			_isRandomAwardRight = false;
