@@ -12,7 +12,7 @@ public class LoadArtAssets : MonoBehaviour {
         get
         {
             // Created on first access with new rather than attached to a GameObject.
-            if (instance == null)
+            if (ReferenceEquals(instance, null))
             {
                 instance = new LoadArtAssets();
             }
