@@ -8,6 +8,6 @@ public class LoadFileType {
 	public static string TEXT = "text";
 	public static string UNITY3D = "unity3d";
 	public static string MODULE_RESOURCE = "moduleResource";
-	public static string BINARY = "image";
+	public static string BINARY = "binary";
 	public static string AUDIO = "audio";
 }
