@@ -128,9 +128,8 @@ public class LolCameraController : AbastractComponent
 		else
 		{
 			realDistanceFromTarget = GetComponent<CameraSmooth>().GetValue(realDistanceFromTarget, DistanceFromTarget);
-			// Other modes place by the unsmoothed distance, so zoom jumps, though the smoothed
-			// value still drives the tilt.
-			Vector3 pos = TargetPosition - orientation*DistanceFromTarget+posOffSet;
+			// Other modes also place by the smoothed distance, so position and tilt ease together.
+			Vector3 pos = TargetPosition - orientation*realDistanceFromTarget+posOffSet;
 			CameraTransform.position = pos;
 			UpdateRotation();
 		}
