@@ -48,7 +48,7 @@ public class Lua_DmActorBasicData : LuaObject
             // A float has a 24-bit mantissa, so any uid above 16,777,216 can come back rounded;
             // for example 16,777,217 reads as 16,777,216. Reading uid and writing it back can
             // therefore change it.
-            pushValue(l, (float)self.uid);
+            pushValue(l, self.uid);
             return 1;
         }
         catch (Exception e)

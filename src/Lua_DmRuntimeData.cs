@@ -144,7 +144,7 @@ public class Lua_DmRuntimeData : LuaObject
 		{
 			DmRuntimeData self = (DmRuntimeData)checkSelf(l);
 			ulong uid = self.GetActorUID();
-			pushValue(l, (float)uid);
+			pushValue(l, uid);
 			return 1;
 		}
 		catch (Exception e)
