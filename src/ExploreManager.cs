@@ -171,6 +171,6 @@ public class ExploreManager : EventDispatcher, IPacketReceiver
         // Movement and camera are disabled while the explore UI is open.
         MoveJoystickController.Instance.EnableMoveJoystick(false);
         MoveJoystickController.Instance.EnableCameraController(false);
-        UIManager.Instance.push("ChatRoom", "Prefabs/ModulePrefabs/Explore/exploreUI", null);
+        UIManager.Instance.push("Explore", "Prefabs/ModulePrefabs/Explore/exploreUI", null);
     }
 }

@@ -165,7 +165,7 @@ public class MainMenuNewManager
 		MoveJoystickController.Instance.EnableMoveJoystick(false);
 		MoveJoystickController.Instance.EnableCameraController(false);
 		
-		UIManager.Instance.push("StudentUnion", "Prefabs/ModulePrefabs/ActivityModule/ActivityUI");
+		UIManager.Instance.push("Activity", "Prefabs/ModulePrefabs/ActivityModule/ActivityUI");
 	}
 	
 	public void showSignIn()
@@ -173,7 +173,7 @@ public class MainMenuNewManager
 		MoveJoystickController.Instance.EnableMoveJoystick(false);
 		MoveJoystickController.Instance.EnableCameraController(false);
 		
-		UIManager.Instance.push("StudentUnion", "Prefabs/ModulePrefabs/SignModule/SignUI");
+		UIManager.Instance.push("SignIn", "Prefabs/ModulePrefabs/SignModule/SignUI");
 	}
 
 	public void showTujian()
