@@ -19,6 +19,7 @@ public class AssetsLoderTest : LVEMain {
         if (GlobalVar.UI)
         {
             LuaManager.getInstance().Destory();
+            Destroy(GlobalVar.UI);
         }
     }
 

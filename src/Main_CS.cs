@@ -18,7 +18,7 @@ public class Main_CS : LVEMain
         if (GlobalVar.UI)
         {
             LuaManager.getInstance().Destory();
-    
+            Destroy(GlobalVar.UI);
         }
 		
         Init();
