@@ -158,12 +158,11 @@ public class MallUI : MonoBehaviour {
         {
             _shopCellSaveList[i].gameObject.SetActive(false);
         }
-        // Cells are bound only when the list is strictly shorter than the pool (29 or fewer). With
-        // 30 or more goods, no cell is bound and shopCellList stays empty, yet the first-item
-        // highlight below still indexes it.
-        if (list.Count < _shopCellSaveList.Count)
+        // Cells are bound for as many goods as the pool holds. Goods beyond the pool size are not
+        // shown, and the first-item highlight below indexes the first bound cell.
+        if (list.Count > 0)
         {
-            for (int i = 0; i < list.Count; ++i)
+            for (int i = 0; i < list.Count && i < _shopCellSaveList.Count; ++i)
             {
                 _shopCellSaveList[i].gameObject.SetActive(true);
                 _shopCellSaveList[i].GetComponent<MallCellUI>().setData(list[i]);
