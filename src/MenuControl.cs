@@ -8,10 +8,10 @@ public class MenuControl : MonoBehaviour {
 	public List<Transform> bottomList = new List<Transform>();
 	public List<Transform> rightList = new List<Transform>();
 	/// <summary>
-	/// Starts false, so the first changeState runs the letOut branch only if num already equals
-	/// allPos.Count, which it does not at start.
+	/// Starts true, so the first changeState runs the letIn branch while num is 0,
+	/// which it is at start.
 	/// </summary>
-	private bool enterIn = false;
+	private bool enterIn = true;
 	private Dictionary<string, Vector3> allPos = new Dictionary<string, Vector3>();
 	private List<Vector3> allPostion = new List<Vector3>();
 	public Image inSprite;
