@@ -314,6 +314,12 @@ public class MouseAI : ComponentBase, IEventListener
             else if (index <= mouseConfig.escape_stay + mouseConfig.escape_move && index > mouseConfig.escape_stay)
             {
                 FindHidePos();
+                if (State == MouseState.movingToHide && lastHidePoint != null)
+                {
+                    lastHidePoint.IsOccupy = false;
+                    lastHidePoint.setHideObject(null);
+                    lastHidePoint = null;
+                }
                 Debug.Log("换个地方躲着");
             }
             else
@@ -332,6 +338,12 @@ public class MouseAI : ComponentBase, IEventListener
             else if (index <= mouseConfig.hide_act_stay + mouseConfig.hide_act_move && index > mouseConfig.hide_act_stay)
             {
                 FindHidePos();
+                if (State == MouseState.movingToHide && lastHidePoint != null)
+                {
+                    lastHidePoint.IsOccupy = false;
+                    lastHidePoint.setHideObject(null);
+                    lastHidePoint = null;
+                }
                 Debug.Log("换个地方躲着");
             }
             else
