@@ -137,6 +137,10 @@ public class MoveController : AbastractComponent
 
     private void OnJoystickMoveStart(MovingJoystick move)
     {
+        if (move.joystickName != "MoveJoystick")
+        {
+            return;
+        }
         camera.LockTarget(transform);
         // Joystick input takes priority, so any path the character is following is ended.
         player.getGameView().PathfindingComp.ReachedEndOfPath();
