@@ -9,8 +9,8 @@ public class MyFriendOnline : MonoBehaviour {
         ItemFriend= AssetLoader.Instance.purePrefab("Prefabs/ModulePrefabs/GameLobbyModule/Item_friend");
     }
     /// <summary>
-    /// Clears old items before asking for a fresh list; ShowContent appends without clearing, so
-    /// each event adds another copy.
+    /// Clears old items before asking for a fresh list; ShowContent also clears before appending,
+    /// so each event rebuilds the list.
     /// </summary>
     private void OnEnable()
     {
@@ -28,6 +28,10 @@ public class MyFriendOnline : MonoBehaviour {
 
     void ShowContent()
     {
+        foreach (Transform child in m_container)
+        {
+            GameObject.Destroy(child.gameObject);
+        }
         foreach (var item in FriendManager.Instance.MyFriendListOnline)
         {
             GameObject _item = GameObject.Instantiate(ItemFriend) as GameObject;
