@@ -521,9 +521,11 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
                     break;
                 case torvatra.ResChangeMap.enRetCode.enRetCode_Fail:
                     MoveTextManager.Instance.Add2DText(new Vector2(0, 0), "操作失败", MoveTextManager.Instance.defaultColor, 0.5f);
+                    TriggerEvent(new GameEvent(GameEvent.LOBBY_REQ_CHANGE_MAP, this) { data = 0 });
                     break;
                 case torvatra.ResChangeMap.enRetCode.enRetCode_NoOwner:
                     MoveTextManager.Instance.Add2DText(new Vector2(0, 0), "不是房主", MoveTextManager.Instance.defaultColor, 0.5f);
+                    TriggerEvent(new GameEvent(GameEvent.LOBBY_REQ_CHANGE_MAP, this) { data = 0 });
                     break;
             }
         }

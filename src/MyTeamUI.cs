@@ -813,7 +813,7 @@ public class MyTeamUI : EventDispatcherProxy
     void ShowPlayerUI(torvatra.FuBenRoomPlayer player, Transform[] parents)
     {
         // A player who already has a UI gets their data refreshed.
-        if (playersUI.ContainsKey(player.uidActor)) { playersUI[player.uidActor].ShowPlayerUI(player); }
+        if (playersUI.ContainsKey(player.uidActor)) { playersUI[player.uidActor].ShowPlayerUI(player); return; }
         for (int i = 0; i < parents.Length; i++)
         {
             // A seat is free when it holds a single inactive child. The player takes the first
@@ -967,6 +967,7 @@ public class MyTeamUI : EventDispatcherProxy
         isCanSendMsg = true;
     }
 
+    int mapIDBeforeChange;
     void OnChangeMap(IEvent evt)
     {
         int rerult = (int)evt.GetData();
@@ -976,11 +977,14 @@ public class MyTeamUI : EventDispatcherProxy
             OtherManager.Instance.mapID = rerult;
             mapIcon.sprite = images[rerult - 1];
             mapNameImage.sprite = images2[rerult - 1];
+            IsMeHaveChangeMap(curTeam.IsMeOwner());
         }
         else//切换失败
         {
-            // On failure the icons and arrows are redrawn from the current mapID, which
-            // ChangeMapClick already stepped before sending.
+            // A refusal (0) restores mapID to its value from before ChangeMapClick stepped it; the
+            // owner's own confirmed change (-1) keeps it. The icons and arrows are redrawn from it.
+            if (rerult == 0)
+                OtherManager.Instance.mapID = mapIDBeforeChange;
             mapIcon.sprite = images[OtherManager.Instance.mapID - 1];
             mapNameImage.sprite = images2[OtherManager.Instance.mapID - 1];
             btn_changeLast.interactable = true;
@@ -999,6 +1003,7 @@ public class MyTeamUI : EventDispatcherProxy
             return;
         // mapID changes locally before the request is sent. OnChangeMap then applies the server's
         // result.
+        mapIDBeforeChange = OtherManager.Instance.mapID;
         OtherManager.Instance.mapID += operaNum;
         GameLobbyState.Instance.ReqChangeSceneMap();
     }
