@@ -27,6 +27,9 @@ public class NetEngine : MonoBehaviour,IPacketReceiver {
 	private int _port;
 	public bool net_isConnected;
 	private bool _connecting;
+	// Result of an asynchronous connect, handed from the callback thread to Update: 0 none, 1 success, 2 failure.
+	private volatile int _asyncConnectResult = 0;
+	private TcpClient _asyncConnectClient;
 
 	protected ConnectServerCompleteDelegate _connectFunc;
 	private static System.Action fl;
@@ -377,14 +380,24 @@ public class NetEngine : MonoBehaviour,IPacketReceiver {
 	public void ConnectCallback(System.IAsyncResult ar)
 	{
 		TcpClient tClient = ar.AsyncState as TcpClient;
-		tClient.EndConnect (ar);
-		if (ar.IsCompleted) {
-			onConnectSucc (tClient);
+		try {
+			tClient.EndConnect (ar);
+			if (ar.IsCompleted) {
+				_asyncConnectClient = tClient;
+				_asyncConnectResult = 1;
+			}
+		}
+		catch (Exception) {
+			_asyncConnectClient = tClient;
+			_asyncConnectResult = 2;
 		}
     }
 
     protected void onReConnectSucc(System.Object para)
 	{
+		if (!(bool)para) {
+			return;
+		}
 		net_isConnected = true;
 		torvatra.ReqUserEnter enter = new torvatra.ReqUserEnter ();
 		enter.iUserID = ClientHeader.UserID;
@@ -428,6 +441,18 @@ public class NetEngine : MonoBehaviour,IPacketReceiver {
 	}
 
 	void Update () {
+		int result = _asyncConnectResult;
+		if (result != 0) {
+			_asyncConnectResult = 0;
+			TcpClient tClient = _asyncConnectClient;
+			_asyncConnectClient = null;
+			if (result == 1) {
+				onConnectSucc (tClient);
+			} else {
+				_connecting = false;
+				onConnectFail (tClient);
+			}
+		}
 	}
 
 	void StartListening()
