@@ -132,7 +132,7 @@ public class Packet {
 	
 	public void readBodyBytes(byte[] data, uint beginpos, uint subLen){
 		m_body =new byte[subLen] ;
-		Array.Copy(data,beginpos,m_body,m_nCursor,subLen);
+		Array.Copy(data,beginpos,m_body,0,subLen);
 		m_nCursor +=subLen;
 	}
     public void setBodyBytes(Byte[] data)
