@@ -85,8 +85,12 @@ public class PathOptimizing : MonoBehaviour {
 		float z = ((z1 - z2) * (z4 - z3) * x1 + (z4 - z3) * (x2 - x1) * z1 + (z2 - z1) * (z4 - z3) * x3 + (x3 - x4) * (z2 - z1) * z3) / ((x2 - x1) * (z4 - z3) + (z1 - z2) * (x4 - x3));
 
 		float x;
-		// Avoids dividing by z4 - z3; otherwise x is read off line CD at height z.
-		if (z4 == z3 || x4 == x3 || z == z3)
+		// Avoids dividing by z4 - z3 (a level CD reads x off line AB); otherwise x is read off line CD at height z.
+		if (z4 == z3)
+		{
+			x = x1 + (x2 - x1) * (z - z1) / (z2 - z1);
+		}
+		else if (x4 == x3 || z == z3)
 		{
 			x = x3;
 		}
