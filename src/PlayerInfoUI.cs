@@ -40,7 +40,7 @@ public class PlayerInfoUI : MonoBehaviour {
 		PlayInforManager.Instance._PlayerInfoUI = this;
 		BagManager.Instance.parrentTranfrom = this.transform;
 		BagManager.Instance.setIndexModle (1);
-		// Both events go to eventUpdateEquip. They are detached in close, and OnDestroy only
+		// Both events go to eventUpdateEquip. They are detached in close and toHomeland, and OnDestroy only
 		// clears the manager's reference to this panel.
 		ValnoZa.EventMgr.Instance.AddListener (1501,this,eventUpdateEquip);
 		ValnoZa.EventMgr.Instance.AddListener (1502,this,eventUpdateEquip);
@@ -201,6 +201,8 @@ public class PlayerInfoUI : MonoBehaviour {
             MoveTextManager.Instance.Add2DTextDefault("家园8级才开放！");
             return;
         }
+        ValnoZa.EventMgr.Instance.DetachListener (1501,this,eventUpdateEquip);
+		ValnoZa.EventMgr.Instance.DetachListener (1502,this,eventUpdateEquip);
         UIManager.Instance.pop ();
 		GameStateManager.Instance.GotoState(GAME_STATE_TYPE.GameState_HomeLand);
 	}
