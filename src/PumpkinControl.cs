@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -14,8 +15,15 @@ public class PumpkinControl : IncidentControlBase
 	void Start () 
     {
         _faceControl = GetComponent<PumpkinFaceControl>();
-        _faceControl.ChangeFace(PumpkinFaceControl.FACE_TYPE.normal);
+        StartCoroutine(SetInitialFace());
 	}
+
+    private IEnumerator SetInitialFace()
+    {
+        // Wait one frame so every component's Start has run first.
+        yield return null;
+        _faceControl.ChangeFace(PumpkinFaceControl.FACE_TYPE.normal);
+    }
     void Update() 
     {
 
