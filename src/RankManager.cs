@@ -140,14 +140,19 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
     private Dictionary<int, List<torvatra.PayRankRecord>> cachePay = new Dictionary<int, List<torvatra.PayRankRecord>>();
 
     /// <summary>
-    /// Replies carry no page index of their own. Each one is filed under the values of
-    /// currentRankType and curPageIndex at the moment it arrives.
+    /// Replies carry no page index of their own. Each one is filed under the page index queued
+    /// when its request was sent, oldest first; its kind comes from its command.
     /// </summary>
     private int currentRankType;
 
     private int curPageIndex;
 
     private int curPageCount;
+
+    /// <summary>
+    /// Page index of each request sent, in send order. A reply takes the oldest.
+    /// </summary>
+    private Queue<int> pendingPageIndices = new Queue<int>();
 
     /// <summary>
     /// Page count per kind. Zero means nothing has been fetched yet, so ReqChangeType goes to the
@@ -200,6 +205,8 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
     /// </summary>
     public void SetupNetListen()
     {
+        // Replies still in flight are lost with the old connection.
+        pendingPageIndices.Clear();
         NetEngine engine = NetEngine.Instance;
         engine.addPacketReceiver(torvatra.ClientCmd.CMD_RES_GET_EXP_RANK, this);
         engine.addPacketReceiver(torvatra.ClientCmd.CMD_RES_GET_LEARNING_RANK, this);
@@ -272,6 +279,9 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
 
         // Unknown until the reply's AllCount arrives.
         curPageCount = 0;
+        // A send made while disconnected is dropped, and so gets no reply.
+        if (NetEngine.Instance.IsConnected())
+            pendingPageIndices.Enqueue(0);
         torvatra.ReqGetRank req = new torvatra.ReqGetRank()
         {
             offset = 0,
@@ -372,6 +382,9 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                 break;
         }
 
+        // A send made while disconnected is dropped, and so gets no reply.
+        if (NetEngine.Instance.IsConnected())
+            pendingPageIndices.Enqueue(curPageIndex);
         // Example: page index 2 asks for offset 40, count 20.
         torvatra.ReqGetRank req = new torvatra.ReqGetRank()
         {
@@ -404,13 +417,17 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
     /// <summary>
     /// Each branch works the same way. If AllCount is 0, the list is cleared and the method returns
     /// before RefreshRankInfo; the union branch does this without the notice. A page already cached
-    /// is not replaced, but it is still redrawn below.
+    /// is not replaced, but it is still redrawn below when it is the kind and page on screen.
     /// </summary>
     public void onPacketArrived(torvatra.ClientCmd cmd, Packet packet)
     {
+        int page = pendingPageIndices.Count > 0 ? pendingPageIndices.Dequeue() : curPageIndex;
+        int replyType = -1;
+        int pageCount = 0;
         if (cmd == torvatra.ClientCmd.CMD_RES_GET_EXP_RANK)
         {
             torvatra.ResGetRankExp resMessage = packet.readPBBody<torvatra.ResGetRankExp>();
+            replyType = RankType.Exp;
             if (resMessage.AllCount == 0)
             {
                 ClearContent();
@@ -418,14 +435,14 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                 return;
             }
 
-            if (!cacheExp.ContainsKey(curPageIndex))
+            if (!cacheExp.ContainsKey(page))
             {
                 // Total rounded up to whole pages. Example: AllCount 41 gives 41 / 20f = 2.05,
                 // which becomes 3 pages. Without the float cast, integer division would truncate
                 // to 2 and lose the last page.
-                cacheExpPageCount = curPageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
+                cacheExpPageCount = pageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
 
-                cacheExp.Add(curPageIndex, resMessage.RankRecordList);
+                cacheExp.Add(page, resMessage.RankRecordList);
 
                 // The player's own rank and value come from the most recent reply that cached a
                 // new page.
@@ -439,6 +456,7 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
         else if (cmd == torvatra.ClientCmd.CMD_RES_GET_LEARNING_RANK)
         {
             torvatra.ResGetRankLearning resMessage = packet.readPBBody<torvatra.ResGetRankLearning>();
+            replyType = RankType.Learning;
             if (resMessage.AllCount == 0)
             {
                 ClearContent();
@@ -446,11 +464,11 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                 return;
             }
 
-            if (!cacheLearning.ContainsKey(curPageIndex))
+            if (!cacheLearning.ContainsKey(page))
             {
-                cacheLearningPageCount = curPageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
+                cacheLearningPageCount = pageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
 
-                cacheLearning.Add(curPageIndex, resMessage.RankRecordList);
+                cacheLearning.Add(page, resMessage.RankRecordList);
 
                 learningEventDate = new LearningEventDate()
                 {
@@ -462,6 +480,7 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
         else if (cmd == torvatra.ClientCmd.CMD_RES_GET_TORVATRA_RANK)
         {
             torvatra.ResGetRankTorvatra resMessage = packet.readPBBody<torvatra.ResGetRankTorvatra>();
+            replyType = RankType.Torvatra;
             if (resMessage.AllCount == 0)
             {
                 ClearContent();
@@ -469,11 +488,11 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                 return;
             }
 
-            if (!cacheTorvatra.ContainsKey(curPageIndex))
+            if (!cacheTorvatra.ContainsKey(page))
             {
-                cacheTorvatraPageCount = curPageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
+                cacheTorvatraPageCount = pageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
 
-                cacheTorvatra.Add(curPageIndex, resMessage.RankRecordList);
+                cacheTorvatra.Add(page, resMessage.RankRecordList);
 
                 torvatraEventDate = new TorvatraEventDate()
                 {
@@ -486,15 +505,16 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
         else if (cmd == torvatra.ClientCmd.CMD_RES_GET_UNION_RANK)
         {
             torvatra.ResGetStudentUnionRank resMessage = packet.readPBBody<torvatra.ResGetStudentUnionRank>();
+            replyType = RankType.StudentUnion;
             if (resMessage.AllCount == 0)
             {
                 ClearContent();
                 return;
             }
-            if (!cacheStudentUnion.ContainsKey(curPageIndex))
+            if (!cacheStudentUnion.ContainsKey(page))
             {
-                cacheStudentUnionPageCount = curPageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
-                cacheStudentUnion.Add(curPageIndex, resMessage.UnionRankingList);
+                cacheStudentUnionPageCount = pageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
+                cacheStudentUnion.Add(page, resMessage.UnionRankingList);
                 // A fresh object with no personal fields. RefreshRankInfo fills in its flags and
                 // list.
                 studentUnionEventData = new StudentUnionEventData();
@@ -503,6 +523,7 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
         else if (cmd == torvatra.ClientCmd.CMD_RES_GET_BOOM_RANK)
         {
             torvatra.ResGetRankBoom resMessage = packet.readPBBody<torvatra.ResGetRankBoom>();
+            replyType = RankType.Boom;
             if (resMessage.AllCount == 0)
             {
                 ClearContent();
@@ -510,11 +531,11 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                 return;
             }
 
-            if (!cacheBoom.ContainsKey(curPageIndex))
+            if (!cacheBoom.ContainsKey(page))
             {
-                cacheBoomPageCount = curPageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
+                cacheBoomPageCount = pageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
 
-                cacheBoom.Add(curPageIndex, resMessage.RankRecordList);
+                cacheBoom.Add(page, resMessage.RankRecordList);
 
                 boomEventDate = new BoomEventDate()
                 {
@@ -526,6 +547,7 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
         else if (cmd == torvatra.ClientCmd.CMD_RES_GET_PAY_RANK)
         {
             torvatra.ResGetRankPay resMessage = packet.readPBBody<torvatra.ResGetRankPay>();
+            replyType = RankType.Pay;
             if (resMessage.AllCount == 0)
             {
                 ClearContent();
@@ -533,11 +555,11 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                 return;
             }
 
-            if (!cachePay.ContainsKey(curPageIndex))
+            if (!cachePay.ContainsKey(page))
             {
-                cachePayPageCount = curPageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
+                cachePayPageCount = pageCount = Mathf.CeilToInt(resMessage.AllCount / (float)pageCapacity);
 
-                cachePay.Add(curPageIndex, resMessage.RankRecordList);
+                cachePay.Add(page, resMessage.RankRecordList);
 
                 payEventDate = new PayEventDate()
                 {
@@ -545,6 +567,20 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                     MyPay = resMessage.MyPay
                 };
             }
+        }
+
+        // Only a reply for the kind and page on screen is drawn.
+        if (replyType != currentRankType)
+        {
+            return;
+        }
+        if (pageCount > 0)
+        {
+            curPageCount = pageCount;
+        }
+        if (page != curPageIndex)
+        {
+            return;
         }
 
         // Also runs for replies whose page was already cached, redrawing from the cache.
