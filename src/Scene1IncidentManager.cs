@@ -90,7 +90,7 @@ public class Scene1IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
         _carManager = new Scene1CarManager();
         _carManager.Start(this);
         _startTime = Time.time;
-        _activeIndex = 0;
+        _activeIndex = 2;
         var eventMgr = NetEngine.Instance;
         eventMgr.addPacketReceiver(torvatra.ClientCmd.CMD_RES_TRIGGER_EVENT, this);
         eventMgr.addPacketReceiver(torvatra.ClientCmd.CMD_PSH_TRIGGER_EVENT, this);
@@ -147,8 +147,8 @@ public class Scene1IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
     }
 
     /// <summary>
-    /// Destroys every incident and resets the spawn timer, so random boxes start again from index
-    /// 0.
+    /// Destroys every incident and resets the spawn timer, so random boxes start again after the
+    /// first two.
     /// </summary>
     public override void ClearIncident()
     {
@@ -160,7 +160,7 @@ public class Scene1IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
         _goldBoxList = new List<IncidentControlBase>();
         _randomItemList = new List<IncidentControlBase>();
         _startTime = Time.time;
-        _activeIndex = 0;
+        _activeIndex = 2;
         if (_carManager != null)
         {
             _carManager.Clear(); 
