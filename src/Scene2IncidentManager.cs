@@ -65,20 +65,20 @@ public class Scene2IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
 
         _goldBoxList = new List<IncidentControlBase>();
         _randomItemList = new List<IncidentControlBase>();
+        _activeIndex = 2;
     }
 
     #endregion
 
     private float _startTime;
-    private int _activeIndex;
+    private int _activeIndex = 2;
     private void Update()
     {
         float dTime = Time.time - _startTime;
 
         // Every 5 seconds up to two more random items are activated, counting on from
-        // _activeIndex. Example: with 8 items and _activeIndex at 0, the 5 s, 10 s, 15 s and 20 s
-        // ticks reach 2, 4, 6 and 8, so items 0 and 1 are switched on again before new ones
-        // appear.
+        // _activeIndex. Example: with 8 items, items 0 and 1 show when added and _activeIndex starts
+        // at 2, so the 5 s, 10 s and 15 s ticks reach 4, 6 and 8.
         if (dTime > 5.0f)
         {
             if (_activeIndex < _randomItemList.Count)
@@ -168,8 +168,11 @@ public class Scene2IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
                 else
                 {
                     // Any nonzero iRet hides and releases the random item box.
-                    OtherManager.Instance.RandomItemBox.SetActive(false);
-                    OtherManager.Instance.RandomItemBox = null;
+                    if (OtherManager.Instance.RandomItemBox != null)
+                    {
+                        OtherManager.Instance.RandomItemBox.SetActive(false);
+                        OtherManager.Instance.RandomItemBox = null;
+                    }
                 }
                 
                 break;
