@@ -12,7 +12,7 @@ public class Scene3IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
     public Transform actionModel;
 
     private float _startTime = 0;
-    private int _activeIndex = 0;
+    private int _activeIndex = 2;
 
     private Dictionary<ulong, IncidentControlBase> _incidentList = new Dictionary<ulong, IncidentControlBase>();
     private List<IncidentControlBase> _goldBoxList = new List<IncidentControlBase>();
@@ -65,10 +65,12 @@ public class Scene3IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
                     }
                     else
                     {
-                        // Assumes RandomItemBox is set; the reference is dropped after hiding so
-                        // it is not reused.
-                        OtherManager.Instance.RandomItemBox.SetActive(false);
-                        OtherManager.Instance.RandomItemBox = null;
+                        // The reference is dropped after hiding so it is not reused.
+                        if (OtherManager.Instance.RandomItemBox != null)
+                        {
+                            OtherManager.Instance.RandomItemBox.SetActive(false);
+                            OtherManager.Instance.RandomItemBox = null;
+                        }
                     }
                 }
                 break;
@@ -162,7 +164,7 @@ public class Scene3IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
 
     /// <summary>
     /// Destroys every tracked object and replaces the collections instead of clearing them in
-    /// place. _activeIndex and _startTime are not reset.
+    /// place. _activeIndex is reset; _startTime is not.
     /// </summary>
     public override void ClearIncident()
     {
@@ -173,6 +175,7 @@ public class Scene3IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
         IncidentAwardEffectManager.Instance.Clear();
         _goldBoxList = new List<IncidentControlBase>();
         _randomItemList = new List<IncidentControlBase>();
+        _activeIndex = 2;
     }
 
     /// <summary>
