@@ -13,7 +13,7 @@ public class Scene4IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
     public Transform actionModel;
 
     private float _startTime = 0;
-    private int _activeIndex = 0;
+    private int _activeIndex = 2;
 
     private Dictionary<ulong, IncidentControlBase> _incidentList = new Dictionary<ulong, IncidentControlBase>();
     private List<IncidentControlBase> _goldBoxList = new List<IncidentControlBase>();
@@ -56,8 +56,11 @@ public class Scene4IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
                     }
                     else
                     {
-                        OtherManager.Instance.RandomItemBox.SetActive(false);
-                        OtherManager.Instance.RandomItemBox = null;
+                        if (OtherManager.Instance.RandomItemBox != null)
+                        {
+                            OtherManager.Instance.RandomItemBox.SetActive(false);
+                            OtherManager.Instance.RandomItemBox = null;
+                        }
                     }
                 }
                 break;
@@ -143,7 +146,7 @@ public class Scene4IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
     }
 
     /// <summary>
-    /// Replaces the collections; the reveal index and timer keep their values.
+    /// Replaces the collections and resets the reveal index; the timer keeps its value.
     /// </summary>
     public override void ClearIncident()
     {
@@ -155,6 +158,7 @@ public class Scene4IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
         IncidentAwardEffectManager.Instance.Clear();
         _goldBoxList = new List<IncidentControlBase>();
         _randomItemList = new List<IncidentControlBase>();
+        _activeIndex = 2;
     }
 
     /// <summary>
