@@ -95,6 +95,7 @@ public class AiyinsitanControl : IncidentControlBase
                 {
                     if (GlobalVar.center.transform.FindChild("SceneIncidentDialog2(Clone)") != null)
                     {
+                        SendTriggerToServer(0);
                         return;
                     }
                     var scene = SceneIncidentManager.Instance.GetDialogById(objectId);

@@ -81,6 +81,7 @@ public class Scene1Zhuobielin : IncidentControlBase
                     // Only one dialog bubble may exist under the centre canvas at a time.
                     if (GlobalVar.center.transform.FindChild("SceneIncidentDialog2(Clone)") != null)
                     {
+                        SendTriggerToServer(0);
                         return;
                     }
                     var scene = SceneIncidentManager.Instance.GetDialogById(objectId);

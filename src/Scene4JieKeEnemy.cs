@@ -83,7 +83,11 @@ public class Scene4JieKeEnemy : IncidentControlBase {
         {
             case 1:
                 {
-                    if (GlobalVar.center.transform.FindChild("SceneIncidentDialog2(Clone)") != null) return;
+                    if (GlobalVar.center.transform.FindChild("SceneIncidentDialog2(Clone)") != null)
+                    {
+                        SendTriggerToServer(0);
+                        return;
+                    }
 
                     SCENE_INCIDENT_DIALOG dialog = SceneIncidentManager.Instance.GetDialogById(this.objectId);
 
