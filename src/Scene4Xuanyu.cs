@@ -50,7 +50,7 @@ public class Scene4Xuanyu : MonoBehaviour
             collider.gameObject.transform.GetChild(0).localPosition = new Vector3(collider.gameObject.transform.GetChild(0).localPosition.x, collider.gameObject.transform.GetChild(0).localPosition.y - 0.2f, collider.gameObject.transform.GetChild(0).localPosition.z);
 
             GameObject a = new GameObject();
-            a.AddComponent<MonoBehaviour>();
+            a.AddComponent<Scene4Xuanyu>();
             a.GetComponent<MonoBehaviour>().StartCoroutine(timeMachine(a, collider.gameObject));
         }
     }
