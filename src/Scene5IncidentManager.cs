@@ -7,7 +7,7 @@ public class Scene5IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
     public Transform actionModel;
 
     private float _startTime = 0.0f;
-    private int _activeIndex = 0;
+    private int _activeIndex = 2;
 
     private Dictionary<ulong, IncidentControlBase> _incidentList = new Dictionary<ulong, IncidentControlBase>();
     private List<IncidentControlBase> _goldBoxList = new List<IncidentControlBase>();
@@ -49,7 +49,10 @@ public class Scene5IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
                 else
                 {
                     //强制消除
-                    OtherManager.Instance.RandomItemBox.SetActive(false);
+                    if (OtherManager.Instance.RandomItemBox != null)
+                    {
+                        OtherManager.Instance.RandomItemBox.SetActive(false);
+                    }
                     OtherManager.Instance.RandomItemBox = null;
                 }
                 break;
@@ -130,6 +133,7 @@ public class Scene5IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
         IncidentAwardEffectManager.Instance.Clear();
         _goldBoxList = new List<IncidentControlBase>();
         _randomItemList = new List<IncidentControlBase>();
+        _activeIndex = 2;
     }
 
     private bool isHideGold = true;
@@ -151,15 +155,16 @@ public class Scene5IncidentManager : SceneXIncidentManagerBase, IPacketReceiver
             }
             _startTime = Time.time;
 
-            if (isHideGold)
+            if (isHideGold && _goldBoxList.Count > 0)
             {
-                int ran = Random.Range(0, 6);
+                int range = Mathf.Min(6, _goldBoxList.Count);
+                int ran = Random.Range(0, range);
                 _goldBoxList[ran].gameObject.SetActive(true);
-                ran = Random.Range(0, 6);
+                ran = Random.Range(0, range);
                 _goldBoxList[ran].gameObject.SetActive(true);
-                ran = Random.Range(0, 6);
+                ran = Random.Range(0, range);
                 _goldBoxList[ran].gameObject.SetActive(true);
-                ran = Random.Range(0, 6);
+                ran = Random.Range(0, range);
                 _goldBoxList[ran].gameObject.SetActive(true);
                 isHideGold = false;
             }
