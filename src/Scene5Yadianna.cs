@@ -103,8 +103,9 @@ public class Scene5Yadianna:IncidentControlBase{
 
                 if (GlobalVar.center.transform.FindChild("SceneIncidentDialog2(Clone)") != null)
                 {
-                    // If a dialog is already open, this returns after the event is already marked
-                    // triggered, so no report is sent.
+                    // If a dialog is already open, no new bubble is shown, but the report is still
+                    // sent.
+                    SendTriggerToServer(0);
                     return;
                 }
                 SCENE_INCIDENT_DIALOG aw_dialog_info = SceneIncidentManager.Instance.GetDialogById(this.objectId);
