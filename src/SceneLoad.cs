@@ -263,7 +263,7 @@ public class SceneLoad:MonoBehaviour
 			RenderSettings.defaultReflectionMode = reflection;
 			RenderSettings.defaultReflectionResolution = int.Parse (info.DefaultReflectionResolution);
 			RenderSettings.reflectionBounces = int.Parse (info.ReflectionBounces);
-			RenderSettings.reflectionIntensity = int.Parse (info.ReflectionIntensity);
+			RenderSettings.reflectionIntensity = float.Parse (info.ReflectionIntensity);
 		}
 	}
 
