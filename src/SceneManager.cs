@@ -36,7 +36,7 @@ public class SceneManager : MonoBehaviour
 		// Only one callback is kept. A new call replaces a pending callback, and the replaced one
 		// never runs.
 		callBack = _callBack;
-		if (instance.isAsync)
+		if (instance.isAsync && async != null)
         {
             async.allowSceneActivation = true;
             return;
