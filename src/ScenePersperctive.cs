@@ -50,6 +50,10 @@ public class ScenePersperctive : AbastractComponent
                 // same house don't reassign it.
                 if (hit.transform != changedHouse)
                 {
+                    if (changedHouse != null)
+                    {
+                        ChangeMaterial(changedHouse, true);
+                    }
                     ChangeMaterial(hit.transform, false);
                     changedHouse = hit.transform;
                 }
