@@ -40,14 +40,23 @@ public class ScenesRenderEditor : MonoBehaviour
 {
 	public static ScenesRenderEditor instance ; 
     [SerializeField]
-    private string configPath = Application.dataPath+"/StreamingAssets/SceneRenderConfig.ver";//枚举出适用于所有场景的相关设置参数
+    private string configPath;//枚举出适用于所有场景的相关设置参数
+    
+    void Awake()
+    {
+		if(string.IsNullOrEmpty(configPath))
+		{
+			configPath = Application.dataPath+"/StreamingAssets/SceneRenderConfig.ver";
+		}
+    }
+    
     public static ScenesRenderEditor Instance
 	{
 		get
 		{
 			if(instance == null)
 			{ 
-				instance = new ScenesRenderEditor();
+				instance = new GameObject("ScenesRenderEditor").AddComponent<ScenesRenderEditor>();
 			}
 			return instance;
 		}
