@@ -23,8 +23,9 @@ public class ScreenCapture : MonoBehaviour {
         mPath2 = Application.dataPath + "\\ScreenShot\\ScreenShot2.png";
         mPath3 = Application.dataPath + "\\ScreenShot\\ScreenShot3.png";
 
-        // Every capture is written into this fixed directory.
-        path = "C:\\Users\\Administrator\\Desktop\\Screenshot\\";
+        // Every capture is written into this directory on the current user's desktop.
+        path = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop), "Screenshot") + System.IO.Path.DirectorySeparatorChar;
+        System.IO.Directory.CreateDirectory(path);
 	}
 
     void OnGUI()
