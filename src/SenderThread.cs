@@ -46,7 +46,7 @@ internal class SenderThread : NetThread
 	
 	public int SendAndReceive(ushort ushCmdID,byte[] bytes,uint size)
 	{
-		_writeMessage(ushCmdID, bytes,size,null);
+		_writeMessage(ushCmdID, bytes,size,null,true);
 		return (int)_clientNo;
 	}
 
@@ -107,7 +107,7 @@ internal class SenderThread : NetThread
                         // Encode sizes the buffer from uiLength and sets m_nLen to the same value,
                         // so the whole packet is written.
                         NetStream.Write(buf, 0, (int)p.m_nLen);
-					}catch(SocketException e){
+					}catch(Exception e){
 
 						GameLog.LogError (e.ToString());
 						NetEngine.Instance.net_isConnected = false;
