@@ -51,11 +51,12 @@ public class SkillItemCell : MonoBehaviour
         {
             iconImg.overrideSprite = IconManager.Instance.LoadIcon("Icon_01", _itemId.ToString());
             iconImg.SetNativeSize();
+            iconImg.gameObject.SetActive(true);
         }
         else
         {
-            // Icon is only hidden here; a later non-zero refresh sets the sprite but does not
-            // reactivate it.
+            // Icon is hidden here; a later non-zero refresh sets the sprite and
+            // reactivates it.
             iconImg.gameObject.SetActive(false);
         }
 
