@@ -63,8 +63,11 @@ public class SkillUI : MonoBehaviour, IPacketReceiver
                     {
                         STATIC_SKILL_INFO tempInfo = SkillManager.Instance.GetStaticInfoByIdLevel(data.SkillID, data.Level);
                         // Run skips the local deduction in IsCanUse, so its energy is taken here.
-                        // Change was already charged locally and is charged again here.
-                        EnergyManager.Instance.curEnergyNum -= tempInfo.NeedEnergy;
+                        // Change was already charged locally, so it is not charged again.
+                        if (data.SkillID == _runSkillData.Id)
+                        {
+                            EnergyManager.Instance.curEnergyNum -= tempInfo.NeedEnergy;
+                        }
                     }
                 }
                 break;
