@@ -18,8 +18,11 @@ public class TelegraphPoleControl : MonoBehaviour
 
 	void OnTriggerEnter(Collider collider)
 	{
-		// Any collider opens a new UI; a second entry replaces _ui, and only the last UI is
-		// destroyed later.
+		// Any collider opens the UI when none is open; a second entry keeps the open UI.
+		if (_ui)
+		{
+			return;
+		}
 		_ui = Instantiate (TelePoleUI);
 		_ui.SetParent (GameObject.Find("GameSceneUICanvas").transform);
 		_ui.localPosition = Vector3.zero;
