@@ -78,7 +78,10 @@ public class TeskScrollItem : MonoBehaviour {
 		
 		var list = TaskManager.Instance.GetTaskAwardsByGroupId (taskInfo.AwardID);
 		
-		// The slot icons and counts are only switched on here, never off.
+		// The slot icons and counts are switched off first, then on for each award shown.
+		iconImg1.gameObject.SetActive(false); num1.gameObject.SetActive(false);
+		iconImg2.gameObject.SetActive(false); num2.gameObject.SetActive(false);
+		iconImg3.gameObject.SetActive(false); num3.gameObject.SetActive(false);
 		for(int i = 0; i < list.Count; i ++){
 			
 			// For multi-type awards, param1 is an item template id and param2 the quantity. For
@@ -154,6 +157,7 @@ public class TeskScrollItem : MonoBehaviour {
 		// it.
 		task_selectBG.SetActive(false);
 		TaskItemBG.SetActive(true);
+		taskBt.interactable = true;
 		taskBt.gameObject.SetActive(true);
 		hasReward.SetActive(false);
 		
