@@ -29,8 +29,10 @@ public class ToolTips : MonoBehaviour
 
 	void showTips()
 	{
-		// Every call instantiates a new panel and overwrites target, so an earlier panel is no
-		// longer referenced here.
+		// Every call destroys any earlier panel, then instantiates a new one into target.
+		if (target) {
+			Destroy (target);
+		}
 		target = AssetLoader.Instance.loadPrefab("Prefabs/ModulePrefabs/ShopModule/leftPanel",GlobalVar.mainUI);
 		target = setPosition (target);
 
