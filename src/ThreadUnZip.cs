@@ -24,7 +24,16 @@ public class ThreadUnZip
 
     private void CopyShell(object tempList)
     {
-        unZip();
+        try
+        {
+            unZip();
+        }
+        catch (System.Exception)
+        {
+            // A pack that fails to unzip is not marked done; the player is asked to retry.
+            Loom.DispatchToMainThread(() => AutoUpdate.ins.showWarning("网络连接中断导致游戏更新失败，是否重试？取消退出游戏"), false, true);
+            return;
+        }
         Loom.DispatchToMainThread(returnMainThread, false, true);
         thread.Abort();
     }

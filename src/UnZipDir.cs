@@ -68,6 +68,8 @@ public class UnZipDir
                 }
                 catch (ZipException)
                 {
+                    s.Close();
+                    throw;
                 }
             }
         }
