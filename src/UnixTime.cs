@@ -16,10 +16,10 @@ public class UnixTime {
     /// <returns>double</returns>
     static public double ConvertDateTimeInt(System.DateTime time) {
         double intResult = 0;
-        // The epoch is converted to local time, so the result counts seconds from local
-        // 1970-01-01, not from UTC midnight.
-        System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-        intResult = (time - startTime).TotalSeconds;
+        // The time is converted to UTC, so the result counts seconds from UTC midnight
+        // 1970-01-01.
+        System.DateTime startTime = new System.DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        intResult = (time.ToUniversalTime() - startTime).TotalSeconds;
         return intResult;
     }
 
@@ -32,10 +32,10 @@ public class UnixTime {
     static public System.DateTime ConvertIntDateTime(double seconds) {
 
         System.DateTime dt = System.DateTime.MinValue;
-        System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-        // This inverts ConvertDateTimeInt with the same local epoch, so the returned time is
+        System.DateTime startTime = new System.DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        // This inverts ConvertDateTimeInt with the same UTC epoch, so the returned time is
         // local.
-        dt = startTime.AddSeconds(seconds);
+        dt = startTime.AddSeconds(seconds).ToLocalTime();
         return dt;
 
     }
