@@ -218,6 +218,7 @@ namespace ValnoZa
             DoRemove();
 
             float elapsed = 0;
+            float startTime = Time.realtimeSinceStartup;
 
             while (m_eventQueue.Count > 0)
             {
@@ -236,7 +237,7 @@ namespace ValnoZa
 
                 if (LimitQueueProcesing)
                 {
-                    elapsed += Time.deltaTime;
+                    elapsed = Time.realtimeSinceStartup - startTime;
                 }
             }
         }
