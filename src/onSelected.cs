@@ -12,7 +12,10 @@ public class onSelected : MonoBehaviour {
 		fsi = eventSys.GetComponent<FocusSelectedItem> ();
 	}
 	
-	void update () {
+	void Update () {
+		if (fsi.selectedItem == null) {
+			return;
+		}
 		Debug.Log (fsi.selectedItem.name);
 		if (fsi.selectedItem.name == this.name) {
 			Debug.Log(fsi.selectedItem);
