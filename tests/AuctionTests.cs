@@ -58,6 +58,8 @@ public class AuctionTests : IDisposable
         Assert.Equal(90, DmRuntimeData.Instance.getActorBasicData().gold);
         Assert.Equal(3, AuctionManager.Instance._allGoodList.Count);
 
+        // A search made from the bag's sell list still shows listings.
+        ui.onClickMySell();
         ui._inputSearch.text = "小";
         ui.onClickSearch();
         Assert.True(GameClient.RunUntil(() => AuctionManager.Instance._searchGoodList.Count == 2));

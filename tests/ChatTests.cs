@@ -85,6 +85,11 @@ public class ChatTests : IDisposable
             Send(room, "again");
             Assert.Contains("发言间隔小于 3 秒", CityViews.Messages());
 
+            // Private with no partner yet: the line goes to no one, not to the union.
+            room.m_choosePrivate.onClick.Invoke();
+            Send(room, "to no one");
+            Assert.Contains("发送失败！", CityViews.Messages());
+
             // Private, as a friend's row opens it: to Bob, then to Dave, who is not in the game.
             Close(room);
             ChatRoomManager.Instance.OpenPrivateChat(bob.info.Uid, "Bob");

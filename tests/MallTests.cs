@@ -52,6 +52,25 @@ public class MallTests : IDisposable
     }
 
     [Fact]
+    public void AMallOfMoreGoodsThanCellsShowsTheFirstThirtyAndSelectsTheFirst()
+    {
+        server.Change(() =>
+        {
+            for (int i = 0; i < 28; ++i)
+            {
+                server.AddSale(actor, 501001, 5);
+            }
+        });
+        MallView();
+        GameClient.EnterCity(server, actor, "secret1");
+        MallUI mall = OpenMall();
+        Assert.Equal(31, MallManager.Instance._mallList.Count);
+        Assert.Equal(30, MallManager.Instance.shopCellList.Count);
+        Assert.True(MallManager.Instance.shopCellList[0].hasSelect.activeSelf);
+        Assert.Equal("双倍经验卡", mall.name.text);
+    }
+
+    [Fact]
     public void RefreshReordersTheMallAndTheNpcShopListsItsOwnGoods()
     {
         MallView();

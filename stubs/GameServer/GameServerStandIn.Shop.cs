@@ -49,6 +49,14 @@ namespace GameServer
             return shop;
         }
 
+        /// <summary>
+        /// Puts one more goods on sale in the actor's mall, for gold.
+        /// </summary>
+        public void AddSale(Actor actor, int goodsID, int price)
+        {
+            ShopOf(actor).mall.Add(Sale(goodsID, price, enMoneyType.enMoneyType_Gold));
+        }
+
         private List<ShopSellGoodsInfo> Goods(Actor actor, int npcID)
         {
             return npcID == 1 ? ShopOf(actor).npc : ShopOf(actor).mall;
