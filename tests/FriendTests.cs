@@ -55,12 +55,22 @@ public class FriendTests : IDisposable
             Assert.True(GameClient.RunUntil(() => FriendManager.Instance.askFriendsCount == 2));
             Assert.True(menu.IsDisPlayRedPointById(1005));
 
+            // Recommend is chosen, and a new batch asked, before the list (the tab the view opens
+            // on) and the first batch have come: nothing throws and the recommendations show.
+            List<string> thrown = new List<string>();
+            Application.LogCallback log = (text, stack, type) => { if (type == LogType.Exception) thrown.Add(text); };
+            Application.logMessageReceived += log;
             menu.showSocial();
             FriendUI view = FriendUI.currentFriendUI;
-            Assert.True(GameClient.RunUntil(() => Rows<Item_list>(view, r => r.m_name).SequenceEqual(new[] { "Bob", "Carol" })));
-
             view.ChooseRecommend(true);
+            view.NewBatch();
             Assert.True(GameClient.RunUntil(() => Rows<Item_recommend>(view, r => r.m_name).SequenceEqual(new[] { "Dave", "Frank", "Eve" })));
+            Application.logMessageReceived -= log;
+            Assert.Empty(thrown);
+
+            view.ChooseList(true);
+            Assert.True(GameClient.RunUntil(() => Rows<Item_list>(view, r => r.m_name).SequenceEqual(new[] { "Bob", "Carol" })));
+            view.ChooseRecommend(true);
 
             // Searching Eve and asking her: she hears of it.
             view.m_searchInput.text = "Eve";

@@ -35,13 +35,13 @@ public class RankTests : IDisposable
     public void TabsListTheRowsAndThePlayersPlaceTurnPagesAndARowsPopupBlacklists()
     {
         GameServerStandIn.Actor alice = server.AddActor("alice", "secret1", "Alice");
-        List<GameServerStandIn.Actor> others = Enumerable.Range(1, 21).Select(i => server.AddActor("p" + i, "secret1", "P" + i.ToString("00"))).ToList();
+        List<GameServerStandIn.Actor> others = Enumerable.Range(1, 41).Select(i => server.AddActor("p" + i, "secret1", "P" + i.ToString("00"))).ToList();
         server.Change(() =>
         {
             alice.data.actorBasiceData.exp = 50;
             for (int i = 0; i < others.Count; i++)
             {
-                others[i].data.actorBasiceData.exp = 99 - i;
+                others[i].data.actorBasiceData.exp = i < 21 ? 99 - i : 41 - i;
             }
             server.TorvatraScores[others[0]] = 300;
             server.TorvatraScores[alice] = 200;
@@ -56,7 +56,7 @@ public class RankTests : IDisposable
         GameClient.EnterCity(server, alice, "secret1");
         menu = GameObject.Find(GameClient.MainMenuPath).GetComponent<MainMenu>();
 
-        // Exp opens first: a page of 20 with the next-page button; Alice is 22nd.
+        // Exp opens first: a page of 20 with the next-page button; Alice is 22nd of 42.
         menu.showRank();
         RankUI view = UnityEngine.Object.FindObjectOfType<RankUI>();
         Item_Exp myExp = view.transform.Find("myExp").GetComponent<Item_Exp>();
@@ -69,16 +69,29 @@ public class RankTests : IDisposable
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("屏蔽成功！")));
         Assert.Equal(new[] { "P01" }, ChatRoomManager.Instance.BlackList.Select(b => b.actorName));
 
+        // Next twice before the first reply has come: the third page shows its own rows, and the
+        // second page then shows what the first reply brought.
         view.TurnPage(true);
-        Assert.True(GameClient.RunUntil(() => Rows<Item_Exp>(view, r => r.m_name).SequenceEqual(new[] { "P21", "Alice" })));
+        view.TurnPage(true);
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Exp>(view, r => r.m_name).SequenceEqual(new[] { "P40", "P41" })));
+        view.TurnPage(false);
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Exp>(view, r => r.m_name).Take(3).SequenceEqual(new[] { "P21", "Alice", "P22" })));
+
+        // Learning is chosen before the torvatra reply has come: nothing throws, the learning rows
+        // show, and torvatra then shows from what that reply brought.
+        List<string> thrown = new List<string>();
+        Application.LogCallback log = (text, stack, type) => { if (type == LogType.Exception) thrown.Add(text); };
+        Application.logMessageReceived += log;
+        view.ChooseTorvatra(true);
+        view.ChooseLearning(true);
+        Assert.True(GameClient.RunUntil(() => Rows<Item_Learning>(view, r => r.m_name).SequenceEqual(new[] { "P02", "P03" })));
+        Application.logMessageReceived -= log;
+        Assert.Empty(thrown);
+        Assert.Equal("暂无排名", view.transform.Find("myLearning").GetComponent<Item_Learning>().m_rank.text);
 
         view.ChooseTorvatra(true);
         Assert.True(GameClient.RunUntil(() => Rows<Item_Torvatra>(view, r => r.m_name).SequenceEqual(new[] { "P01", "Alice" })));
         Assert.Equal("2", view.transform.Find("myTorvatra").GetComponent<Item_Torvatra>().m_rank.text);
-
-        view.ChooseLearning(true);
-        Assert.True(GameClient.RunUntil(() => Rows<Item_Learning>(view, r => r.m_name).SequenceEqual(new[] { "P02", "P03" })));
-        Assert.Equal("暂无排名", view.transform.Find("myLearning").GetComponent<Item_Learning>().m_rank.text);
 
         view.ChooseBoom(true);
         Assert.True(GameClient.RunUntil(() => Rows<Item_Boom>(view, r => r.m_name).SequenceEqual(new[] { "Alice", "P04" })));
