@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using rallavio;
 using UnityEngine;
+using ValnoZa;
 using Xunit;
 
 public class DataManagerTests
@@ -45,5 +47,31 @@ public class DataManagerTests
             if (File.Exists(shipped))
                 File.Delete(shipped);
         }
+    }
+
+    [Fact]
+    public void ConfigLoadWithATableMissingFailsAndALaterLoadCompletes()
+    {
+        // One of the tables the config load reads, in neither DataConfig folder for the first load.
+        string[] copies = { Application.persistentDataPath + "/DataConfig/rallavio_actor_info.bytes", Application.streamingAssetsPath + "/DataConfig/rallavio_actor_info.bytes" };
+        List<int> events = new List<int>();
+        LVEEventHandler heard = evt => events.Add(evt.GetKey());
+        DataManager.Instance.AddListener(ConfigEvent.LOAD_COMPLETED, this, heard);
+        DataManager.Instance.AddListener(ConfigEvent.LOAD_FAILED, this, heard);
+        try
+        {
+            foreach (string copy in copies.Where(File.Exists))
+                File.Move(copy, copy + ".hidden");
+            DataManager.Instance.loadConfig();
+        }
+        finally
+        {
+            foreach (string copy in copies.Where(copy => File.Exists(copy + ".hidden")))
+                File.Move(copy + ".hidden", copy);
+        }
+        DataManager.Instance.loadConfig();
+        DataManager.Instance.DetachListener(ConfigEvent.LOAD_COMPLETED, this, heard);
+        DataManager.Instance.DetachListener(ConfigEvent.LOAD_FAILED, this, heard);
+        Assert.Equal(new[] { ConfigEvent.LOAD_FAILED, ConfigEvent.LOAD_COMPLETED }, events);
     }
 }

@@ -31,15 +31,19 @@ public partial class IncidentTests : IDisposable
         }
     }
 
-    [Fact]
-    public void IncidentTheRoomHasTriggeredIsRefused()
+    [Theory]
+    [InlineData(1, 13, 22)]
+    [InlineData(2, 13, 12)]
+    [InlineData(3, 13, 12)]
+    [InlineData(4, 16, 15)]
+    public void IncidentTheRoomHasTriggeredIsRefused(int map, ulong boxUid, ulong goldBoxUid)
     {
-        using (OtherClient other = round.StartRound(round.lobby.Player("Me")))
+        using (OtherClient other = round.StartRound(round.lobby.Player("Me"), map))
         {
             CarbonData data = GameCarbonState.Instance.carbonData;
-            // The other player breaks the second box first; this client walks into it before it hears so.
-            RandomItemControl box = Incident<RandomItemControl>(13);
-            other.Send(ClientCmd.CMD_REQ_TRIGGER_EVENT, new ReqTriggerEvent { RoomID = data.roomID, SceneID = data.sceneID, uidNpc = 13, uidActor = round.Other.info.Uid });
+            // The other player breaks a random box first; this client walks into it before it hears so.
+            RandomItemControl box = Incident<RandomItemControl>(boxUid);
+            other.Send(ClientCmd.CMD_REQ_TRIGGER_EVENT, new ReqTriggerEvent { RoomID = data.roomID, SceneID = data.sceneID, uidNpc = boxUid, uidActor = round.Other.info.Uid });
             Assert.Equal(ResTriggerEvent.enRetCode.enRetCode_OK, other.Receive<ResTriggerEvent>(ClientCmd.CMD_RES_TRIGGER_EVENT).iRet);
             box.EnterTriggerHandler();
             Assert.Same(box.gameObject, OtherManager.Instance.RandomItemBox);
@@ -48,6 +52,19 @@ public partial class IncidentTests : IDisposable
             Assert.True(GameClient.RunUntil(() => OtherManager.Instance.RandomItemBox == null));
             Assert.False(box.gameObject.activeSelf);
             Assert.Equal(0, SceneIncidentManager.Instance.awardGoldKnowledge[0]);
+
+            // The other player opens the gold box first too; this client clicks it, holding no random
+            // box now, and takes the refusal without an error.
+            GoldBoxControl gold = Incident<GoldBoxControl>(goldBoxUid);
+            other.Send(ClientCmd.CMD_REQ_TRIGGER_EVENT, new ReqTriggerEvent { RoomID = data.roomID, SceneID = data.sceneID, uidNpc = goldBoxUid, uidActor = round.Other.info.Uid });
+            Assert.Equal(ResTriggerEvent.enRetCode.enRetCode_OK, other.Receive<ResTriggerEvent>(ClientCmd.CMD_RES_TRIGGER_EVENT).iRet);
+            string thrown = null;
+            Application.LogCallback log = (text, stack, type) => thrown = type == LogType.Exception ? text : thrown;
+            Application.logMessageReceived += log;
+            gold.EnterOnClickHandler();
+            Assert.False(GameClient.RunUntil(() => thrown != null, 1), thrown);
+            Application.logMessageReceived -= log;
+            Assert.True(gold.IsTriggered);
         }
     }
 

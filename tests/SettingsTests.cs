@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using GameServer;
 using UnityEngine;
 using UnityEngine.UI;
@@ -63,6 +64,15 @@ public class SettingsTests : IDisposable
         settings.onClickMusic();
         Assert.Equal(1, PlayerPrefs.GetInt("isMusic"));
         Assert.True(GameClient.RunUntil(CityMusicPlays));
+
+        // A sound, another, then the first again, all in one frame before any has loaded: each is
+        // kept once.
+        AudioManager.Instance.playMusicByID(86);
+        AudioManager.Instance.playMusicByID(34);
+        AudioManager.Instance.playMusicByID(86);
+        Func<string, int> items = file => GlobalVar.uiCamera.GetComponents<AudioItem>().Count(i => i.data.fileName == file);
+        Assert.True(GameClient.RunUntil(() => items("sfx_close") == 1));
+        Assert.Equal(1, items("sfx_86"));
     }
 
     [Fact]
