@@ -172,6 +172,11 @@ public class LobbyTests : IDisposable
             Assert.False(mine.ready.activeSelf);
             Assert.Equal(0, GameLobbyState.Instance.CurTeam.player.IsReady);
             Assert.Equal(me.info.Uid, owner.Receive<PushPlayerCancelReady>(ClientCmd.CMD_PSH_PLAYER_CANCELREADY).uidPlayer);
+
+            // A map step from a member is refused by the server: the room keeps the map it had.
+            room.btn_changeNext.onClick.Invoke();
+            Assert.True(GameClient.RunUntil(() => Shows("不是房主")));
+            Assert.Equal(1, OtherManager.Instance.mapID);
         }
     }
 
@@ -290,6 +295,16 @@ public class LobbyTests : IDisposable
             Assert.True(GameClient.RunUntil(() => Seated(Team.mouse, 0) == "Me"));
             Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
             Assert.Equal("Theirs", GameLobbyState.Instance.CurTeam.room.RoomName);
+
+            // Accepting a second invitation to the same room: the room view already open shows each
+            // player once, and the new one shows both.
+            MyTeamUI first = GameLobbyState.Instance.MyTeamUI;
+            owner.Send(ClientCmd.CMD_REQ_GAME_INVITE_FRIEND, new ReqGameInviteFriend { uidActor = me.info.Uid });
+            Assert.True(GameClient.RunUntil(() => UnityEngine.Object.FindObjectOfType<InvitePanel>() != null));
+            UnityEngine.Object.FindObjectOfType<InvitePanel>().AgreeOnClick();
+            Assert.True(GameClient.RunUntil(() => GameLobbyState.Instance.MyTeamUI != first && Seated(Team.mouse, 0) == "Me"));
+            Assert.Equal("Other", Seated(Team.cat, 0));
+            Assert.Equal(2, first.GetComponentsInChildren<PlayerUI>().Length);
         }
     }
 

@@ -104,6 +104,23 @@ public class NetEngineTests
             // ends at step 13, before Reset destroys the NetEngine it writes to.
             net.Disconnect();
             Assert.True(SpinWait.SpinUntil(() => net.step == 13, 2000));
+
+            // A reconnect to the same server is taken up by the next frame, on the main thread: only
+            // then does the user-enter request (8192) go out.
+            net.ReConnect();
+            server.Close();
+            server = listener.AcceptTcpClient();
+            Assert.False(SpinWait.SpinUntil(() => server.Available > 0, 500));
+            RunFramesUntil(() => server.Available >= Packet.CLIENT_HEAD_LENGTH);
+            byte[] head = new byte[Packet.CLIENT_HEAD_LENGTH];
+            server.GetStream().Read(head, 0, head.Length);
+            ClientHeader sent = new ClientHeader();
+            sent.Decode(head);
+            Assert.Equal((ushort)ClientCmd.CMD_REQ_USER_ENTER, sent.uiCMD);
+            // Once the new receiver thread waits in its read (step 1), Disconnect ends it as above.
+            Assert.True(SpinWait.SpinUntil(() => net.step == 1, 2000));
+            net.Disconnect();
+            Assert.True(SpinWait.SpinUntil(() => net.step == 13, 2000));
         }
         finally
         {
