@@ -328,7 +328,7 @@ public class AuctionUI : MonoBehaviour
 		ReqSearchAuctionGoods msg = new ReqSearchAuctionGoods();
 		msg.strName = text;
 		// 11532 is the search request; results arrive asynchronously and nothing is redrawn here.
-		NetEngine.Instance.SendMsg(11532, msg);
+		NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_SEARCH_AUCTIONGOODS, msg);
 		// The field then shows a prefix plus the query; the cancel button is the way to clear it,
 		// and it restores browse mode.
 		_inputSearch.text = "已搜索：" + text;

@@ -67,7 +67,7 @@ public class BagBatchView : MonoBehaviour
         torvatra.ReqSellGoods req = new torvatra.ReqSellGoods();
         req.uidGoods = _bagData.goodsData.object_uid;
         req.Number = numSelectView.Num;
-        NetEngine.Instance.SendMsg(9006, req);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_PACKET_SELL_GOODS, req);
         CancelBtnClickHandler();
     }
 

@@ -76,7 +76,7 @@ public class BallAnsControl : IncidentControlBase {
         reqMsg.uidActor = DmRuntimeData.Instance.GetActorUID();
         reqMsg.uidNpc = Uid;
         reqMsg.param = count;
-        NetEngine.Instance.SendMsg<torvatra.ReqTriggerEvent>((ushort)9735, reqMsg);
+        NetEngine.Instance.SendMsg<torvatra.ReqTriggerEvent>((ushort)torvatra.ClientCmd.CMD_REQ_TRIGGER_EVENT, reqMsg);
     }
 
     private void OnDestroy()

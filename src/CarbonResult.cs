@@ -67,7 +67,7 @@ public class CarbonResult : MonoBehaviour, IPacketReceiver
 	{
 		ReqTurnCard req = new ReqTurnCard();
 		req.RoomID = GameLobbyState.Instance.roomId;
-		NetEngine.Instance.SendMsg(9782, req);
+		NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_TURN_CARD, req);
 	}
 
 	public void onPacketArrived(ClientCmd cmd, Packet packet)

@@ -322,7 +322,7 @@ public class CreateRole : MonoBehaviour
                 facadeID = creatingRoleID,
                 modelID = creatingRoleID,
             };
-            NetEngine.Instance.SendMsg(8706, msg);
+            NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_CREATE_ACTOR, msg);
             // Disabled so repeated taps cannot send another create request while this one is
             // pending.
             btn_createBt.interactable = false;
@@ -396,7 +396,7 @@ public class CreateRole : MonoBehaviour
         AssetLoader.Instance.pop();
         AssetLoader.Instance.push("gameload", "Prefabs/ModulePrefabs/LoginModule/LoginUI", null);
         var msg = new ReqUserLeave { iUserID = ClientHeader.UserID };
-        NetEngine.Instance.SendMsg(8194, msg);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_USER_LEAVE, msg);
     }
 
     public void backSelect()
@@ -463,7 +463,7 @@ public class CreateRole : MonoBehaviour
             UserID = ClientHeader.UserID
         };
 
-        NetEngine.Instance.SendMsg(8708, msg);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_DELETE_ACTOR, msg);
     }
 
     public void reqDeleteRole(bool isOk)

@@ -180,7 +180,7 @@ public class CreateRoom : EventDispatcherProxy {
                 req.Password = passWord;              
         }
 
-        NetEngine.Instance.SendMsg<ReqCreateRoom>((ushort)9478, req);
+        NetEngine.Instance.SendMsg<ReqCreateRoom>((ushort)ClientCmd.CMD_REQ_CREATE_ROOM, req);
         UIManager.Instance.showStandby();
     }
 

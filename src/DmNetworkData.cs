@@ -79,7 +79,7 @@ public class DmNetworkData : DmDataLoader, IPacketReceiver
         req.UserID = userID;
         req.Uid = uid;
         req.oldServerID = oldServerID;  //发送老服务器ID，用于判断玩家是否来自老服务器
-        NetEngine.Instance.SendMsg(8960, req);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_ENTER_SERVER, req);
     }
 
 

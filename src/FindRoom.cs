@@ -47,7 +47,7 @@ public class FindRoom : EventDispatcherProxy {
         {
             ReqFindRoom req = new ReqFindRoom();
             req.RoomID = int.Parse(inputRoomID.text);
-            NetEngine.Instance.SendMsg<ReqFindRoom>((ushort)9507, req);
+            NetEngine.Instance.SendMsg<ReqFindRoom>((ushort)ClientCmd.CMD_REQ_FIND_ROOM, req);
             UIManager.Instance.showStandby();
         }
         else
@@ -82,7 +82,7 @@ public class FindRoom : EventDispatcherProxy {
                 ReqEnterRoom req = new ReqEnterRoom();
                 req.FuBenLevel = GameLobbyState.Instance.gameLevel;
                 req.RoomID = room.RoomID;
-                NetEngine.Instance.SendMsg<ReqEnterRoom>((ushort)9480, req);             
+                NetEngine.Instance.SendMsg<ReqEnterRoom>((ushort)ClientCmd.CMD_REQ_ENTER_ROOM, req);             
             }       
             // Detach comes before Destroy so no later find reply reaches the destroyed panel.
             Leave();

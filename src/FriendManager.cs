@@ -144,7 +144,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
     public void ReqRefreshOnlineList()
     {
         ReqGetUidListOnline req = new ReqGetUidListOnline();
-        NetEngine.Instance.SendMsg(10781, req);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_UIDLIST_ONLINE, req);
     }
 
     //保存好友列表
@@ -162,7 +162,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
         req.offset = 0;
         // Only the first 200 friends reach MyFriendList and MyFriendListOnline.
         req.count = 200;
-        NetEngine.Instance.SendMsg(10752, req);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_FRIENDLIST, req);
     }
 
     //按类型请求数据
@@ -211,7 +211,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                 ReqGetFriendList reqList = new ReqGetFriendList();
                 reqList.offset = 0;
                 reqList.count = pageCapacity;
-                NetEngine.Instance.SendMsg(10752, reqList);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_FRIENDLIST, reqList);
 
                 break;
 
@@ -220,7 +220,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                 ReqGetRecommendFriendList reqRecommend = new ReqGetRecommendFriendList();
                 reqRecommend.offset = 0;
                 reqRecommend.count = 5;
-                NetEngine.Instance.SendMsg(10754, reqRecommend);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_RECOMMEND_FRIENDLIST, reqRecommend);
 
                 break;
 
@@ -229,7 +229,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                 ReqGetAskFriendList reqAsk = new ReqGetAskFriendList();
                 reqAsk.offset = 0;
                 reqAsk.count = pageCapacity;
-                NetEngine.Instance.SendMsg(10756, reqAsk);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_ASK_FRIENDLIST, reqAsk);
 
                 break;
 
@@ -238,7 +238,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
 
                 ReqGetInviteCode req = new ReqGetInviteCode();
                 req.uidActor = DmRuntimeData.Instance.GetActorUID();
-                NetEngine.Instance.SendMsg(10758, req);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_INVITECODE, req);
 
                 break;
         }
@@ -297,7 +297,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                 // Example: page 2 asks for offset 40, count 20.
                 reqList.offset = curPageIndex * pageCapacity;
                 reqList.count = pageCapacity;
-                NetEngine.Instance.SendMsg(10752, reqList);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_FRIENDLIST, reqList);
                 break;
 
             case FriendType.Ask:    //请求列表
@@ -305,7 +305,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                 ReqGetAskFriendList reqAsk = new ReqGetAskFriendList();
                 reqAsk.offset = curPageIndex * pageCapacity;
                 reqAsk.count = pageCapacity;
-                NetEngine.Instance.SendMsg(10756, reqAsk);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_ASK_FRIENDLIST, reqAsk);
                 break;
         }
     }
@@ -326,7 +326,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
             ReqGetRecommendFriendList reqRecommend = new ReqGetRecommendFriendList();
             reqRecommend.offset = curPageIndex * 5;
             reqRecommend.count = 5;
-            NetEngine.Instance.SendMsg(10754, reqRecommend);
+            NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_RECOMMEND_FRIENDLIST, reqRecommend);
         }
         else
         {
@@ -348,7 +348,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
     {
         ReqSearchFriend req = new ReqSearchFriend();
         req.ActorName = name;
-        NetEngine.Instance.SendMsg(10762, req);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_SEARCH_FRIENDLIST, req);
     }
 
     //请求列表全部同意
@@ -365,7 +365,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
                 {
                     req.uidFriendList.Add(item.uidFriend);
                 }
-                NetEngine.Instance.SendMsg(10774, req);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_AGREE_ADD_FRIEND, req);
             }
         }
     }
@@ -375,7 +375,7 @@ public class FriendManager : EventDispatcher, IPacketReceiver
     {
         ReqBindInviteCode req = new ReqBindInviteCode();
         req.BindedInviteCode = code;
-        NetEngine.Instance.SendMsg(10760, req);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_BIND_INVITECODE, req);
     }
 
     #endregion

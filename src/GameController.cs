@@ -81,7 +81,7 @@ public class GameController : MonoBehaviour {
 		ReqUserLeave rq = new ReqUserLeave();
 		rq.iUserID = ClientHeader.UserID;
 		// 8194 is the message id sent with the leave request.
-		NetEngine.Instance.SendMsg<ReqUserLeave>((ushort) 8194, rq);
+		NetEngine.Instance.SendMsg<ReqUserLeave>((ushort) ClientCmd.CMD_REQ_USER_LEAVE, rq);
 		EventManager.Instance.TriggerEvent1(EventTypeEnum.GAME_SCENE_CLOSE);
 	}
 

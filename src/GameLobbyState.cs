@@ -846,7 +846,7 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
         msg.FuBenLevel = gameLevel;
         // The page is 1-based here and 0-based on the wire.
         msg.PageIndex = page - 1;
-        NetEngine.Instance.SendMsg(9472, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_GET_FUBEN_ROOMLIST, msg);
     }
 
     public void ReqExitRoom()
@@ -856,7 +856,7 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
         msg.FuBenLevel = gameLevel;
         // CurTeam must be set, because the room id is read from it.
         msg.RoomID = CurTeam.room.RoomID;
-        NetEngine.Instance.SendMsg(9484, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_EXIT_ROOM, msg);
     }
     public void ReqKickingPlayer(ulong uid)
     {
@@ -864,7 +864,7 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
         torvatra.ReqKickingPlayer msg = new torvatra.ReqKickingPlayer();
         msg.RoomID = Instance.CurTeam.room.RoomID;
         msg.uidActor = uid;
-        NetEngine.Instance.SendMsg(9517, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_KICKING_PLAYER, msg);
     }
     public void RegAddFubenGoods()
     {
@@ -875,7 +875,7 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
         {
             msg.uidGoods.Add(data.goodsData.object_uid);
         }
-        NetEngine.Instance.SendMsg(9513, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_ADD_FUBEN_GOODS, msg);
     }
     /// <summary>
     /// 请求能进入的单机副本
@@ -885,7 +885,7 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
         UIManager.Instance.showStandby();
         torvatra.ReqGetSingleFuBenInfo msg = new torvatra.ReqGetSingleFuBenInfo();
         msg.uidActor = DmRuntimeData.Instance.GetActorUID();
-        NetEngine.Instance.SendMsg(9776, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_GET_SINGLE_FUBEN_INFO, msg);
     }
     /// <summary>
     /// 请求切换地图
@@ -896,7 +896,7 @@ public class GameLobbyState : EventDispatcher, IPacketReceiver, IGameState
         msg.roomid = CurTeam.room.RoomID;
         // The map sent is the shared mapID, so that value must be set before this is called.
         msg.mapid = OtherManager.Instance.mapID;
-        NetEngine.Instance.SendMsg(9525, msg);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_CHANGE_MAP, msg);
 
         #endregion
     }

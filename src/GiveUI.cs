@@ -42,7 +42,7 @@ public class GiveUI : MonoBehaviour {
             msg.uidDonee = _friendInfo.uidFriend;
 			// NpcID is set only for the NPC shop and stays at its default otherwise.
 			if (MallManager.Instance._isNPCShop) msg.NpcID = 1;
-			NetEngine.Instance.SendMsg<ReqShopBuyGoods>((ushort)9218, msg);
+			NetEngine.Instance.SendMsg<ReqShopBuyGoods>((ushort)ClientCmd.CMD_REQ_BUY_SHOP_GOODS, msg);
             
 			gameObject.SetActive(false);
 		}

@@ -179,7 +179,7 @@ public class IllustratedManager : ValnoZa.EventDispatcher, IPacketReceiver {
 	{
 		ReqGetTuJianInfo req = new ReqGetTuJianInfo ();
 		req.type = type;
-		NetEngine.Instance.SendMsg<ReqGetTuJianInfo>(11264,req);
+		NetEngine.Instance.SendMsg<ReqGetTuJianInfo>((ushort)ClientCmd.CMD_REQ_GET_TUJIANINFO,req);
 	}
 
 	/// <summary>
@@ -212,7 +212,7 @@ public class IllustratedManager : ValnoZa.EventDispatcher, IPacketReceiver {
 		ReqTakeTuJianAward req = new ReqTakeTuJianAward ();
 		req.type = type;
 		req.TuJianNum = TuJianNum;
-		NetEngine.Instance.SendMsg<ReqTakeTuJianAward>(11268,req);
+		NetEngine.Instance.SendMsg<ReqTakeTuJianAward>((ushort)ClientCmd.CMD_REQ_TAKE_TUJIANAWARD,req);
 	}
 
 	/// <summary>

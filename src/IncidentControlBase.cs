@@ -109,7 +109,7 @@ public class IncidentControlBase : MonoBehaviour {
         reqMsg.RoomID = GameCarbonManager.Instance.GetRoomID();
         reqMsg.uidActor = DmRuntimeData.Instance.GetActorUID();
         reqMsg.uidNpc = Uid;
-        NetEngine.Instance.SendMsg<torvatra.ReqTriggerEvent>((ushort)9735, reqMsg);
+        NetEngine.Instance.SendMsg<torvatra.ReqTriggerEvent>((ushort)torvatra.ClientCmd.CMD_REQ_TRIGGER_EVENT, reqMsg);
         isHasSend = true;
     }
 

@@ -25,7 +25,7 @@ public class ItemBlack : MonoBehaviour
         ReqRemoveBlack req = new ReqRemoveBlack();
         req.uidActor = uid;
         // Only the request is sent. The row is not removed here.
-        NetEngine.Instance.SendMsg(10245, req);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_REMOVE_BLACK, req);
     }
 
 }

@@ -36,7 +36,7 @@ public class Item_SU_default : MonoBehaviour {
 		}
 		ReqApplyUnion dat = new ReqApplyUnion ();
 		dat.unionID = myInfo.unionID;
-		NetEngine.Instance.SendMsg<ReqApplyUnion>((ushort)24576,dat);
+		NetEngine.Instance.SendMsg<ReqApplyUnion>((ushort)ClientCmd.CMD_REQ_APPLY_UNION,dat);
 	}
 
 }

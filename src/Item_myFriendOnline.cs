@@ -19,6 +19,6 @@ public class Item_myFriendOnline : MonoBehaviour {
     {
         ReqGameInviteFriend req = new ReqGameInviteFriend();
         req.uidActor = myInfo.uidFriend;
-        NetEngine.Instance.SendMsg<ReqGameInviteFriend>((ushort)40963, req);
+        NetEngine.Instance.SendMsg<ReqGameInviteFriend>((ushort)ClientCmd.CMD_REQ_GAME_INVITE_FRIEND, req);
     }
 }

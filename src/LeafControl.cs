@@ -79,7 +79,7 @@ public class LeafControl : IncidentControlBase
         data.uidNpc = Uid;
         data.param = count;
 
-        NetEngine.Instance.SendMsg((ushort)9735, data);
+        NetEngine.Instance.SendMsg((ushort)torvatra.ClientCmd.CMD_REQ_TRIGGER_EVENT, data);
     }
 
     public override void EnterOnClickHandler()

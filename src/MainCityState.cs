@@ -87,7 +87,7 @@ public class MainCityState :IEventListener, IPacketReceiver, IGameState
             OtherManager.Instance.CleanOtherPlayer();
             ReqGetCityActorList req = new ReqGetCityActorList();
             req.uidActor = DmRuntimeData.Instance.GetActorUID();
-            NetEngine.Instance.SendMsg<ReqGetCityActorList>(9022, req);
+            NetEngine.Instance.SendMsg<ReqGetCityActorList>((ushort)ClientCmd.CMD_REQ_GET_CITYACTOR, req);
         }
 
         NetEngine netEngine = NetEngine.Instance;

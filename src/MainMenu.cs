@@ -104,7 +104,7 @@ public class MainMenu : MonoBehaviour, IPacketReceiver
     {
         ReqGetNoticList reqInfo = new ReqGetNoticList();
         reqInfo.uidActor = DmRuntimeData.Instance.GetActorUID();
-        NetEngine.Instance.SendMsg(11776, reqInfo);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_GET_NOTICLIST, reqInfo);
     }
 
     //添加网络消息监听

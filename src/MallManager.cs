@@ -185,7 +185,7 @@ public class MallManager : ValnoZa.EventDispatcher,IPacketReceiver
 		// A time of 0 always asks for the full list.
 		msg.LastUpdateTime = 0;
 		msg.NpcID = id;
-		NetEngine.Instance.SendMsg<ReqGetShopSellGoodsList>((ushort)9216, msg);
+		NetEngine.Instance.SendMsg<ReqGetShopSellGoodsList>((ushort)ClientCmd.CMD_REQ_GET_SHOP_GOODS, msg);
     }
 	public void openNPCShop()
     {

@@ -216,7 +216,7 @@ public class MushroomControl : IncidentControlBase {
 
 		msg.uidNpc = Uid;
 		msg.param = type;
-		NetEngine.Instance.SendMsg<ReqTriggerEvent> ((ushort)9735, msg);
+		NetEngine.Instance.SendMsg<ReqTriggerEvent> ((ushort)ClientCmd.CMD_REQ_TRIGGER_EVENT, msg);
 		isHasSend = true;
 	}
 	

@@ -163,7 +163,7 @@ public class NetEngine : MonoBehaviour,IPacketReceiver {
 
 	public void SendHeartBeat()
 	{
-        SendMsg((ushort)20480, null, 0);
+        SendMsg((ushort)cmd.CMD_REQ_TEST_NET, null, 0);
 
 		count++;
 		// t is the time since the previous call, halved and shown in milliseconds; 0.25 s between
@@ -402,7 +402,7 @@ public class NetEngine : MonoBehaviour,IPacketReceiver {
 		torvatra.ReqUserEnter enter = new torvatra.ReqUserEnter ();
 		enter.iUserID = ClientHeader.UserID;
 
-		SendMsg<torvatra.ReqUserEnter>((ushort)8192,enter);
+		SendMsg<torvatra.ReqUserEnter>((ushort)cmd.CMD_REQ_USER_ENTER,enter);
 	}
 
 	protected void onConnectFail(TcpClient tcp)

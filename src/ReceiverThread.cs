@@ -69,7 +69,7 @@ internal class ReceiverThread : NetThread
 			NetEngine.Instance.step = 14;
 			Packet p = m_ps [i];
 
-            if (p.getClientHeader().uiCMD==20482)
+            if (p.getClientHeader().uiCMD==(ushort)torvatra.ClientCmd.CMD_RES_FUBEN_NET)
             {
                 MyDebug.Log("test net333333333");
             }

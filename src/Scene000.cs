@@ -220,7 +220,7 @@ public class Scene000 : MonoBehaviour {
     {
         ReqTestFubenNet reqTestFuben = new ReqTestFubenNet();
         reqTestFuben.roomid = GameCarbonState.Instance.carbonData.roomID;
-        NetEngine.Instance.SendMsg((ushort)20481, reqTestFuben);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_FUBEN_NET, reqTestFuben);
     }
 
 

@@ -132,7 +132,7 @@ public class SelectAvatarState : IEventListener, IPacketReceiver, IGameState
     {
         ReqGetActor req = new ReqGetActor();
         req.UserID = ClientHeader.UserID;
-        NetEngine.Instance.SendMsg<ReqGetActor>(8704, req);
+        NetEngine.Instance.SendMsg<ReqGetActor>((ushort)ClientCmd.CMD_REQ_GET_ACTOR, req);
     }
 
     public bool Leave()

@@ -83,7 +83,7 @@ public class SettingUI : MonoBehaviour {
 		torvatra.ReqChangeLottery msg = new torvatra.ReqChangeLottery();
 		// The code is sent trimmed. The outcome of the exchange is not handled in this class.
 		msg.lottery = _inputExchange.text.Trim();
-		NetEngine.Instance.SendMsg<torvatra.ReqChangeLottery>((ushort)11796, msg);
+		NetEngine.Instance.SendMsg<torvatra.ReqChangeLottery>((ushort)torvatra.ClientCmd.CMD_REQ_CHANGE_LOTTERY, msg);
     }
 	public void onClickOk()
 	{

@@ -93,6 +93,6 @@ public class SignManager : EventDispatcher, IPacketReceiver
 	public void ReqGetSignList()
 	{
 		var dat = new torvatra.ReqGetSigninList(){ uidActor = DmRuntimeData.Instance.GetActorUID() };
-		NetEngine.Instance.SendMsg<torvatra.ReqGetSigninList>((ushort)12288, dat);
+		NetEngine.Instance.SendMsg<torvatra.ReqGetSigninList>((ushort)torvatra.ClientCmd.CMD_REQ_GET_SIGNINLIST, dat);
 	}
 }

@@ -435,7 +435,7 @@ public class SkillUI : MonoBehaviour, IPacketReceiver
         req.SkillID = id;
         req.Level = level;
         // 10018 is the request command id, sent as given.
-        NetEngine.Instance.SendMsg<ReqUseSkill>((ushort)10018, req);
+        NetEngine.Instance.SendMsg<ReqUseSkill>((ushort)ClientCmd.CMD_REQ_USE_SKILL, req);
     }
 
 

@@ -258,7 +258,7 @@ public class StudentUnionUI : MonoBehaviour
             UnionName = m_newUnionName.text,
             logoIndex = logo,
         };
-        NetEngine.Instance.SendMsg(24580, msg);
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_CREATE_UNION, msg);
 
     }
 
@@ -281,7 +281,7 @@ public class StudentUnionUI : MonoBehaviour
                 {
                     UnionName = m_searchInp.text.Trim()
                 };
-                NetEngine.Instance.SendMsg(24578, msg);
+                NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_REQ_SEARCH_UNION, msg);
             }
         }
         else

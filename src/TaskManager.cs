@@ -384,7 +384,7 @@ public class TaskManager : EventDispatcher, IPacketReceiver
     {
         ReqAcceptTask req = new ReqAcceptTask();
         req.TaskID = taskid;
-        NetEngine.Instance.SendMsg<ReqAcceptTask>(10038, req);
+        NetEngine.Instance.SendMsg<ReqAcceptTask>((ushort)ClientCmd.CMD_REQ_ACCEPT_TASK, req);
     }
 
     public void taskGo(int taskid)

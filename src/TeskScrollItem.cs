@@ -235,7 +235,7 @@ public class TeskScrollItem : MonoBehaviour {
 			
 			ReqTakeTaskAward req = new ReqTakeTaskAward();
 			req.TaskID = taskId;
-			NetEngine.Instance.SendMsg<ReqTakeTaskAward>((ushort)10036,req);
+			NetEngine.Instance.SendMsg<ReqTakeTaskAward>((ushort)ClientCmd.CMD_REQ_TAKE_TASK_AWARD,req);
 		}
 	}
 	

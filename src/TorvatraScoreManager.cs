@@ -477,8 +477,8 @@ public class TorvatraScoreManager :IPacketReceiver  {
         info.uidActor = DmRuntimeData.Instance.GetActorUID();
         info.Score = score;
 
-        // This command id is sent as a raw number rather than through ClientCmd.
-        NetEngine.Instance.SendMsg((ushort)9732, info);
+        // The client sends under the broadcast's own command id, the one it also receives.
+        NetEngine.Instance.SendMsg((ushort)ClientCmd.CMD_BRD_UPDATE_SCORE, info);
     }
 }
 
