@@ -34,8 +34,8 @@ public class AchievementBox : MonoBehaviour {
     }
 
     /// <summary>
-    /// CompleteTake stays subscribed until a take-award response comes in or the box is destroyed. Any other command shows
-    /// the error text and leaves it subscribed.
+    /// CompleteTake stays subscribed until a take-award response comes in or the box is destroyed.
+    /// Any other command shows the error text and leaves it subscribed.
     /// </summary>
     public void OnPointerClick()
     {
