@@ -154,6 +154,13 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
     /// </summary>
     private Queue<int> pendingPageIndices = new Queue<int>();
 
+    private void QueuePage(int page)
+    {
+        // A send made while disconnected is dropped, and so gets no reply.
+        if (NetEngine.Instance.IsConnected())
+            pendingPageIndices.Enqueue(page);
+    }
+
     /// <summary>
     /// Page count per kind. Zero means nothing has been fetched yet, so ReqChangeType goes to the
     /// server.
@@ -279,9 +286,7 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
 
         // Unknown until the reply's AllCount arrives.
         curPageCount = 0;
-        // A send made while disconnected is dropped, and so gets no reply.
-        if (NetEngine.Instance.IsConnected())
-            pendingPageIndices.Enqueue(0);
+        QueuePage(0);
         torvatra.ReqGetRank req = new torvatra.ReqGetRank()
         {
             offset = 0,
@@ -382,9 +387,7 @@ public class RankManager : ValnoZa.EventDispatcher, IPacketReceiver
                 break;
         }
 
-        // A send made while disconnected is dropped, and so gets no reply.
-        if (NetEngine.Instance.IsConnected())
-            pendingPageIndices.Enqueue(curPageIndex);
+        QueuePage(curPageIndex);
         // Example: page index 2 asks for offset 40, count 20.
         torvatra.ReqGetRank req = new torvatra.ReqGetRank()
         {
