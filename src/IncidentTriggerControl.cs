@@ -66,7 +66,8 @@ public class IncidentTriggerControl : MonoBehaviour
             return;
         }
         // Enterable triggers register the clickable object even when already triggered, so the
-        // skill UI switch happens before the triggered check.
+        // skill UI switch happens before the triggered check, and the exit finds the collider.
+        _enterCollider = collider;
         if (isCouldEnter)
         {
             GameCarbonManager.Instance._skillUI.ThreeStepOrFourStep(true);
@@ -77,7 +78,6 @@ public class IncidentTriggerControl : MonoBehaviour
             return;
         }
         _isCanTrigger = true;
-        _enterCollider = collider;
         SendMessageUpwards("EnterTriggerHandler", SendMessageOptions.DontRequireReceiver);
     }
 
