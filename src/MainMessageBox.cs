@@ -48,7 +48,8 @@ public class MainMessageBox : MonoBehaviour {
 	
 	/// <summary>
 	/// Listeners are added on every Show. Hide clears them, so calling Show twice without a Hide in
-	/// between makes one click run both callbacks.
+	/// between makes one click run both callbacks. A click hides the box before its callback runs,
+	/// so a callback may show the box again.
 	/// </summary>
 	public void Show(string Msg,string CenterButtName,Action CenterCallBack){
 		from.gameObject.SetActive(true);
@@ -58,10 +59,8 @@ public class MainMessageBox : MonoBehaviour {
 		MsgText.text = Msg;
 		CenterButt.GetComponentInChildren<Text>().text = CenterButtName;
 		CenterButt.onClick.AddListener(()=>{
-			if(CenterCallBack != null) CenterCallBack();
-			// The callback runs before Hide. A callback that calls Show again gets its content
-			// reset straight away by this Hide.
 			Hide();
+			if(CenterCallBack != null) CenterCallBack();
 		});
 	}
 				
@@ -74,14 +73,14 @@ public class MainMessageBox : MonoBehaviour {
 		MsgText.text = Msg;
 		LeftButt.GetComponentInChildren<Text>().text = LeftButtName;
 		LeftButt.onClick.AddListener(()=>{
-			if(LiftCallBack != null) LiftCallBack();
 			Hide();
+			if(LiftCallBack != null) LiftCallBack();
 		});
 		
 		RightButt.GetComponentInChildren<Text>().text = RightButtName;
 		RightButt.onClick.AddListener(()=>{
-			if(RightCallBack != null) RightCallBack();
 			Hide();
+			if(RightCallBack != null) RightCallBack();
 		});
 	}
 	
