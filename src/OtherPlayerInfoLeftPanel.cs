@@ -46,9 +46,8 @@ public class OtherPlayerInfoLeftPanel : MonoBehaviour {
         FriendDetailInfo data = PlayInforManager.Instance.PlayerDetailInfo;
         nameText.text = data.ActorBasicData.szNickName;
         lvText.text = "等级:" + data.ActorBasicData.level;
-        // The stamina line shows the exp field of the viewed player's data, while the player's own
-        // panel shows energy.
-        hpText.text = "<color=#003B6D>体力: </color>" + data.ActorBasicData.exp;
+        // The stamina line shows the viewed player's energy, as the player's own panel does.
+        hpText.text = "<color=#003B6D>体力: </color>" + data.ActorBasicData.Energy;
         intelligenceText.text = "<color=#003B6D>智力: </color>" +data.ActorBasicData.Intelligence;
         charmText.text = "<color=#003B6D>魅力: </color>" + data.ActorBasicData.Charm;
         luckyText.text = "<color=#003B6D>幸运: </color>" + data.ActorBasicData.Lucky;

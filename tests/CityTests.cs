@@ -91,7 +91,12 @@ public class CityTests : IDisposable
         GameServerStandIn.Actor friend = server.AddActor("friend", "secret1", "Friend");
         GameServerStandIn.Actor stranger = server.AddActor("stranger", "secret1", "Stranger");
         server.MakeFriends(hero, friend);
-        server.Change(() => friend.data.actorBasiceData.level = 6);
+        server.Change(() =>
+        {
+            friend.data.actorBasiceData.level = 6;
+            friend.data.actorBasiceData.exp = 30;
+            friend.data.actorBasiceData.Energy = 80;
+        });
         GameClient.EnterCity(server, hero, "secret1");
 
         Item_list row = CityViews.FriendRow();
@@ -103,6 +108,8 @@ public class CityTests : IDisposable
         OtherPlayerInfor details = Object.FindObjectOfType<OtherPlayerInfor>();
         Assert.Equal("Friend", details.nameRightText.text);
         Assert.Equal("6", details.levelText.text);
+        // The left panel's stamina line is the friend's energy.
+        Assert.Equal("<color=#003B6D>体力: </color>80", details.GetComponentInChildren<OtherPlayerInfoLeftPanel>().hpText.text);
 
         PlayInforManager.Instance.ShowOtherPlayerInforById(stranger.info.Uid);
         Assert.True(GameClient.RunUntil(() => CityViews.Messages().Contains("已经不是好友")));

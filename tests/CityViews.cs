@@ -125,7 +125,7 @@ static class CityViews
 
     /// <summary>
     /// A friend's row in the friend view (four levels under the view, which holds the mask), with the
-    /// popup prefab its button opens and the details view the popup's look leads to.
+    /// popup prefab its button opens and the details view the popup's look leads to (with its left panel).
     /// </summary>
     public static Item_list FriendRow()
     {
@@ -151,6 +151,7 @@ static class CityViews
         other.skillIcon2 = details.Child("skill2").gameObject.AddComponent<Image>();
         other.skillIcon3 = details.Child("skill3").gameObject.AddComponent<Image>();
         other.skillIcon4 = details.Child("skill4").gameObject.AddComponent<Image>();
+        LobbyTests.Widgets(details.Child("left").gameObject.AddComponent<OtherPlayerInfoLeftPanel>());
         return row;
     }
 
