@@ -169,6 +169,9 @@ public class SU_MainInfo : MonoBehaviour
                 // The level is parsed back from the shown text, so m_level must already hold a
                 // number from SetUIMsg.
                 m_level.text = (int.Parse(m_level.text) + 1).ToString();
+                // After an upgrade the server message carries the remaining guild contribution as
+                // a string; the next level's check below reads it.
+                m_contribution.text = (string)msg;
 
                 if (btn_upLevel.gameObject.activeInHierarchy)
                 {
@@ -181,10 +184,6 @@ public class SU_MainInfo : MonoBehaviour
                 {
                     m_upLevelDes.text = string.Empty;
                 }
-
-                // After an upgrade the server message carries the remaining guild contribution as
-                // a string.
-                m_contribution.text = (string)msg;
                 break;
             case ClientCmd.CMD_RES_DONATE_MYUNION:
                 // Every 100 gold donated adds 1 guild contribution; a 3000 gold donation adds 30.

@@ -138,11 +138,11 @@ public class StudentUnionTests : IDisposable
             alice.data.actorBasiceData.level = 8;
             alice.data.actorBasiceData.Gold = 5000;
             club = server.AddUnion("Club", alice);
-            club.honor = 7000;
-            club.contribution = 3995;
+            club.honor = 17000;
+            club.contribution = 10995;
             server.Join(club, bob, enUnionDuty.enUnionDuty_Member);
             server.Join(club, dave, enUnionDuty.enUnionDuty_Member);
-            server.AddUnion("Chess", erin).honor = 9000;
+            server.AddUnion("Chess", erin).honor = 20000;
         });
         using (OtherClient bobClient = new OtherClient(server, bob, "secret1"))
         {
@@ -160,11 +160,13 @@ public class StudentUnionTests : IDisposable
             info.OpenDonatePanel();
             info.PlusCoin();
             info.ConfirmDonateClick();
-            Assert.True(GameClient.RunUntil(() => info.m_contribution.text == "4005" && info.btn_upLevel.interactable));
+            Assert.True(GameClient.RunUntil(() => info.m_contribution.text == "11005" && info.btn_upLevel.interactable));
             Assert.Equal("10", info.m_myContribution.text);
             Assert.Equal(4000, DmRuntimeData.Instance.getActorBasicData().gold);
             info.UpgradeMyUnionClick();
-            Assert.True(GameClient.RunUntil(() => info.m_level.text == "2" && info.m_contribution.text == "5"));
+            Assert.True(GameClient.RunUntil(() => info.m_level.text == "2" && info.m_contribution.text == "7005"));
+            // Rising to level 3 asks 8000 contribution, more than the upgrade left.
+            Assert.False(info.btn_upLevel.interactable);
 
             // The members: Bob named vice chairman, then one step down; Dave expelled; Bob handed
             // the chair. Each hears of his new place.
