@@ -153,7 +153,7 @@ public class SceneIncidentManager : ValnoZa.EventDispatcher
         Transform obj = Object.Instantiate(Resources.Load("Objects/" + _templateDic[tdata.ObjectID].prefab_name) as GameObject).transform;
 
         // Position rows are 1-based: data2 of 0 uses infoId 1. An object with no row keeps its
-        // prefab transform, gets no scripts and is not counted toward completion.
+        // prefab transform and gets no scripts, but still counts toward completion.
         if (_posInfoDic.ContainsKey(tdata.ObjectID) && _posInfoDic[tdata.ObjectID].ContainsKey(tdata.data2 + 1))
         {
             Vector3[] tempArr = _posInfoDic[tdata.ObjectID][tdata.data2 + 1];
@@ -193,13 +193,13 @@ public class SceneIncidentManager : ValnoZa.EventDispatcher
 				//添加至管理
 				_incidentManager.AddIncident (tIncidentControlBase);
 			}
+        }
 
-            _loadCompleteCount++;
-            // Completion fires when the count reaches the total taken in LoadIncident.
-            if (_loadCompleteCount >= _needLoadCount)
-            {
-                TriggerEvent(new ValnoZa.GameEvent(1300, this));
-            }
+        _loadCompleteCount++;
+        // Completion fires when the count reaches the total taken in LoadIncident.
+        if (_loadCompleteCount >= _needLoadCount)
+        {
+            TriggerEvent(new ValnoZa.GameEvent(1300, this));
         }
     }
 
