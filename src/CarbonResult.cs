@@ -360,6 +360,7 @@ public class CarbonResult : MonoBehaviour, IPacketReceiver
 
 		int arrestTotal = 0;
 		int beArrestTotal = 0;
+		int scoreTotal = 0;
 		foreach (var playerScore in settlementData.ScoreList)
 		{
 			var tempPlayer = GameObject.Instantiate(ItemBattlePlayerTemp);
@@ -372,6 +373,14 @@ public class CarbonResult : MonoBehaviour, IPacketReceiver
 
 			arrestTotal += playerScore.ArrestNum;
 			beArrestTotal += playerScore.UnderArrestNum;
+			scoreTotal += playerScore.Score;
+			// The rank panel lists the same players, with the names their rows show.
+			teamScore.Add(new TeamScoreInfo { playerScore = playerScore, playerName = tempPlayer.GetComponent<ItemBattlePlayer>().txt_name.text });
+		}
+		// Each player's bar shows its share of the listed players' total score.
+		foreach (TeamScoreInfo info in teamScore)
+		{
+			info.totalScore = scoreTotal;
 		}
 
 		txt_teamArrestNum.text = arrestTotal.ToString();

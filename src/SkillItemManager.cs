@@ -204,14 +204,14 @@ public class SkillItemManager : MonoBehaviour, IPacketReceiver
 	{
 		CarbonData data = GameCarbonState.Instance.carbonData;
 		List<PlayerUnit> playerList;
-		// Players on my own team become the candidate list for targeted items.
+		// Players on the other team become the candidate list for targeted items.
 		if (data.myTeamType == torvatra.FuBenTeamType.FuBenTeamType_Mouse)
 		{
-			playerList = data.mousePlayer;
+			playerList = data.catPlayer;
 		}
 		else
 		{
-			playerList = data.catPlayer;
+			playerList = data.mousePlayer;
 		}
 		foreach (PlayerUnit player in playerList)
 		{
@@ -411,7 +411,11 @@ public class SkillItemManager : MonoBehaviour, IPacketReceiver
 			case 301011:
 			case 301012:
 			case 301013:
-				EnergyManager.Instance.curEnergyNum += BagManager.Instance.GetTemplateInfoById(id).prop1;
+				// Only the user's own client gains the energy.
+				if (user == caster)
+				{
+					EnergyManager.Instance.curEnergyNum += BagManager.Instance.GetTemplateInfoById(id).prop1;
+				}
 				// Energy items return before AddOneBuff, so they add no buff.
 				return;
 		}
@@ -439,6 +443,7 @@ public class SkillItemManager : MonoBehaviour, IPacketReceiver
 		
 		//block use skill
 		SkillItemUIControl.Instance.isForbid = true;
+		OtherManager.Instance.useItemID = _castId.ToString();
 		
 		Debug.Log("CMD_REQ_USE_FUBEN_SKILLPROP"+ _castId.ToString());
 	}
@@ -465,6 +470,7 @@ public class SkillItemManager : MonoBehaviour, IPacketReceiver
 		
 		//block use skill
 		SkillItemUIControl.Instance.isForbid = true;
+		OtherManager.Instance.useItemID = _castId.ToString();
 		
 		Debug.Log("CMD_REQ_USE_FUBEN_SKILLPROP"+ _castId.ToString());
 	}
@@ -494,8 +500,7 @@ public class SkillItemManager : MonoBehaviour, IPacketReceiver
 		
 		//block use skill
 		SkillItemUIControl.Instance.isForbid = true;
-		// Only this overload records useItemID, which the success reply later reports; target and
-		// position uses report whatever id was last stored here.
+		// Every overload records useItemID, which the success reply later reports.
 		OtherManager.Instance.useItemID = itemId.ToString();
 		Debug.Log("CMD_REQ_USE_FUBEN_SKILLPROP"+ itemId.ToString());
 	}

@@ -81,15 +81,8 @@ public class RoundTests : IDisposable
             Assert.NotEqual(0f, moved.velocity.x * moved.velocity.x + moved.velocity.z * moved.velocity.z);
 
             // The other player's move puts the mouse beside the cat on this client.
-            Vector3 beside = data.FindPlayer(me).transform.position + new Vector3(0, 0, -2);
-            Carbon_PlayerMove move = new Carbon_PlayerMove();
-            move.uid = Other.info.Uid;
-            move.position = new pbVector3 { x = beside.x, y = beside.y, z = beside.z };
-            move.velocity = new pbVector3();
-            other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(data.roomID, data.sceneID, Other, ClientSubCmd_Carbon.CMD_CARBON_PLAYER_MOVE, move));
+            PutOtherBeside(other);
             PlayerUnit mouse = data.FindPlayer(Other.info.Uid);
-            GameClient.RunUntil(() => mouse.transform.position == beside);
-            Assert.Equal(beside, mouse.transform.position);
 
             // The catch: the mouse's client answers BEEN_CATCH; the cat's client sends arrest and score.
             data.FindPlayer(me).GetUnitComponent<CatchComponent>().CatchMouse();
@@ -151,17 +144,24 @@ public class RoundTests : IDisposable
             Assert.Equal(me, SubReceive<Carbon_CatchMouse>(other, ClientSubCmd_Carbon.CMD_CARBON_CATCH_MOUSE).uidCat);
 
             // The round's slots show the props brought (9513, then 9499's goods); the first slot's
-            // click uses its prop on a player in reach (the cat itself): 9746 → 9747, the room gets
-            // 9745, and one of the two leaves the bag.
+            // click uses its prop on an enemy in reach (the mouse, put beside the cat): 9746 → 9747
+            // reports the prop used, the room gets 9745, and one of the two leaves the bag.
+            PutOtherBeside(other);
             SkillItemCell[] slots = GlobalVar.center.GetComponentsInChildren<SkillItemCell>();
             Assert.Equal(new[] { 301001, 301002, 0, 0 }, slots.Select(s => s.itemId).Take(4));
+            List<string> logged = new List<string>();
+            Application.LogCallback log = (text, stack, type) => logged.Add(text);
+            Application.logMessageReceived += log;
             slots[0].BtnClickHandler();
             Assert.True(SkillItemUIControl.Instance.isForbid);
             Assert.True(GameClient.RunUntil(() => !SkillItemUIControl.Instance.isForbid && BagManager.Instance.GetItemCountById(301001) == 1));
+            Application.logMessageReceived -= log;
+            Assert.Contains(logged, text => text.EndsWith("Respone_SkillUsed(301001, 1)"));
             Assert.Equal(0, slots[0].itemId);
             FuBenSkillPropInfo prop = ReceiveWhileRunning<PshUserFuBenSkillProp>(other, ClientCmd.CMD_PSH_USE_FUBEN_SKILLPROP).itemInfo;
             Assert.Equal(301001, prop.itemId);
             Assert.Equal(me, prop.uidActor);
+            Assert.Equal(Other.info.Uid, prop.uidTarget);
 
             // Round 2: the player is the mouse; the other player, now the cat, comes back and catches it.
             server.RoundSeconds = 60;
@@ -187,6 +187,16 @@ public class RoundTests : IDisposable
             skills.runBtn.onClick.Invoke();
             Assert.True(skills.runBtn.interactable);
             Assert.Equal(5, EnergyManager.Instance.curEnergyNum);
+
+            // The other player's energy drink (301011, worth 20) reaches the room: its energy is
+            // the other's, so this client's moves only by its own refill (30 every 5 s).
+            FuBenSkillPropInfo drink = new FuBenSkillPropInfo { iType = FuBenSkillPropInfo.enType.enOnlyItem, itemId = 301011, uidActor = Other.info.Uid };
+            other.Send(ClientCmd.CMD_REQ_USE_FUBEN_SKILLPROP, new ReqUserFuBenSkillProp { RoomID = data.roomID, SceneID = data.sceneID, itemInfo = drink });
+            Assert.Equal(301011, ReceiveWhileRunning<PshUserFuBenSkillProp>(other, ClientCmd.CMD_PSH_USE_FUBEN_SKILLPROP).itemInfo.itemId);
+            string before = GameCarbonState.Instance.scoreUI.otherSore.text;
+            SendScore(other, 15);
+            Assert.True(GameClient.RunUntil(() => GameCarbonState.Instance.scoreUI.otherSore.text != before));
+            Assert.Equal(5, EnergyManager.Instance.curEnergyNum % 30);
         }
     }
 
@@ -242,12 +252,34 @@ public class RoundTests : IDisposable
             Assert.True(GameClient.RunUntil(() => result._cardImage2.gameObject.activeSelf && result._cardImage3.gameObject.activeSelf));
             Assert.False(result._cardBtn2.gameObject.activeSelf);
 
+            // The rank panel lists the result's players with their scores.
+            result.showRank();
+            ItemRank[] ranks = ResultState.Instance.rankListUI.GetComponentsInChildren<ItemRank>();
+            Assert.Equal(new[] { "Me 10" }, ranks.Select(r => r.name.text + " " + r.score.text));
+
             // Quit: the room is left (9484) and the lobby's room list comes back.
             result.quit();
             Assert.True(GameClient.IsIn(GAME_STATE_TYPE.GameState_Lobby));
             Assert.Equal(DmRuntimeData.Instance.GetActorUID(), ReceiveWhileRunning<PushPlayerExitRoom>(other, ClientCmd.CMD_PSH_EXIT_ROOM).uidPlayer);
             Assert.Equal(GameLobbyPhase.Phase_ChoseRoom, GameLobbyState.Instance.lobbyPhase);
         }
+    }
+
+    /// <summary>
+    /// The other player's move (through the room) puts its unit 2 units from this client's player.
+    /// </summary>
+    void PutOtherBeside(OtherClient other)
+    {
+        CarbonData data = GameCarbonState.Instance.carbonData;
+        Vector3 beside = data.FindPlayer(DmRuntimeData.Instance.GetActorUID()).transform.position + new Vector3(0, 0, -2);
+        Carbon_PlayerMove move = new Carbon_PlayerMove();
+        move.uid = Other.info.Uid;
+        move.position = new pbVector3 { x = beside.x, y = beside.y, z = beside.z };
+        move.velocity = new pbVector3();
+        other.Send(ClientCmd.CMD_REQ_FUBEN_NET, SubMsg(data.roomID, data.sceneID, Other, ClientSubCmd_Carbon.CMD_CARBON_PLAYER_MOVE, move));
+        PlayerUnit unit = data.FindPlayer(Other.info.Uid);
+        GameClient.RunUntil(() => unit.transform.position == beside);
+        Assert.Equal(beside, unit.transform.position);
     }
 
     /// <summary>
@@ -343,8 +375,8 @@ public class RoundTests : IDisposable
     /// What the round's scene and prefabs hold: the map's scene object with its incident manager, map
     /// 1's car, the incident objects, the main camera, the gesture control with its stick, the role's
     /// controller, the name tag, the SkillItemManager object, the minimap's arrow and dots, the score
-    /// panel, the skill buttons, the wait, round-over and skill counters, the item slot, the energy view
-    /// and the result screen.
+    /// panel, the skill buttons, the wait, round-over and skill counters, the item slot, the energy view,
+    /// the result screen and its rank panel.
     /// </summary>
     internal static void RoundScene(int mapID = 1)
     {
@@ -404,5 +436,13 @@ public class RoundTests : IDisposable
         {
             result.starList.Add(result.transform.Child("star" + i).gameObject);
         }
+        RankList rank = GameClient.Prefab(Scene + "rankPanel").AddComponent<RankList>();
+        rank.grid = rank.transform.Child("grid").gameObject.AddComponent<GridLayoutGroup>();
+        UpdateGrid rows = rank.grid.gameObject.AddComponent<UpdateGrid>();
+        rows.cell = rank.grid.transform.Child("cell").gameObject;
+        ItemManager cell = rows.cell.AddComponent<ItemManager>();
+        cell.obj = rows.cell;
+        cell.comType = "ItemRank";
+        LobbyTests.Widgets(rows.cell.AddComponent<ItemRank>());
     }
 }
