@@ -152,12 +152,12 @@ public class TorvatraScoreManager :IPacketReceiver  {
         // Starts a repeating one-second timer for updateScoreSecond. Each round start adds
         // another, so setRoundEnd or setGameEnd must remove it.
         Facade.g_timer.SetTimeout(1f,updateScoreSecond,true,true);
+        hasFinishOneRound=false;
     }
     bool hasFinishOneRound=false;
     public void setRoundEnd(IEvent e)
     {
-        // The timer is removed only on the first round end. Later rounds rely on setGameEnd to
-        // remove it.
+        // The timer is removed once per round, at the first round end after its start.
         if(!hasFinishOneRound)
         {
             Facade.g_timer.RemoveTimeout( updateScoreSecond);
