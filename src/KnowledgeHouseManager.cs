@@ -685,7 +685,7 @@ public class KnowledgeHouseManager : EventDispatcher, IPacketReceiver
     public void SendFinishStatus(int id)
     {
         ReqUpdateLearning reqUpdate = new ReqUpdateLearning();
-        reqUpdate.PropID = enLearningPropID.enLearningPropID_ReadFinish;
+        reqUpdate.PropID = enLearningPropID.enLearningPropID_Readed;
         reqUpdate.LearningID = id;
         reqUpdate.PropValue = 1;
         NetEngine.Instance.SendMsg<ReqUpdateLearning>((ushort)ClientCmd.CMD_REQ_UPDATE_LEARNING, reqUpdate);

@@ -58,6 +58,7 @@ public class KnowledgeHouseTests : IDisposable
         Assert.Equal("1010001  熊猫", read.nameTxt.text);
         KnowledgeHouseData entry = manager.GetOneDataById(1010001);
         Assert.True(GameClient.RunUntil(() => entry.isRead && entry.isReadFinish && entry.goldCanGet == 10));
+        Assert.True(GameClient.RunUntil(() => Stored(actor, 1010001).IsReaded));
         read.GetAwardBtnClickHandler();
         Assert.True(GameClient.RunUntil(() => entry.goldHasGot == 10));
         Assert.Equal(10, DmRuntimeData.Instance.getActorBasicData().gold);
