@@ -120,9 +120,9 @@ public class PayManager : EventDispatcher, IPacketReceiver
             for (int i = 1; i <= maxVip; ++i)
             {
                 int startMoney = GetVipMoney(i);
-                // Both bounds are inclusive, so a total exactly on the next threshold matches
-                // level i first, with percent 1. The percent is then reset to 0 just below.
-                if (hasPayedMoney >= startMoney && hasPayedMoney <= GetVipMoney(i + 1))
+                // The next threshold is exclusive, so a total exactly on it matches level i + 1
+                // with percent 0.
+                if (hasPayedMoney >= startMoney && hasPayedMoney < GetVipMoney(i + 1))
                 {
                     vipLevel = i;
                     residuePayedMoney = GetVipMoney(i + 1) - hasPayedMoney;
@@ -169,7 +169,7 @@ public class PayManager : EventDispatcher, IPacketReceiver
         {
             for (int i = 1; i <= 4; ++i)
             {
-                if (hasPayedMoney >= GetVipMoney(i) && hasPayedMoney <= GetVipMoney(i + 1))
+                if (hasPayedMoney >= GetVipMoney(i) && hasPayedMoney < GetVipMoney(i + 1))
                 {
                     vipLevel = i;
                     residuePayedMoney = GetVipMoney(i + 1) - hasPayedMoney;

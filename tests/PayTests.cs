@@ -23,12 +23,14 @@ public class PayTests : IDisposable
     public void PayTablesAndVipComeFromTheServerAndPaymentsGoToBillingWhichAnswersUnpaid()
     {
         GameServerStandIn.Actor actor = server.AddActor("payer", "secret1", "Payer");
-        server.Change(() => actor.data.actorBasiceData.TotalRecharge = 15000);
+        // A total exactly on VIP 2's threshold is VIP 2, at its start.
+        server.Change(() => actor.data.actorBasiceData.TotalRecharge = 5000);
         PayView();
         GameClient.EnterCity(server, actor, "secret1");
         Assert.True(GameClient.RunUntil(() => PayManager.Instance.rallavio_pay.Count == 3));
         Assert.Equal(2, PayManager.Instance.vipLevel);
-        Assert.Equal(5000, PayManager.Instance.residuePayedMoney);
+        Assert.Equal(15000, PayManager.Instance.residuePayedMoney);
+        Assert.Equal(0, PayManager.Instance.vipPercent);
 
         // The first scene's object the Java side answers, and the recharge view the pay button opens.
         new GameObject("GameController").AddComponent<GameController>();
