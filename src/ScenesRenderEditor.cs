@@ -63,8 +63,8 @@ public class ScenesRenderEditor : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Stores the current RenderSettings under the entry whose sceneName matches. The name is
-	/// always empty here, so every save targets the same entry.
+	/// Stores the current RenderSettings under the entry whose sceneName matches the loaded
+	/// scene's name, the name readSceneInfo is given.
 	/// </summary>
 	public void saveScene()
 	{
@@ -73,7 +73,7 @@ public class ScenesRenderEditor : MonoBehaviour
 	
 	private void savaSceneByName()
 	{
-		string sceneName = string.Empty;
+		string sceneName = Application.loadedLevelName;
 		// Nothing is written when the file does not exist; only an existing file is updated.
 		if(File.Exists(configPath))
 		{

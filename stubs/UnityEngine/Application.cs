@@ -86,6 +86,12 @@ namespace UnityEngine
             s_QuitRequested = true;
         }
 
+        /// <summary>No scene is loaded by name here (the program runs in the host's one scene, which has none).</summary>
+        public static string loadedLevelName
+        {
+            get { return string.Empty; }
+        }
+
         /// <summary>No scenes ship with the stand-in: the load is reported as Unity reports a scene missing from the build.</summary>
         public static void LoadLevel(string name)
         {
