@@ -133,10 +133,6 @@ public class PayManager : EventDispatcher, IPacketReceiver
                     {
                         VipLevelText.text = "VIP" + vipLevel.ToString();
                     }
-                    if (vipPercent == 1)
-                    {
-                        vipPercent = 0;
-                    }
                     break;
                 }
                 else
@@ -178,10 +174,6 @@ public class PayManager : EventDispatcher, IPacketReceiver
                     if (VipLevelText != null)
                     {
                         VipLevelText.text = "VIP" + vipLevel.ToString();
-                    }
-                    if (vipPercent == 1)
-                    {
-                        vipPercent = 0;
                     }
                     break;
                 }
