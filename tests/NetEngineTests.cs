@@ -41,10 +41,11 @@ public class NetEngineTests
         return all;
     }
 
+    // Frames take no time here, so the bound is in seconds: a connect or a read that a loaded machine
+    // finishes late is still taken up, and one that never comes fails instead of leaving a read waiting.
     static void RunFramesUntil(Func<bool> done)
     {
-        for (int i = 0; i < 300 && !done(); i++)
-            PlayerLoop.RunFrame();
+        Assert.True(GameClient.RunUntil(done));
     }
 
     static ResUserEnter.enEnterRet Ret(byte[] body)
