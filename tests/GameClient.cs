@@ -294,6 +294,15 @@ static class GameClient
             }
             typeof(GameStateManager).GetField("curState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameStateManager.Instance, null);
         }
+        // The receiver thread writes each step of its last pass to NetEngine.Instance: the connection
+        // ends and that pass (to step 13) is waited for first, or a late pass would make a NetEngine of
+        // its own once the scene has gone, one that no frame of the next run updates.
+        if (NetEngine.IsValid())
+        {
+            NetEngine net = NetEngine.Instance;
+            net.Disconnect();
+            System.Threading.SpinWait.SpinUntil(() => net.step == 0 || net.step == 13, 2000);
+        }
         PlayerLoop.Reset();
         if (ValnoZaApp.app != null)
         {
