@@ -41,13 +41,6 @@ public class NetEngineTests
         return all;
     }
 
-    // Frames take no time here, so the bound is in seconds: a connect or a read that a loaded machine
-    // finishes late is still taken up, and one that never comes fails instead of leaving a read waiting.
-    static void RunFramesUntil(Func<bool> done)
-    {
-        Assert.True(GameClient.RunUntil(done));
-    }
-
     static ResUserEnter.enEnterRet Ret(byte[] body)
     {
         return ZyGames.Framework.Common.Serialization.ProtoBufUtils.Deserialize<ResUserEnter>(body).iRet;
@@ -81,7 +74,7 @@ public class NetEngineTests
 
             byte[] enter = Frame(ClientCmd.CMD_RES_HELLO, new ResUserEnter { iRet = ResUserEnter.enEnterRet.Fail });
             toClient.Write(enter, 0, enter.Length);
-            RunFramesUntil(() => first.cmds.Count > 0 && second.cmds.Count > 0);
+            Assert.True(GameClient.RunUntil(() => first.cmds.Count > 0 && second.cmds.Count > 0));
 
             Assert.Equal(ClientCmd.CMD_RES_HELLO, Assert.Single(first.cmds));
             Assert.Equal(ResUserEnter.enEnterRet.Fail, Ret(first.bodies[0]));
@@ -94,7 +87,7 @@ public class NetEngineTests
             byte[] two = Join(Frame(ClientCmd.CMD_RES_HELLO, new ResUserEnter { iRet = ResUserEnter.enEnterRet.OK }),
                 Frame(ClientCmd.CMD_RES_GET_USER, new ResGetActor { HomeSrvID = 3 }));
             toClient.Write(two, 0, two.Length);
-            RunFramesUntil(() => second.cmds.Count > 1 && other.cmds.Count > 0);
+            Assert.True(GameClient.RunUntil(() => second.cmds.Count > 1 && other.cmds.Count > 0));
 
             Assert.Single(first.cmds);
             Assert.Equal(2, second.cmds.Count);
@@ -112,7 +105,7 @@ public class NetEngineTests
             server.Close();
             server = listener.AcceptTcpClient();
             Assert.False(SpinWait.SpinUntil(() => server.Available > 0, 500));
-            RunFramesUntil(() => server.Available >= Packet.CLIENT_HEAD_LENGTH);
+            Assert.True(GameClient.RunUntil(() => server.Available >= Packet.CLIENT_HEAD_LENGTH));
             byte[] head = new byte[Packet.CLIENT_HEAD_LENGTH];
             server.GetStream().Read(head, 0, head.Length);
             ClientHeader sent = new ClientHeader();
